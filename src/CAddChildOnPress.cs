@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class CAddChildOnPress : CEventListener {
+	public CButton m_button;
+	public GameObject m_obj;
+	public bool m_addListenerOnStart = false;
+
+	void Start()
+	{
+		if (m_addListenerOnStart)
+			m_button.AddEventListener(this);
+	}
+
+	/// <summary>
+	/// Reacts only to events from m_button. It instantiates m_obj, then adds a new label to this
+	/// object as a child widget.
+	/// </summary>
+	public override void HandleEvent(IEvent e)
+	{
+		if (e.GetSender() == m_button)
+		{
+			CWidget widget = GetComponent<CWidget>();
+			
+			if (widget)
+			{
+				GameObject obj = (GameObject) GameObject.Instantiate(m_obj);
+				CLabel label = gameObject.AddComponent<CLabel>();
+				widget.AddChild(label);
+			}
+		}
+	}
+
+
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Marker base type for backend components.
+/// </summary>
+public class CBackEndComponent : CCriticalComponent
+{ }

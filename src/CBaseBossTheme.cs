@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CBaseBossTheme : CBaseMusicalTheme 
+{
+	public string m_areaCode;
+}

@@ -1,0 +1,40 @@
+using System.Collections;
+using UnityEngine;
+
+public abstract class CBaseSensor : CActorComponent
+{
+    public float m_tickPerSecond;
+    public CSensorFilter[] m_filters;
+    private bool m_started = false;
+
+    void Start()
+    {
+        // m_started keeps Start and OnEnable from running two tick loops. It is never cleared, so
+        // the loop is not restarted after the coroutine stops on disable.
+        if (!m_started)
+        {
+            StartCoroutine(_Tick());
+        }
+    }
+
+    protected virtual IEnumerator _Tick()
+    {
+        m_started = true;
+        while (true)
+        {
+            Tick();
+            // m_tickPerSecond of zero makes this wait infinite, so the sensor ticks only once.
+            yield return new WaitForSeconds(1f / m_tickPerSecond);
+        }
+    }
+
+    void OnEnable()
+    {
+        if (!m_started)
+        {
+            StartCoroutine(_Tick());
+        }
+    }
+
+    protected abstract void Tick();
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses CWidgetsInputMap unchanged.
+/// </summary>
+public class CBasicSinglplayerInputMap : CWidgetsInputMap {
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses the chest behaviour unchanged.
+/// </summary>
+public class CBossChestEffectEngine : CChestEffectEngine
+{
+}

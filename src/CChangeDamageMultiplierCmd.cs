@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class CChangeDamageMultiplierCmd : CBaseCmd
+{
+    public float m_perc;
+
+    public CChangeDamageMultiplierCmd(CActor source, float perc)
+        : base(source)
+    {
+	m_perc = perc;
+    }
+
+    public override void Execute(CActor actor)
+    {
+        // Permanent status with a fixed duration argument of 10.
+        actor.AddStatus(this.Source,new CStatusDamageMultipler(actor, 10, true, m_perc));
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds no behavior beyond CNetworkedAnimationEngine.
+/// </summary>
+public class CDinoRideGateAnimationEngine : CNetworkedAnimationEngine
+{
+
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class CDinoVehicle : CBaseVehicle
+{
+	/// <summary>
+	/// A hero rider joins the faction enemies attack, an enemy rider joins the enemies.
+	/// </summary>
+	protected override string GetFactionToDriver(CDriver driver)
+	{
+		if ((bool)driver.GetComponent<CHeroActor>())
+		{
+			return EFactions.ENEMY_TARGETS.ToString();
+		}
+		if ((bool)driver.GetComponent<CEnemyActor>())
+		{
+			return EFactions.ENEMIES.ToString();
+		}
+		return EFactions.NEUTRAL.ToString();
+	}
+
+	protected override bool ShouldTakeAiDriver(CActor actor)
+	{
+		CEnemyActor cEnemyActor = actor as CEnemyActor;
+		if (cEnemyActor == null)
+		{
+			return false;
+		}
+		// Gnoll commanders are never taken as riders, even when other checks would allow it.
+		if (cEnemyActor is CGnollCommanderEnemyActor)
+		{
+			return false;
+		}
+		return cEnemyActor.IsBasicEnemy();
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class CEventWraper
+{
+	public EEvents m_event;
+	public float m_time;
+	public bool m_repeat;
+	float m_lastTime;
+
+	/// <summary>
+	/// A timed actor event. It fires once more than m_time seconds have passed since m_lastTime.
+	/// </summary>
+	public CEventWraper(EEvents id, float time, bool repeat)
+	{
+		m_event = id;
+		m_time = time;
+		m_repeat = repeat;
+		m_lastTime = Time.time;
+	}
+
+	public void Activate(CActor actor)
+	{
+		actor.TriggerEvent(m_event);
+
+		// Stores a delta time rather than a timestamp.
+		m_lastTime = Time.deltaTime;
+	}
+
+	public void Refresh()
+	{
+		// Grows the interval every frame it is refreshed.
+		m_time += Time.deltaTime;
+	}
+
+	public bool ShouldActivate()
+	{
+		return Time.time - m_lastTime > m_time;
+	}
+}

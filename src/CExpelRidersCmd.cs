@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Removes the rider from a vehicle target. Targets without a CVehicle component are ignored.
+/// </summary>
+public class CExpelRidersCmd : CBaseCmd {
+
+	public CExpelRidersCmd(CActor source) : base(source) {}
+	
+	public override void Execute(CActor actor) {
+		CVehicle a = actor.GetComponent<CVehicle>();
+		if (a!=null) {
+			a.GetDriver().Eject();
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds nothing to CMageActor; every behaviour comes from it.
+/// </summary>
+public class CFireMageActor : CMageActor
+{
+	
+}

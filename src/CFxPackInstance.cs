@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// パーティクル組み合わせリソースの実体
+/// </summary>
+public class CFxPackInstance : MonoBehaviour
+{
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+using System;
+using Random = UnityEngine.Random;
+
+public class CHotPotatoBombActor : CGrabbableActor
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class CIcewallActor : CActor
+{
+	public override EExecuteReturn FilterExecute(CBaseCmd command)
+	{
+		return EExecuteReturn.STOP;		
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no behaviour of its own.
+/// </summary>
+public class CLoadScreen : MonoBehaviour {
+}

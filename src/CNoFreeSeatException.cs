@@ -1,0 +1,6 @@
+using System;
+
+public class CNoFreeSeatException : Exception 
+{
+	public CNoFreeSeatException() : base() {}
+}

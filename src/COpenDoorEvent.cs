@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[AddComponentMenu("TimeLine/Gameplay/OpenDoors")]
+public class COpenDoorEvent : CTimeLineEvent
+{
+    public CDoor[] m_doors;
+
+    public override void Trigger(CTimeLine timeLine, float triggerTime)
+    {
+        foreach(CDoor d in m_doors)
+        {
+            // Every entry in m_doors must be non-null.
+            d.Open();
+        }
+    }
+}

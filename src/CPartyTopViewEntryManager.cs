@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Every frame, copies the profile of seat m_id into this slot's ticket.
+/// </summary>
+internal class CPartyTopViewEntryManager : CBaseWidgetComponent<CWidget>
+{
+    private int m_id;
+
+    public int Id
+    {
+        get { return m_id; }
+        set { m_id = value; }
+    }
+
+    // Update is called once per frame
+    public void Update()
+    {
+        CGameSeat seat = CGameController.GetInstance().GetGameSit(m_id);
+        Widget.ExecuteOn<CProfileTicketInstantiator>((pti) =>
+            {
+                pti.SetProfile(seat.Profile);
+            });
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections;
+using BehaveLibrary0;
+using CJTOoLKiT;
+using UnityEngine;
+
+/// <summary>
+/// A serializer class for RPC calls.
+/// </summary>
+public static partial class CRPCSerializer
+{
+    /// <summary>
+    /// Maps RPC names to their definitions.
+    /// </summary>
+    public static System.Collections.Hashtable m_RPCNameToDef;
+
+    /// <summary>
+    /// Maps RPC indices to their definitions.
+    /// </summary>
+    public static System.Collections.Hashtable m_RPCIndexToDef;
+}

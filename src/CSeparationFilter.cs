@@ -1,0 +1,74 @@
+using UnityEngine;
+
+public class CSeparationFilter : CSensorFilter
+{
+    public enum ESeparionMethod
+    {
+        LINEAR = 1,
+        QUADRATIC = 2,
+        CUBIC = 3
+    }
+
+    public ESeparionMethod m_SeparationMethod;
+
+    /// <summary>
+    /// Starts empty so the self-check works even if HandleInformation runs before Awake.
+    /// </summary>
+    Collider[] m_colliders = new Collider[0];
+
+    void Awake()
+    {
+        m_colliders = GetComponents<Collider>();
+    }
+
+    /// <summary>
+    /// Pushes away from the nearest bounds point and weakens with distance by the chosen power. For
+    /// example, at distance 2 LINEAR gives length 1, QUADRATIC 0.5 and CUBIC 0.25.
+    /// </summary>
+    Vector3 NormalDirection(Collider c)
+    {
+        Vector3 p = c.ClosestPointOnBounds(this.transform.position);
+        Vector3 direction = this.transform.position - p;
+
+        // A point inside or on the bounds gives zero magnitude, and this division then yields NaN
+        // components.
+        Vector3 seperation = direction / Mathf.Pow(direction.magnitude, (int)m_SeparationMethod);
+        return seperation;
+    }
+
+    public override void HandleInformation(Collider[] p_colliders)
+    {
+
+        Vector3 vector3 = Vector3.zero;
+        foreach (Collider c in p_colliders)
+        {
+            bool ignoreMe = false;
+            // Skips this actor's own colliders so it is not pushed away from itself.
+            foreach (Collider col in m_colliders)
+            {
+                if (c != null && col != null && c == col)
+                {
+                    ignoreMe = true;
+                    break;
+                }
+            }
+            if (ignoreMe)
+                continue;
+            vector3 += NormalDirection(c);
+        }
+        // Flattened before normalizing so the separation stays horizontal; a zero sum stays zero.
+        vector3.y = 0f;
+        Actor.SaveOnBlackboard(this.GetType(), vector3.normalized);
+    }
+
+    public override void HandleInformation(RaycastHit p_hit)
+    {
+        return;
+    }
+
+    void OnDrawGizmos()
+    {
+        Vector3 direction = Actor.GetFromBlackboard<Vector3>(this.GetType());
+        Gizmos.DrawLine(transform.position, transform.position + direction);
+    }
+}

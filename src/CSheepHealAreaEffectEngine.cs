@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Uses the summon and death effects of its base class unchanged.
+/// </summary>
+public class CSheepHealAreaEffectEngine : CSheepAreaEffectEngine
+{
+
+}

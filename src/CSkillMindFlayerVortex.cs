@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class CSkillMindFlayerVortex : CCooldownSkill2
+{
+	public float m_pushForce;
+
+	public float m_pushFriction;
+
+	public float m_minRange = 15f;
+
+	public float m_maxRange = 40f;
+
+	public override void Start()
+	{
+		base.Start();
+		// Commanders skip Reset here.
+		if (!((CMiniBossActor)Actor).IsCommander())
+		{
+			Reset();
+		}
+	}
+
+	protected override void OnDeploy()
+	{
+		CActor[] array = FindTargets();
+		Actor.TriggerEvent(EEvents.MIND_FLAYER_VORTEX_DEPLOY);
+		CActor[] array2 = array;
+		foreach (CActor cActor in array2)
+		{
+			// The pull strength and distance both equal the current distance to the actor, so
+			// farther players are pulled harder.
+			CBaseCmd cBaseCmd = new CPushCmd(Actor, Vector3.Distance(cActor.transform.position, base.transform.position), Vector3.Distance(cActor.transform.position, base.transform.position), EPushHitType.RADIAL_PULL);
+			cBaseCmd.Origin = base.transform.position;
+			cActor.ExternalExecute(cBaseCmd);
+		}
+		base.OnDeploy();
+	}
+
+	public override bool CanUse()
+	{
+		if (!Actor.CanAnd(ERules.CAST))
+		{
+			return false;
+		}
+		if (((CMindFlayerActor)Actor).MindFlayerIsOnCooldown())
+		{
+			return false;
+		}
+		// With a commander fragment the skill can be used even when no player is in range.
+		if (!GetComponent<CDMCommanderFrag>())
+		{
+			CActor[] array = FindTargets();
+			if (array.Length == 0)
+			{
+				return false;
+			}
+		}
+		return base.CanUse();
+	}
+
+	/// <summary>
+	/// Returns live players strictly between m_minRange and m_maxRange, 15 and 40 by default. Both
+	/// bounds are excluded.
+	/// </summary>
+	public CActor[] FindTargets()
+	{
+		Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
+		List<CActor> list = new List<CActor>();
+		Collider[] array = players;
+		foreach (Collider collider in array)
+		{
+			CActor component = collider.GetComponent<CActor>();
+			float num = Vector3.Distance(component.transform.position, base.transform.position);
+			if ((bool)component && !component.IsDead() && num > m_minRange && num < m_maxRange)
+			{
+				list.Add(component);
+			}
+		}
+		return list.ToArray();
+	}
+}

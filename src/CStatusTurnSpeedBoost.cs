@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class CStatusTurnSpeedBoost : CTimeBasedStatus
+{
+	/// <summary>
+	/// Not a singleton, so several boosts can stack at once.
+	/// </summary>
+	protected float m_power;
+    /// <summary>
+    /// Exit restores this snapshot rather than subtracting power; overlapping boosts ending out of
+    /// order restore whichever speed was captured.
+    /// </summary>
+    protected float m_originalTurnSpeed;
+	
+    public CStatusTurnSpeedBoost(CActor p_actor, float p_dueTime, float p_power, bool isPermanent)
+		: base(p_actor, p_dueTime, isPermanent, false)
+    {
+        m_power = p_power;
+    }
+
+    public override void OnEnterFocus()
+    {
+        CBaseMotorEngine engine = m_actor.GetComponent<CBaseMotorEngine>();
+
+        m_originalTurnSpeed = engine.GetTurningSpeed();
+        engine.AffectTurnSpeed(m_power);
+    }
+
+    public override void OnExitFocus()
+    {
+        CBaseMotorEngine engine = m_actor.GetComponent<CBaseMotorEngine>();
+        engine.SetTurningSpeed(m_originalTurnSpeed);
+    }
+
+    public override float GetPriority()
+    {
+        return m_power;
+    }
+}

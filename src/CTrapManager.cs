@@ -1,0 +1,40 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Places trap modules at random markers.
+/// </summary>
+public class CTrapManager : CCriticalComponent {
+
+    #region public variables
+
+    public List<GameObject> m_traps;
+    public GameObject[] m_random;
+    [HideInInspector]
+    public GameObject m_actualModule;
+
+    #endregion
+
+    #region public mehods
+
+    public void SaveModule()
+    {
+        // Turns the module and its children off before dropping the reference.
+        m_actualModule.SetActiveRecursively(false);
+        m_actualModule = null;
+    }
+
+    public void RandomModule()
+    {
+        foreach (GameObject p in m_random)
+        {
+            // The float Range excludes its top value, so the last child is never chosen.
+            int v = (int)Random.Range(0, transform.GetChildCount() - 1);
+            GameObject ob = transform.GetChild(v).gameObject;
+            CTrapModule module = ob.GetComponent<CTrapModule>();
+            
+            module.IntantiateModule(p.transform);
+        }
+    }
+    #endregion
+}

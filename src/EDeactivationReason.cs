@@ -1,0 +1,13 @@
+public enum EDeactivationReason
+{
+	/// <summary>
+	/// PLAYER_CHOICE is 0, the default value.
+	/// </summary>
+	PLAYER_CHOICE,
+	UNSUCCESSFUL_REGISTRATION,
+	DISCONNECTION,
+	GAME_RESTARTED,
+	DM_MODE_START,
+	BUILD_SELECTION_FAILED,
+	INPUT_DISCONNECTION
+}

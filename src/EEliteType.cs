@@ -1,0 +1,11 @@
+public enum EEliteType
+{
+	/// <summary>
+	/// CHAINLIGHTNING is 0, the default elite type.
+	/// </summary>
+	CHAINLIGHTNING,
+	HEAL,
+	MULTIPLIER,
+	SLOW_AREA,
+	NINJA,
+}

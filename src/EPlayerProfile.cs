@@ -1,0 +1,10 @@
+public enum EPlayerProfile
+{
+	/// <summary>
+	/// Three local profiles plus the host.
+	/// </summary>
+	One,
+	Two,
+	Three,
+	Host
+}

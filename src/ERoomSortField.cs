@@ -1,0 +1,13 @@
+public enum ERoomSortField
+{
+    /// <summary>
+    /// Columns the room list can be sorted by.
+    /// </summary>
+    HostName,
+    GameMode,
+    Area,
+    Status,
+    Difficulty,
+    Players,
+    ServerPing
+}

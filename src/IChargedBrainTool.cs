@@ -1,0 +1,7 @@
+/// <summary>
+/// Notified when a charged action is released.
+/// </summary>
+public interface IChargedBrainTool
+{
+	void OnRelease();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Returns whether anything was generated.
+/// </summary>
+public interface IGenerateHolyShit
+{
+	bool Generate();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Source of one item description.
+/// </summary>
+public interface IItemDescriptionProvider
+{
+	IItemDescription GetDescription();
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Receives a target game object.
+/// </summary>
+public interface INeedTargetObject
+{
+	void SetTarget(GameObject go);
+}

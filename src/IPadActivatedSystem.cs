@@ -1,0 +1,9 @@
+/// <summary>
+/// System that a pad turns on and off.
+/// </summary>
+public interface IPadActivatedSystem
+{
+	void Activate();
+
+	void Deactivate();
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Lists every passport bundle.
+/// </summary>
+public interface IPassportsRepository
+{
+	IList<IPassportBundle> GetAllPassportBundles();
+}

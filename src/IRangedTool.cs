@@ -1,0 +1,7 @@
+/// <summary>
+/// Range of the tool.
+/// </summary>
+public interface IRangedTool
+{
+	float GetRange();
+}

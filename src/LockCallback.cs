@@ -1,0 +1,4 @@
+/// <summary>
+/// Called with the semaphore whose lock changed.
+/// </summary>
+public delegate void LockCallback(IRulesSemaphore s);

@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives the new door state.
+/// </summary>
+public delegate void OnDoorToogle(bool val);

@@ -1,0 +1,4 @@
+/// <summary>
+/// Called once a path has been computed.
+/// </summary>
+public delegate void OnPathDelegate(Pathfinding.Path p);

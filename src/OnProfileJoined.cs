@@ -1,0 +1,4 @@
+/// <summary>
+/// Called when a profile joins.
+/// </summary>
+public delegate void OnProfileJoined(IProfile profile);

@@ -1,0 +1,4 @@
+/// <summary>
+/// Undoes a setting that was applied earlier.
+/// </summary>
+internal delegate void Unseter();
