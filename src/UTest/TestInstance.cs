@@ -25,9 +25,8 @@ namespace UTest
                 }
                 catch (TargetInvocationException e)
                 {
-                    // Rethrowing this way replaces the inner exception's stack trace with this
-                    // frame's.
-                    throw (e.InnerException);
+                    // Rethrown with its own stack trace, so a report can find the assert's caller.
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
                 }
                 catch (Exception e)
                 {

@@ -1,0 +1,11 @@
+namespace UTest
+{
+    /// <summary>
+    /// Which kind of assert failed.
+    /// </summary>
+    public enum AssertType 
+    {
+        EQUALITY,
+        TRUTH
+    }
+}
