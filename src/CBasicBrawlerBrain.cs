@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 using Pathfinding;
 using Behave.Runtime;
-using Semaphored;
 
 [RequireComponent (typeof(CActor))]
 [RequireComponent (typeof(Seeker))]

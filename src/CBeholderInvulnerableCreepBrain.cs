@@ -1,4 +1,3 @@
-using BehaveInterface;
 using UnityEngine;
 
 /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using Pathfinding;
-using Behave.Runtime;
-using Semaphored;
 
 public class CBerserkerBrain : CBrawlerBrain  {
 	protected override void LocalPreparations() {

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Pathfinding;
-using Behave.Runtime;
-using Semaphored;
 
 public class CBrawlerBrain : CNewBaseAiBrain  {
 

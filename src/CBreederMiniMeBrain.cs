@@ -1,7 +1,5 @@
 using UnityEngine;
 using Pathfinding;
-using Behave.Runtime;
-using Semaphored;
 
 /// <summary>
 /// This inherits all of CBrawlerBrain's aggression behaviour unchanged.

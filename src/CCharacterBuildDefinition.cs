@@ -1,5 +1,4 @@
 using UnityEngine;
-using JsonFx.Serialization;
 using Newtonsoft.Json;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using Pathfinding;
-using Behave.Runtime;
-using Semaphored;
 
 /// <summary>
 /// This is a CNewBaseAiBrain with no added behaviour.

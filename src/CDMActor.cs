@@ -2,21 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public enum EDMTrait
-{
-  BUILT_SOLID,
-  CRYSTAL_MINER,
-  GLADIATOR,
-  STEALTH_TRAPS,
-  LONG_SLEEVES,
-  QUICK_DRAW,
-  MM_HORDES,
-  SO_COMBAT_MASTER,
-  TR_GRACIOUS,
-  TR_PRESTIGE,
-  WA_FREE_RIDER
-}
-
 public class CDMActor : CActor
 {
   private CMouseAimPositionHelper m_mouseAim;

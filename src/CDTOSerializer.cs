@@ -4,7 +4,6 @@ using UnityEngine;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Reflection;
-using Behave.Runtime;
 using System.Runtime.Serialization;
 /// <summary>
 /// Central table of wire numbers for every message type. Each registered type gets one short index

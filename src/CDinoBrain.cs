@@ -1,7 +1,5 @@
 using UnityEngine;
 using Pathfinding;
-using Behave.Runtime;
-using Semaphored;
 
 public class CDinoBrain : CBrawlerBrain  {
 

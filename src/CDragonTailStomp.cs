@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using EDirection = IMovement.EDirections;
 
 public class CDragonTailStomp : CCooldownSkill2 {
     public GameObject m_area;

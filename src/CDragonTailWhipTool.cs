@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 
-using EDirection = IMovement.EDirections;
 
 //Current dragon's logic depends on properties and behaviour of this skill. 
 //Handle with care

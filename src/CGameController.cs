@@ -5,7 +5,6 @@ using Ionic.Zlib;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
-using ManagedSteam;
 
 [RequireComponent(typeof(CNetworkComponent))]
 public class CGameController : CBackEndComponent {

@@ -1,4 +1,3 @@
-using JsonFx.Json;
 using Newtonsoft.Json;
 using System;
 using System.Globalization;

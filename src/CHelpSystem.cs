@@ -1,11 +1,9 @@
 using UnityEngine;
-using CAIHelpers;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System;
 #if UNITY_EDITOR
-using UnityEditor;
 #endif
 
 /// <summary>

@@ -1,4 +1,3 @@
-using NB;
 using UnityEngine;
 
 public class CInfinitePCGFlow : CPCGFlow 

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Collections.Generic;
 
 using UnityEngine;
-using NB;
 
 using TAttribute = System.Attribute;
 using TAssembly = System.Reflection.Assembly;

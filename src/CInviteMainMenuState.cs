@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using ManagedSteam.SteamTypes;
-using ManagedCommunicationTypes;
 
 
 /// <summary>

@@ -1,5 +1,3 @@
-using Viewer;
-using QItemShop;
 using UnityEngine;
 using System;
 using System.Collections;

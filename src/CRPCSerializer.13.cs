@@ -1,11 +1,5 @@
 using System.Collections.Generic;
 using System.Collections;
-using Behave.Runtime;
-using Behave.Runtime.Core; 
-using Behave.Runtime.Nodes; 
-using Behave.Runtime.Decorators;
-using Behave.Runtime.Composites;
-using Behave.Runtime.Conditions;
 using UnityEngine;
 
 public static partial class CRPCSerializer

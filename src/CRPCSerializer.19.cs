@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Uni = UnityEngine;
-using Utils;
-using Multiplayer;
 
 
 public static partial class CRPCSerializer

@@ -1,24 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using CouchDB;
-using CouchPotato;
-using CouchPotato.Saving;
-using MissionGameData;
-using ObjectiveIcons;
-using CouchPotatoUnityExtentions;
-using NetworkTransport;
-using NetworkConfig;
-using Team;
-using CustomSaver;
-using DragAndDrop;
-using Inventory;
-using WorldModifier;
-using MenuAnimator;
-using BehaveLibrary;
-using GoombaSyndicate;
-using DynamicExecutable;
-using Json=JsonFx.Json;
-using BehaveNetworkInterface;
 
 public static partial class CRPCSerializer
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using BehaveLibrary;
 public static partial class CRPCSerializer
 {
 	private static object[] CNinjaBombEffectEngine_RPCSetBackgroundColor_Deserialization(CCriticalBitStream p_bs, System.Collections.Generic.Stack<NetworkViewID> p_stack)

@@ -3,7 +3,6 @@ using UnityEngine;
 using Ionic.Zlib;
 using Ionic.Zip;
 using System.Xml.Serialization;
-using Behave.Runtime;
 
 
 

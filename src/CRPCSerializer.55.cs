@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using Behave.Network.Base;
 
 public static partial class CRPCSerializer
 {

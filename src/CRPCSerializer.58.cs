@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// read. A reader must consume exactly what its writer produced, in the same order, or every later
 /// value in the stream is misread.
 /// </summary>
-public static class CRPCSerializer {
+public static partial class CRPCSerializer {
 	/// <summary>
 	/// Methods without a return value still get an empty writer and a reader yielding null, so
 	/// every entry keeps the same four-routine shape.

@@ -1,6 +1,4 @@
 using System.Collections;
-using BehaveLibrary0;
-using CJTOoLKiT;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using HighlightingSystem;
 
 /// <summary>
 /// Maps pointer hover and clicks on the widget to the world objects whose renderer screen box

@@ -1,4 +1,3 @@
-using NewBehavior;
 using UnityEngine;
 
 [CEffectSlot("OnSheepLoad")]

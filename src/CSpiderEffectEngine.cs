@@ -1,4 +1,3 @@
-using NewBehavior;
 using System;
 using UnityEngine;
 using Object = System.Object;

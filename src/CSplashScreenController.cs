@@ -1,5 +1,4 @@
 using UnityEngine;
-using JsonFx.Json;
 using System.Collections.Generic;
 
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using CAnimation = CAnimationPlugin.CAnimation;
 
 /// <summary>
 /// Treant boss actor: keeps the passive axe throw at one axe, shows the danger zone during area

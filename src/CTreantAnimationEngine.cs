@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using CAnimation = CAnimationPlugin.CAnimation;
 
 /// <summary>
 /// Maps movement, death and cooldown-skill events onto the treant's animations. m_isBerserk picks

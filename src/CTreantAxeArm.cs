@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using CAnimation = CAnimationPlugin.CAnimation;
 
 /// <summary>
 /// Summons axe arms at the target point and keeps track of them so frenzy can rescale and re-flag

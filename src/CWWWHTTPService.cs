@@ -7,7 +7,6 @@ using Ionic.Zlib;
 using SharpPIGS;
 using HttpLibrary;
 using UnityEngine;
-using JsonFx.Serialization;
 
 public class CWWWHTTPService : IHTTPService
 {

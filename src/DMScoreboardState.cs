@@ -8,11 +8,7 @@ using UnityEngine;
 using Newtonsoft;
 using Newtonsoft.Json;
 
-using ManagedSteam.SteamTypes;
-using ManagedNetworkTypes;
-using ManagedCommunicationTypes;
 
-using DynamicExecutor.Reflection;
 
 /// <summary>
 /// End-of-round scoreboard state. The server builds the dungeon master view and drives the vote,

@@ -1,4 +1,3 @@
-using SharpPIGS;
 
 /// <summary>
 /// A repository with details for the <see cref="IIGSItem"/> and <see cref="IIGSBundle"/>.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using JsonFx.Json;
 
 /// <summary>
 /// A marker only, with no data, allowed once per class or member.
