@@ -592,7 +592,7 @@ public class CActor : CActorComponent
     {
         return Push(dir, power, friction, true, true, 0, false);
     }
-    public virtual CBaseStatus Push(Vector3 dir, float power, float friction, bool backward, bool propagate, int damageOnColision, bool stopOnHit)
+    public virtual CBaseStatus Push(Vector3 dir, float power, float friction, bool backward, bool propagate, int damageOnColision = 0, bool stopOnHit = false)
     {
         var engine = this.GetRequiredComponent<CBaseMotorEngine>();
         if (engine)

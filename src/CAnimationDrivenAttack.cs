@@ -80,7 +80,7 @@ public abstract class CAnimationDrivenAttack : CBaseAttack
 	{
 		if (!enabled) return ERulesReturn.DONT_CARE;
 		
-		return !IsAttacking() ? ERulesReturn.OK : ERulesReturn.DONT_CARE;
+		return !IsAttacking() ? ERulesReturn.YES : ERulesReturn.DONT_CARE;
 	}
 
 	protected abstract void Deploy();

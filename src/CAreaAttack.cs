@@ -31,7 +31,7 @@ public class CAreaAttack : CAnimationDrivenAttack
 	private ERulesReturn CanWalk(ERules rule)
 	{
 		// Allows walking only while enabled and not attacking; otherwise defers to other rules.
-		return enabled && !IsAttacking() ? ERulesReturn.OK : ERulesReturn.DONT_CARE;
+		return enabled && !IsAttacking() ? ERulesReturn.YES : ERulesReturn.DONT_CARE;
 	}
 
 	protected override void Deploy()

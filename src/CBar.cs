@@ -58,7 +58,7 @@ public class CBar : CWidget
 		
 		// Maps the click to the fraction of the bar from its filled origin; for LEFT_RIGHT with x
 		// = 100, width 200, a click at 150 gives 0.25.
-		if( e.Button == (int)EMouseButton.Left && !m_isDragging )
+		if( e.Button == EMouseButton.LEFT_BUTTON && !m_isDragging )
 			switch( m_barDirection )
 			{
 			case EBarDirection.DOWN_TOP:
@@ -92,7 +92,7 @@ public class CBar : CWidget
 		if( e.GetSender() != this )
 			return;
 		
-		if( e.Button == (int)EMouseButton.Left )
+		if( e.Button == EMouseButton.LEFT_BUTTON )
 			e.Skip();
 	}
 	

@@ -310,7 +310,7 @@ public class CBaseEffectEngine : CActorComponent
     m_hasBackgroundColor = false;
   }
 
-  public void VanishMesh (bool hideHud)
+  public void VanishMesh (bool hideHud = true)
   {
     // Not buffered, unlike ReapearMesh, so late joiners do not replay a vanish.
     CNetwork.Call ("RPCVanishMesh", this, RPCMode.All, hideHud);
@@ -339,7 +339,7 @@ public class CBaseEffectEngine : CActorComponent
     });
   }
 
-  public void ReapearMesh (bool showHud)
+  public void ReapearMesh (bool showHud = true)
   {
     CNetwork.Call ("RPCReapearMesh", this, RPCMode.AllBuffered, showHud);
   }

@@ -707,7 +707,7 @@ public abstract class CBaseInterfaceCursor : IInterfaceCursor
         get
         {
             // Any connected non-mouse-keyboard input makes hints show controller keys.
-            return Inputs.Any(i => !i.isMouseKeyboard() && i.IsConnected) ? EHotKey.CONTROLLER : EHotKey.KEYBOARD;
+            return Inputs.Any(i => !i.isMouseKeyboard() && i.IsConnected) ? EHotKey.PAD : EHotKey.KEY;
         }
     }
 }

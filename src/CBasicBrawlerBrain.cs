@@ -359,6 +359,11 @@ public partial class CBasicBrawlerBrain : CBaseAIBrain  {
 		protected Behave.Runtime.Tree m_behavior;
 		private CBasicBrawlerBrain owner;
 		
+		public CBehavior(CBasicBrawlerBrain owner, string treeName) {
+			this.owner = owner;
+			m_behavior = new Behave.Runtime.Tree(treeName, this);
+		}
+		
 		public float GetFrequency() { return m_behavior.Frequency; }
 		public void UpdateBehaviour() { m_behavior.Tick(); }
 		

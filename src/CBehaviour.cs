@@ -31,6 +31,19 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     private float m_lastFlee;
     private float m_lastFleeEnd;
 
+    public CBehaviour(CBlackBoard blackBoard, CPathEngine pathEngine, string treeName)
+    {
+        m_blackBoard = blackBoard;
+        m_pathProvider = pathEngine;
+        m_motorEngine = blackBoard.GetComponent<CBaseMotorEngine>();
+        m_behavior = new Behave.Runtime.Tree(treeName, this);
+    }
+
+    // The behaviour acts on its owner's object, the one holding the blackboard.
+    private Transform transform { get { return m_blackBoard.transform; } }
+
+    private T GetComponent<T>() where T : Component { return m_blackBoard.GetComponent<T>(); }
+
     //----------------------------------------< Nodes Body implementation >---|
     public override Behave.Runtime.BehaveResult TickBotClearBarrelsAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {

@@ -255,7 +255,7 @@ public class CBeholderBulletHell : CCooldownSkill2
         if (!projPrefab)
             return;
 
-        GameObject proj = CNetwork.Instantiate(projPrefab, pos, dir);
+        GameObject proj = (GameObject)CNetwork.Instantiate(projPrefab, pos, dir);
         
         List<CBaseCmd> commands = new List<CBaseCmd>();
         CBaseCmdUnity[] cmds = commandHolder.GetComponents<CBaseCmdUnity>();

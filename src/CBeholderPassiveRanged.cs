@@ -39,7 +39,7 @@ public class CBeholderPassiveRanged : CCooldownSkill2
         // Integer range, so the heading is a whole degree from 0 to 359.
         Quaternion dir = Quaternion.Euler(0, Random.Range(0, 360), 0);
 
-        GameObject proj = CNetwork.Instantiate(m_projectile, GetProjectileSpawnPoint(), dir);
+        GameObject proj = (GameObject)CNetwork.Instantiate(m_projectile, GetProjectileSpawnPoint(), dir);
 
         List<CBaseCmd> commands = new List<CBaseCmd>();
         CBaseCmdUnity[] cmds = m_commandHolder.GetComponents<CBaseCmdUnity>();

@@ -129,16 +129,16 @@ public class CBombFrogActor : CGrabbableActor
         }
     }
 
-    [CriticalDelegateAttribute]
+    [CriticalDelegate]
     protected void Hitted(EEvents id, object data)
     {
         // Only the first hit starts the fuse: the danger zone appears 1.5 s later and the
         // explosion time becomes now plus m_fuseTime on every peer.
         if (m_hits <= 0)
         {
-            CallAsync(1.5f, delegate(object obj)
+            CallAsync(1.5f, delegate()
             {GetComponent<CDangerZoneBasicRegister>().Activate();});
-            CallAll(delegate(object obj)
+            CallAll(delegate()
             {
                 m_timedAreaInteraction.m_timeToInteract = m_timedAreaInteraction.GetTimeAlive() + m_fuseTime;
             });
@@ -169,7 +169,7 @@ public class CBombFrogActor : CGrabbableActor
     private void FrogThrow(EEvents id, object data)
     {
         m_readyToBlow = true;
-        CallAsync(s_dangerZoneThrowDelay, delegate(object obj)
+        CallAsync(s_dangerZoneThrowDelay, delegate()
         {
             GetComponent<CDangerZoneBasicRegister>().Activate();
         });

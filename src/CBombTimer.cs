@@ -24,9 +24,9 @@ public class CBombTimer : CCriticalComponent {
 			m_number.SetValue(val);
 
 			if (val <= 5)
-				m_number.FadeIn();
+				m_number.FadeIn(0);
 			else
-				m_number.FadeOut();
+				m_number.FadeOut(0);
 		}
 	}
 }

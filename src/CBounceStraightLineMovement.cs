@@ -45,7 +45,7 @@ public class CBounceStraightLineMovement : CStraightLineMovement {
 
 		// A reset distance of zero marks a successful bounce; anything else means no target was
 		// found and the projectile ends.
-		EventEngine.TriggerEvent((m_distanceTravelled != 0) ? EEvents.STRAIGHT_LINE_MOVE_END : EEvents.STRAIGHT_LINE_BOUNCE, data);
+		EventEngine.TriggerEvent((m_distanceTravelled != 0) ? EEvents.STRAIGHT_LINE_MOVE_END : EEvents.PROJECTILE_BOUNCE, data);
 
 		if (m_distanceTravelled != 0) {
 			CNetwork.Destroy(gameObject);

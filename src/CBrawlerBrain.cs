@@ -176,7 +176,7 @@ public class CBrawlerBrain : CNewBaseAiBrain  {
 	}
 
 	public Transform GetBestTarget(float range) {
-		return m_behaviour.GetBestTarget(range);
+		return m_behaviour.GetBestTarget(range, null);
 	}
 	
 }

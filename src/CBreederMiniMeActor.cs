@@ -25,7 +25,7 @@ public class CBreederMiniMeActor : CEnemyActor
 
         m_summonSemaphore.Lock();
         CallAsync(m_summonEndFrame, 
-            delegate (object obj)
+            delegate()
             {
                 m_summonSemaphore.Unlock();
             });

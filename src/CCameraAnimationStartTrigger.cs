@@ -62,9 +62,9 @@ public class CCameraAnimationStartTrigger : MonoBehaviour
     {
         switch (m_animationType)
         {
-            case ECameraAnimationType.Path:
+            case ECameraAnimationType.PATH_BASED:
                 break;
-            case ECameraAnimationType.Std:
+            case ECameraAnimationType.CLIP_BASED:
                 {
                     // Progress is scaled to clip time, so 0.5 on a 2 second clip evaluates the
                     // curves at 1 second.

@@ -118,7 +118,7 @@ public class CChargedRangedAttack : CBaseBrainTool, IChargedBrainTool, IRangedTo
             range = m_range * 2.0f;
         }
 
-        var _object = CNetwork.Instantiate(projectileToSpawn,
+        var _object = (GameObject)CNetwork.Instantiate(projectileToSpawn,
             spawnPos,
             targetRot);
 

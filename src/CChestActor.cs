@@ -107,7 +107,7 @@ public class CChestActor : CInteractiveActor
             // Drop is delayed m_openDeployFrame to match the opening animation; m_droped keeps it
             // to one drop.
             CallAsync(m_openDeployFrame,
-                delegate(object obj)
+                delegate()
                 {
                     if (m_droped == false)
                     {

@@ -34,7 +34,7 @@ public class CChestManaMimicActor : CChestActor
             // Twetnty two.
             CAchievement.GetAchievement(EAchievements.K_HERE_IS_YOUR_REWARD).Unlock(true);
             CallAsync(m_openDeployFrame,
-                delegate(object obj)
+                delegate()
                 {
                     CDMActor dmac = CDMMain.GetDMModule<CDMMain>().GetDMActor();
                     if (dmac)
@@ -43,7 +43,7 @@ public class CChestManaMimicActor : CChestActor
                     }
                     // Destroyed 2 s after the mana is granted, itself m_openDeployFrame after
                     // opening.
-                    CallAsync(2.0f, delegate(object object0)
+                    CallAsync(2.0f, delegate()
                     {
                         // Destroy the chest.
                         CNetwork.Destroy(gameObject);

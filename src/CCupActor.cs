@@ -78,7 +78,7 @@ public class CCupActor : CSpecialEnemyActor
                 GameObject go = driver.gameObject;
                 // Rider stays ignored 0.8 s after leaving so the cup does not hit them on the way
                 // out.
-                CallAsync(0.8f, delegate(object obj)
+                CallAsync(0.8f, delegate()
                 {
                     if (go != null)
                     {   
@@ -93,7 +93,7 @@ public class CCupActor : CSpecialEnemyActor
             if (d && d.Actor is CEnemyActor)
             {
                 // An enemy rider dies 2 s after getting off.
-                CallAsync(2, delegate(object obj)
+                CallAsync(2, delegate()
                 {
                     d.Actor.ExternalExecute(new CDamageCmd(this, 999));
                 });

@@ -106,11 +106,11 @@ public class CDMActor : CActor
     {
       var dmSeat = CGameController.GetInstance().GetDmSeat();
       Func<IInput> getter = () => { return dmSeat.Profile.GetRelatedInput(); };
-      m_gameplayJoystick = new CGameplayMouseKeyboard(getter, this.Actor);
+      m_gameplayJoystick = new CGameplayMouseKeyboard(getter, this.Actor, new EInputButtons[0]);
     }
     else
     {
-      m_gameplayJoystick = new CGameplayMouseKeyboard(this.Actor);
+      m_gameplayJoystick = new CGameplayMouseKeyboard(this.Actor, new EInputButtons[0]);
     }
 
     ((CGameplayMouseKeyboard)m_gameplayJoystick).HideGUI();
@@ -795,10 +795,10 @@ public class CDMActor : CActor
     switch (m_dmTrait)
     {
       case EDMTrait.CRYSTAL_MINER:
-        this.AddStatus(new CStatusManaRaise(this, 1));
+        this.AddStatus(new CStatusManaRaise(this, 1, true));
         break;
       case EDMTrait.LONG_SLEEVES:
-        this.AddStatus(new CStatusHandSizeRaise(this, 1));
+        this.AddStatus(new CStatusHandSizeRaise(this, 1, true));
         break;
       case EDMTrait.QUICK_DRAW:
         m_cardSystem.ChangeDrawTimeByPerc(-0.2f);

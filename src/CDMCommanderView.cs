@@ -46,6 +46,14 @@ public class CDMCommanderView : CCriticalComponent
         m_spells.Add(spell, l_panel);
     }
 
+    /// <summary>
+    /// For the brains' tool fields; the tool must be a cooldown tool.
+    /// </summary>
+    public void AddSpell(CBaseBrainTool spell, EPossessionSkills p_skill)
+    {
+        AddSpell((ICooldownTool)spell, p_skill);
+    }
+
     public void FadeUltraSpell()
     {
         if (m_ultraView)
@@ -84,6 +92,11 @@ public class CDMCommanderView : CCriticalComponent
         // Throws if the tool was never added.
         m_parent.RemoveChild(m_spells[tool].m_widget, true);
         m_spells.Remove(tool);
+    }
+
+    public void RemoveSpell(CBaseBrainTool tool)
+    {
+        RemoveSpell((ICooldownTool)tool);
     }
 
     public void Activate()

@@ -14,7 +14,7 @@ public class CDMSpellAcesUpTheSleeve : CDMSpellCard
 
         if (cardCountAfterDraw > cardCountBeforeDraw)
         {
-            CAchievement achievement = CAchievement.GetAchievement(EAchievements.K_CARD_ADVANTAGE);
+            IAchievement achievement = CAchievement.GetAchievement(EAchievements.K_CARD_ADVANTAGE);
             achievement.Unlock(true);
         }
         CFxManager.StaticPlay("Players/DungeonMaster/AceUpSleeve/AceUpSleeve", cursor.transform.position);

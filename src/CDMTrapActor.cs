@@ -95,7 +95,7 @@ public class CDMTrapMonsterTeleportActor : CDMTrapActor
 
     void OnActivate(EEvents id, object data)
     {
-        CallAsync(m_waitTime, delegate(object obj)
+        CallAsync(m_waitTime, delegate()
         {
             // Get enemies
             Collider[] enemies = CGameDirector.GetInstance().GetPartySystem().GetEnemies();
@@ -122,7 +122,7 @@ public class CDMTrapMonsterTeleportActor : CDMTrapActor
             }
             // Disapear.
             GetComponent<CTrapEffect>().ForceAppear();
-            CallAsync(0.5f ,delegate(object o)
+            CallAsync(0.5f ,delegate()
             {
                 CNetwork.Destroy(gameObject);
             });

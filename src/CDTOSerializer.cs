@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Serialization;
+using Object = System.Object;
 /// <summary>
 /// Central table of wire numbers for every message type. Each registered type gets one short index
 /// and a pair of routines, one that writes the type's fields to a CCriticalBitStream and one that
@@ -546,25 +547,28 @@ public static class CDTOSerializer
 		{
 			// The last three entries register nested types inside skill classes, found by their
 			// exact nested names through reflection. Type.GetType with a bare name only searches
-			// the calling assembly and mscorlib. If the outer class is missing, it returns null
-			// and the GetNestedType call throws here, inside the static constructor. If the nested
-			// name is missing, GetNestedType returns null and Hashtable.Add throws
-			// ArgumentNullException.
+			// the calling assembly and mscorlib. The names are those one compiler gives its closure
+			// classes; where the outer class or the nested name is missing (another compiler names
+			// closures otherwise), the type entry is left out so the other registrations still
+			// load, and such a closure is then not found by GetDefinitionByType.
 			var l_def = new CDTODefinition((short)101, _OnDeploy_c__AnonStorey16E_Serialization, _OnDeploy_c__AnonStorey16E_Deserialization);	
 			// Public and NonPublic are both passed so the lookup finds the nested type whatever
 			// its accessibility. The name string must match character for character, including the
 			// angle brackets.
-			m_DTOTypeToDef.Add(Type.GetType("CSkillMindFlayerRay").GetNestedType("<OnDeploy>c__AnonStorey16E", BindingFlags.Public | BindingFlags.NonPublic), l_def);
+			Type l_type = Type.GetType("CSkillMindFlayerRay")?.GetNestedType("<OnDeploy>c__AnonStorey16E", BindingFlags.Public | BindingFlags.NonPublic);
+			if (l_type != null) m_DTOTypeToDef.Add(l_type, l_def);
 			m_DTOIndexToDef.Add((short)101, l_def);
 		}
 		{
 			var l_def = new CDTODefinition((short)102, _Awake_c__AnonStorey16F_Serialization, _Awake_c__AnonStorey16F_Deserialization);	
-			m_DTOTypeToDef.Add(Type.GetType("CSkillHolyStrike").GetNestedType("<Awake>c__AnonStorey16F", BindingFlags.Public | BindingFlags.NonPublic), l_def);
+			Type l_type = Type.GetType("CSkillHolyStrike")?.GetNestedType("<Awake>c__AnonStorey16F", BindingFlags.Public | BindingFlags.NonPublic);
+			if (l_type != null) m_DTOTypeToDef.Add(l_type, l_def);
 			m_DTOIndexToDef.Add((short)102, l_def);
 		}
 		{
 			var l_def = new CDTODefinition((short)103, _SetGameObjectPosition_c__AnonStorey1CA_Serialization, _SetGameObjectPosition_c__AnonStorey1CA_Deserialization);	
-			m_DTOTypeToDef.Add(Type.GetType("CDMSpellSwapPlayersPosition").GetNestedType("<SetGameObjectPosition>c__AnonStorey1CA", BindingFlags.Public | BindingFlags.NonPublic), l_def);
+			Type l_type = Type.GetType("CDMSpellSwapPlayersPosition")?.GetNestedType("<SetGameObjectPosition>c__AnonStorey1CA", BindingFlags.Public | BindingFlags.NonPublic);
+			if (l_type != null) m_DTOTypeToDef.Add(l_type, l_def);
 			m_DTOIndexToDef.Add((short)103, l_def);
 		}
 	}

@@ -78,7 +78,7 @@ public class CDataGatherer : CCriticalComponent
 
     public void CommandReceive(CBaseCmd cmd, CActor source, CActor target, bool isTargetDead)
     {
-        if(cmd as CEmbarkCmd)
+        if(cmd is CEmbarkCmd)
             return;
 
         if (CNetwork.IsServer())
@@ -107,7 +107,7 @@ public class CDataGatherer : CCriticalComponent
         }
 
 
-        if (cmd as CReviveCmd)
+        if (cmd is CReviveCmd)
         {
             CHeroActor targetHero = (CHeroActor)target;
             if (targetHero)
@@ -135,7 +135,7 @@ public class CDataGatherer : CCriticalComponent
             }
         }
 
-        if (cmd as CIceCubeCmd && source as CIceMageActor && target as CEnemyActor)
+        if (cmd is CIceCubeCmd && source as CIceMageActor && target as CEnemyActor)
         {
             CGameEventEngine.GetInstance().TriggerEvent(EInteractiveGameEvent.ENEMY_DEATH, source, target);
 
@@ -147,12 +147,12 @@ public class CDataGatherer : CCriticalComponent
 
 
 
-        if (cmd as CGrabMeCmd)
+        if (cmd is CGrabMeCmd)
         {
             CGameEventEngine.GetInstance().TriggerEvent(EInteractiveGameEvent.PLAYER_GRAB, target, source);
         }
 
-        if (cmd as CDamageCmd)
+        if (cmd is CDamageCmd)
         {
             CDamageCmd dCmd = (CDamageCmd)cmd;
             CGPLife life = target.GetComponent<CGPLife>();
@@ -297,7 +297,7 @@ public class CDataGatherer : CCriticalComponent
         if (source as CHeroActor)
         {
             CHeroActor hSource = (CHeroActor)source;
-            if (cmd as CDamageCmd)
+            if (cmd is CDamageCmd)
             {
                 int damageDone = ((CDamageCmd)cmd).m_damage;
 
@@ -314,12 +314,12 @@ public class CDataGatherer : CCriticalComponent
                 }
             }
 
-            if (cmd as CBackstabCmd && matchStarted)
+            if (cmd is CBackstabCmd && matchStarted)
             {
                 seats[hSource].GameplayInfo.EnemyKills++;
             }
 
-            if (cmd as CRideInCmd)
+            if (cmd is CRideInCmd)
             {
                 CGameEventEngine.GetInstance().TriggerEvent(EInteractiveGameEvent.PLAYER_RIDE, source, target);
             }

@@ -418,7 +418,7 @@ public class CDifficultySettings
 
         public void CheckPlaythruAchievCompletion(CProfileStatistics statistics, EPlayThru p_playthru) {
             EAchievements[] playthruAchievements = null;
-            if (p_playthru == EPlayThru.FAIRY_TALE_FORREST) {
+            if (p_playthru == EPlayThru.ARCANE_KINGDOM) {
                 playthruAchievements = new EAchievements[]{
                     EAchievements.K_ELDER_ABUSE,
                     EAchievements.K_HE_STILL_GOT_SOME_TRICKS_ON_HIM,

@@ -25,7 +25,7 @@ public class CFindTargetFilter : CSensorFilter
             WaitForSeconds t = tClose;
 
             var actors = this.Actor.GetFaction().GetAllIHitInRange(this.transform.position, this.m_awareness2);
-            Transform best = CGameplayUtilities.FindBestTarget(actors, m_awareness2, Actor);
+            Transform best = CGameplayUtilities.FindBestTarget(actors, m_awareness2, Actor, null);
 
             // A target at 50 units or more is rechecked every 0.3 s instead of 0.1 s; no target
             // keeps the fast rate.

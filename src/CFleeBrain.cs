@@ -140,6 +140,11 @@ public partial class CFleeBrain : CBasicBrawlerBrain {
 
 		private CFleeBrain owner;
 
+		public CBehavior(CFleeBrain owner, string treeName) {
+			this.owner = owner;
+			m_behavior = new Behave.Runtime.Tree(treeName, this);
+		}
+
 
 		/// <summary>
 		/// Reached only for nodes with no matching handler; it logs and returns Success so the tree

@@ -621,7 +621,7 @@ public class CFxManager : CCriticalComponent
 		PlayLink( engine, slot, EFxControl.LocalOnly );
 	}
 	
-	public CFxOffset PlayLink( CBaseEffectEngine engine, string slot, EFxControl p_control )
+	public CFxOffset PlayLink( CBaseEffectEngine engine, string slot, EFxControl p_control = EFxControl.Networked )
 	{
 		if( engine == null )
 			return null;

@@ -145,9 +145,9 @@ public class CFxPackPool : IFxPackManager
 		CFxOffset pack = GetFxInstance();
 
 		//回転
-		if(link.RotationStyle == EFxRotationStyle.RELATIVE)
+		if(link.RotationStyle == EFxRotationStyle.FOLLOW_LOCAL)
 		{
-			// RELATIVE composes with the target's rotation; otherwise the link rotation is used in
+			// FOLLOW_LOCAL composes with the target's rotation; otherwise the link rotation is used in
 			// world space.
 			pack.transform.rotation = p_target.transform.rotation * link.GetRotation();
 		}

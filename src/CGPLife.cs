@@ -195,7 +195,7 @@ public class CGPLife : CActorComponent
     #endregion
     private ERulesReturn Cant(ERules id)
     {
-        return IsDead() ? ERulesReturn.YES : ERulesReturn.NO_OPINION;
+        return IsDead() ? ERulesReturn.YES : ERulesReturn.DONT_CARE;
     }
 
     override public bool HasSomethingToSerialize()

@@ -1130,7 +1130,7 @@ public class CGameDirector : CCriticalComponent
     {
         IEquipmentAchievmentsManager achievementManager = CAchievement.GetInstance().GetEquipmentAchievmentManager();
 
-        if (CMatchController.GetInstance().PlayThru == EPlayThru.ADVENTURE)
+        if (CMatchController.GetInstance().PlayThru == EPlayThru.ARCANE_KINGDOM)
         {
             achievementManager.TestConjurerOfCheapTricks();
             achievementManager.TestGoThereAndComeBackAgain();

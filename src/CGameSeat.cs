@@ -164,7 +164,7 @@ public class CGameSeat
     public bool Full
     {
         // A seat is full in every state except the bot states.
-        get { return m_state == ESeatState.NONE || m_state == ESeatState.ALLOCATED_FOR_CLIENT || m_state == ESeatState.LOCAL_ALLOCATED || m_state == ESeatState.REMOTE_CLIENT_REPRESENTATION; }
+        get { return m_state == ESeatState.RESERVED_FOR_CLIENT || m_state == ESeatState.ALLOCATED_FOR_CLIENT || m_state == ESeatState.LOCAL_ALLOCATED || m_state == ESeatState.REMOTE_CLIENT_REPRESENTATION; }
     }
 
     public bool IsBot

@@ -29,7 +29,7 @@ public class CGoToActor : CAiCommand
         }
 
         // The command leaves the queue once GoTo returns false.
-        if (!m_host.GoTo(m_target.transform.position, Vector3.zero))
+        if (!m_host.GoTo(m_target.transform.position, Vector3.zero, 0))
         {
             m_host.DequeueCommand();
         }

@@ -14,7 +14,7 @@ public class CGoToPoint : CAiCommand
 
     public override void Update()
     {
-        if (!m_host.GoTo(m_point, Vector3.zero))
+        if (!m_host.GoTo(m_point, Vector3.zero, 0))
         {
             m_host.Actor.StopTurning();
             m_host.Actor.StopMoving();

@@ -5,7 +5,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// Allows up to m_maxInstances playing sounds; HIGH priority sounds always pass and fade out the
+/// Allows up to m_maxInstances playing sounds; Override priority sounds always pass and fade out the
 /// oldest.
 /// </summary>
 public class CGroupOverridePolicy : IRegulatorPolicy
@@ -26,8 +26,8 @@ public class CGroupOverridePolicy : IRegulatorPolicy
 
 	public float CheckPolicy(CFxInstance p_instance, float p_intensity)
 	{
-		// Example: max 3 with 3 playing refuses a normal sound but admits a HIGH one.
-		if (m_list.Count < m_maxInstances || p_instance.m_overridePriority == EFxPriority.HIGH)
+		// Example: max 3 with 3 playing refuses a normal sound but admits an Override one.
+		if (m_list.Count < m_maxInstances || p_instance.m_overridePriority == EOverridePriority.Override)
 			return p_intensity;
 		else
 			return 0;

@@ -191,7 +191,7 @@ public class CImageModelBoxOrganizer : CWidget
 		for(int i = m_models.Count - 1; i >= 0; i--)
 		{
 			IImageBoxModel imageBoxModel = m_models[i];
-			if(imageBoxModel.GetLastDrawnArea().Contains(e.MousePosition) && e.Button == EMouseButtons.LEFT)
+			if(imageBoxModel.GetLastDrawnArea().Contains(e.MousePosition) && e.Button == EMouseButton.LEFT_BUTTON)
 			{
 				Vector2 auxPosition = e.MousePosition;
 				if(imageBoxModel.Click(ref auxPosition))

@@ -58,8 +58,8 @@ public class CInfernoFxEngine : CBaseEffectEngine
 
     private void PlaySummonEvent()
     {
-        // A zone whose type is still NONE at Start plays no summon effects.
-        if (m_infernoActor.DamagetType == EDamageType.NONE)
+        // A zone whose type is NORMAL at Start plays no summon effects.
+        if (m_infernoActor.DamagetType == EDamageType.NORMAL)
         {
             return;
         }

@@ -243,9 +243,9 @@ public class CInputController : IUpdatatable
         return false;
     }
 
-    public void BlockDropIn(bool val)
+    public void BlockDropIn(bool block = true)
     {
-        if (val)
+        if (block)
             m_dropInBlocked++;
         else
             m_dropInBlocked--;

@@ -15,7 +15,7 @@ public class CInviteLimboState : CBaseGameState
         // After 30 seconds with no state change, the game returns to the main menu.
         yield return new WaitForSeconds(30f);
 
-        CGameController.GetInstance().LoadLevel("MainMenu", hide_players: false, show_loading: true).OnCompletion =
+        CGameController.GetInstance().LoadLevel("MainMenu", false, true).OnCompletion =
             (r) => { CGameState.ChangeState<CMainMenuState>(); };
     }
 

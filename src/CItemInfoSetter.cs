@@ -38,7 +38,7 @@ public class CItemInfoSetter : CEventListener
 				// The description text code is the selection name with "_description" appended.
 				m_itemDescription.TextCode = name+"_description";
 			}
-			CItemDescription itemDescription = CItemController.GetInstance().GetItemDescription(name);
+			IItemDescription itemDescription = CItemController.GetInstance().GetItemDescription(name);
             if (m_itemIcon != null)
             {
                 // Weapons use a skill icon keyed by weapon type, e.g. "SKILL_" plus the

@@ -11,7 +11,7 @@ public class CLifeDropItem : CGPDropItem {
 		
 		base.Awake ();
 	
-		if(m_dropType == EDropType.SMALL) {
+		if(m_dropType == EDropType.SMALL_HEALTH) {
 			CFxManager.StaticPlay("Others/Drops/DropSmallHealth", transform.position);
 		}
 		else {
@@ -53,7 +53,7 @@ public class CLifeDropItem : CGPDropItem {
 			CGameEventEngine.GetInstance().TriggerEvent( EInteractiveGameEvent.ENEMY_DROP_PICK_UP, p, null, this );
 		}
 
-		if(m_dropType == EDropType.SMALL) {
+		if(m_dropType == EDropType.SMALL_HEALTH) {
 			CFxManager.StaticPlay("Others/Drops/PickSmallLife", transform.position);
 		}
 		else {

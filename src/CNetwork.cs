@@ -689,7 +689,7 @@ public class CNetwork : CCriticalComponent
 			return null;
 		}
 
-		return component.AllComponents[p_componentIndex];
+		return component.AllComponents[p_componentIndex] as CCriticalComponent;
 	}
 
     private static string BuildFuncFullName(string p_rpcName, Type p_targetType)

@@ -320,7 +320,7 @@ public class CNetworkedLobbyState : CBaseGameState
                 if (mc.IsInMatch())
                 {
                     string lvl = mc.GetCurrentLevel();
-                    IFuture future = CGameController.GetInstance().LoadLevel(lvl, loadMonsters: true, sendToOthers: true);
+                    IFuture future = CGameController.GetInstance().LoadLevel(lvl, true, true);
                     future.OnCompletion =
                         (CAsyncResponse resp) =>
                         {

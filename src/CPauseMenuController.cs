@@ -75,7 +75,7 @@ public class CPauseMenuController
 			return;
 		}
 		var prefab = Resources.Load( m_challengePrefabPath );
-		voChallenges.ClearChilds();
+		voChallenges.ClearChilds(true);
 		if ( challenges != null
 			&& challenges.Length > 0 )
 		{

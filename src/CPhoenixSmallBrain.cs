@@ -308,6 +308,12 @@ public class CPhoenixSmallBrain : CBasicBrawlerBrain
 	{
 		protected Tree m_behavior;
 		private CPhoenixSmallBrain owner;
+
+		public CBehavior(CPhoenixSmallBrain owner, string treeName)
+		{
+			this.owner = owner;
+			m_behavior = new Tree(treeName, this);
+		}
 		
 		public float GetFrequency()
 		{

@@ -20,7 +20,7 @@ public class CPlayerFrameModel
 	        Name = p.ProfileName();
 	        Stars = p.Stars;
 	        Gold = p.Gold;
-            Face = isReady ? ELobbyFrameState.READY : ELobbyFrameState.HERE;
+            Face = isReady ? ELobbyFrameState.READY_FACE_ID : ELobbyFrameState.PLAYER_FACE_ID;
 			foreach ( EEquipmentType slot in slots )
 			{
 				// Only entries that are CItemDescription are kept; others are dropped.

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 public static partial class CRPCSerializer
 {
     /// <summary>
@@ -32,6 +33,49 @@ public static partial class CRPCSerializer
     public static CRPCDefinition GetDefinitionByIndex(short p_index)
     {
         return (CRPCDefinition)m_RPCIndexToDef[p_index];
+    }
+
+    /// <summary>
+    /// Fills both tables the first time the class is used. Each generated <Class>_<Method>_Serialization
+    /// names one RPC; the RPCs are numbered in ordinal order of those names, so every peer running the
+    /// same code gives each RPC the same index. An RPC whose method is not in this build keeps its
+    /// number but is not registered.
+    /// </summary>
+    static CRPCSerializer()
+    {
+        m_RPCNameToDef = new Hashtable();
+        m_RPCIndexToDef = new Hashtable();
+        List<string> names = new List<string>();
+        foreach (MethodInfo m in typeof(CRPCSerializer).GetMethods(BindingFlags.Static | BindingFlags.NonPublic))
+            if (m.Name.EndsWith("_Serialization"))
+                names.Add(m.Name.Substring(0, m.Name.Length - "_Serialization".Length));
+        names.Sort(System.StringComparer.Ordinal);
+        for (short i = 0; i < names.Count; i++)
+        {
+            MethodInfo rpc = FindRPCMethod(names[i]);
+            if (rpc == null)
+                continue;
+            CRPCDefinition def = new CRPCDefinition(i, rpc,
+                (RPCSerializationFunction)System.Delegate.CreateDelegate(typeof(RPCSerializationFunction), typeof(CRPCSerializer), names[i] + "_Serialization"),
+                (RPCDeserializationFunction)System.Delegate.CreateDelegate(typeof(RPCDeserializationFunction), typeof(CRPCSerializer), names[i] + "_Deserialization"),
+                (RPCReturnSerializationFunction)System.Delegate.CreateDelegate(typeof(RPCReturnSerializationFunction), typeof(CRPCSerializer), names[i] + "_ReturnSerialization"),
+                (RPCReturnDeserializationFunction)System.Delegate.CreateDelegate(typeof(RPCReturnDeserializationFunction), typeof(CRPCSerializer), names[i] + "_ReturnDeserialization"));
+            m_RPCNameToDef[names[i]] = def;
+            m_RPCIndexToDef[i] = def;
+        }
+    }
+
+    /// <summary>
+    /// "<Class>_<Method>": the method of that name on the class or one of its bases.
+    /// </summary>
+    static MethodInfo FindRPCMethod(string p_name)
+    {
+        for (int i = p_name.IndexOf('_', 1); i > 0; i = p_name.IndexOf('_', i + 1))
+            for (System.Type t = typeof(CRPCSerializer).Assembly.GetType(p_name.Substring(0, i)); t != null; t = t.BaseType)
+                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (m.Name == p_name.Substring(i + 1))
+                        return m;
+        return null;
     }
 	#endregion
 #region Serialization Methods

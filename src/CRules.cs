@@ -157,7 +157,7 @@ public class CRules
         int count = canRules.Count;
         for (int i = 0; i < count; ++i)
         {
-            if (canRules[i](rule) == ERulesReturn.FAIL)
+            if (canRules[i](rule) == ERulesReturn.NO)
                 return false;
         }
 
@@ -205,7 +205,7 @@ public class CRules
                 // callbacks with side effects run twice.
                 ERulesReturn result = func(t);
 
-                if (result == ERulesReturn.FAIL)
+                if (result == ERulesReturn.NO)
                     aggregated = false;
 
                 sb.Append("  ").Append(obj).Append(" : ").Append(func(t)).Append("\n");

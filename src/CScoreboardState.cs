@@ -114,9 +114,9 @@ public class CScoreboardState : CBaseGameState
 	
     void OnPlayerDeactivate(CGameSeat seat, EDeactivationReason reason)
     {
-        // On a server quit the whole match is leaving, so no vote is cleared and no frame is
+        // On a game restart the whole match is leaving, so no vote is cleared and no frame is
         // swapped.
-        if(reason != EDeactivationReason.SERVER_QUIT)
+        if(reason != EDeactivationReason.GAME_RESTARTED)
         {
             // Clearing the vote to NONE lets the tally be re-run without the departed seat being
             // counted as a voter.

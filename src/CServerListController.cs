@@ -76,7 +76,7 @@ public class CServerListController : CBaseWidgetComponent<CWidget>
         m_connectionScreen = ((GameObject)GameObject.Instantiate(l_connectionScreenPrefab)).GetComponent<CWidget>();
         m_connectionScreen.ExecuteOnTagged<CLabel>("lblMsg", (obj) =>
         {
-            obj.TextCode = new CTextDotAnimation("ServerListing_ConnectingMsg");
+            obj.TextCode = new CTextDotAnimation("ServerListing_ConnectingMsg", 1f, 3);
         });
         m_connectionScreen.ExecuteOnTagged<CLabel>("lblMsgSize", (obj) =>
         {

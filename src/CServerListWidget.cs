@@ -186,7 +186,7 @@ public class CServerListWidget : CWidget {
 
     protected void CMouseClickEvent(CMouseClickEvent e)
     {
-        if (e.Button != EMouseButton.Left)
+        if (e.Button != EMouseButton.LEFT_BUTTON)
             return;
 
         SelectRoom(e.MousePosition);
@@ -196,7 +196,7 @@ public class CServerListWidget : CWidget {
 
     protected void CMouseDoubleClickEvent(CMouseDoubleClickEvent e)
     {
-        if (e.Button != EMouseButton.Left)
+        if (e.Button != EMouseButton.LEFT_BUTTON)
             return;
 
         int lastSelected = m_selectedRoom;

@@ -13,7 +13,7 @@ public class CSheepActor : CGrabbableActor
 	{
 		base.Awake ();
 
-        if((EPlayThru)CMatchController.GetInstance().PlayThru == EPlayThru.CAMPAIGN)
+        if((EPlayThru)CMatchController.GetInstance().PlayThru == EPlayThru.ARCANE_KINGDOM)
         {
             GameObject ammoDecoration = (GameObject)Resources.Load(s_ammoDecoration);
             DecorateSheep(ammoDecoration);

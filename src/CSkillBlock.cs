@@ -219,7 +219,7 @@ public class CSkillBlock : CBaseBrainTool
 	private void ThornDamage()
 	{
 		IFaction fact = Actor.GetFaction();
-		List<CActor> actorsInRange = fact.GetAllIHitInRange(transform.position, m_thornRadius);
+		IList<CActor> actorsInRange = fact.GetAllIHitInRange(transform.position, m_thornRadius);
 		foreach(CActor actor in actorsInRange)
 		{
 			actor.ExternalExecute(new CDamageCmd(Actor, m_thornDamage));

@@ -1,3 +1,4 @@
+using ActorMouseHelper;
 using UnityEngine;
 
 public class CSkillExplosiveArrow : CCooldownSkill2, IRangedTool

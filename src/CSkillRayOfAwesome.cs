@@ -1,3 +1,4 @@
+using ActorMouseHelper;
 using UnityEngine;
 
 public class CSkillRayOfAwesome : CBaseBrainTool

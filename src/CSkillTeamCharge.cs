@@ -54,9 +54,9 @@ public class CSkillTeamCharge : CCooldownSkill2
         {
             if (a != Actor && !a.IsDead())
             {
-                a.ExternalExecute(new CPushCmd(this.Actor, m_power, m_friction, EPushHitType.INTERACT, false, m_propagate));
+                a.ExternalExecute(new CPushCmd(this.Actor, m_power, m_friction, EPushHitType.INTERACT, false, m_propagate, 0, false));
                 // The extra 0.3 s keeps allies invulnerable slightly past the charge.
-                a.ExternalExecute(new CInvulnerableStatusCmd(this.Actor, m_endDelay + 0.3f));
+                a.ExternalExecute(new CInvulnerableStatusCmd(this.Actor, m_endDelay + 0.3f, false));
                 ++heroCount;
             }
         }
@@ -138,7 +138,7 @@ public class CSkillTeamCharge : CCooldownSkill2
 
     protected override void OnBegin()
     {
-        InstantTurnToMouse();
+        this.InstantTurnToMouse();
         base.OnBegin();
         // Invincibility covers deploy delay, active time and 0.3 s more.
         Actor.AddStatus(new CStatusInvincible(Actor, m_endDelay + m_realDeployDelay + 0.3f));

@@ -9,7 +9,7 @@ public class CSnapshot : MonoBehaviour
 {
     private CMix m_mix;
 
-    public ESnapshotLocking m_lock = ESnapshotLocking.NONE;
+    public ESnapshotLocking m_lock = ESnapshotLocking.Off;
     
     public CSnapshotInfo m_snapInfo = new CSnapshotInfo();
 

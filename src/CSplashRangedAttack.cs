@@ -23,7 +23,7 @@ public class CSplashRangedAttack : CRangedAttackTimed
 
         Quaternion rotation;
 
-        if (m_autoAimMode != CGameplayUtilities.AutoAim.NONE)
+        if (m_autoAimMode != EAutoAimMode.NONE)
         {
             rotation = CGameplayUtilities.GetAutoAimDirection(m_autoAimMode, transform, m_range, position, m_autoAimLayers.value);
         } else

@@ -9,8 +9,8 @@ public class CSprite : CWidget
     public int m_horizontalLines = 0;
     public int m_verticalLines = 0;
     public Vector2 m_TextureScale = Vector2.one;
-    public EAnchor m_anchorX = EAnchor.NONE;
-    public EAnchor m_anchorY = EAnchor.NONE;
+    public EAnchor m_anchorX = EAnchor.Left;
+    public EAnchor m_anchorY = EAnchor.Top;
 
     protected override void StartMe()
     {

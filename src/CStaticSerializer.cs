@@ -57,7 +57,7 @@ public class CStaticSerializer {
 			Debug.LogError("Invalid component index " + componentId + " for " + go.name);
 			return null;
 		}
-		return ret.AllComponents[componentId];
+		return ret.AllComponents[componentId] as CCriticalComponent;
 	}
 	
 	//-------------------------------------------------------//

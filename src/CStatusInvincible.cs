@@ -11,7 +11,7 @@ public class CStatusInvincible : CTimeBasedStatus
     /// <summary>
     /// This overload always turns on the effect feedback.
     /// </summary>
-    public CStatusInvincible(CActor actor, float dueTime, bool isPermanent) : this(actor, dueTime, isPermanent, true) { }
+    public CStatusInvincible(CActor actor, float dueTime, bool isPermanent = false) : this(actor, dueTime, isPermanent, true) { }
 
     public CStatusInvincible(CActor actor, float dueTime, bool isPermanent, bool needFxFeedback) : base(actor, dueTime, isPermanent, false)
     {

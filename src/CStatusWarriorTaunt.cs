@@ -39,7 +39,7 @@ using System.Collections.Generic;
 
             IFaction faction = m_actor.GetFaction();
             // Infinite range reaches every enemy the faction can hit.
-            List<CActor> enemies = faction.GetAllIHitInRange(m_actor.transform.position, float.PositiveInfinity);
+            IList<CActor> enemies = faction.GetAllIHitInRange(m_actor.transform.position, float.PositiveInfinity);
 
             foreach (CActor a in enemies)
             {

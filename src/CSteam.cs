@@ -1,6 +1,7 @@
 using ManagedSteam;
 using ManagedSteam.CallbackStructures;
 using ManagedSteam.Exceptions;
+using SteamTypes = ManagedSteam.SteamTypes;
 using SharpPIGS;
 using System;
 using System.Collections.Generic;

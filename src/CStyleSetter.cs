@@ -12,7 +12,7 @@ public class CStyleSetter : CBaseWidgetComponent<CWidget>, ILocalizable {
 		// style with its font already set.
 		Relocalize();
 		if(Widget != null) {
-			Widget.SetStyle(CWidget.EDefaultState.NORMAL, m_guiStyle);
+			Widget.SetStyle((int)CWidget.EDefaultState.NORMAL, m_guiStyle);
 		}
 	}
 

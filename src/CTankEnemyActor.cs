@@ -116,7 +116,7 @@ public class CTankEnemyActor : CEnemyActor
 		}
 
 		// Reached only for hits outside the shield's cover.
-		if(p_hit == EHitIntensity.NO_HIT)
+		if(p_hit == EHitIntensity.NONE)
 		{
 			Actor.TriggerEvent(EEvents.ON_ORDINARY_HIT, GetCurrentCmd());
 			return true;

@@ -100,7 +100,7 @@ public abstract class CTimeBasedAttack : CBaseAttack
 	private ERulesReturn CanCast (ERules rule) {
 		
 		// Blocks casting while attacking; a disabled component leaves the decision to other rules.
-		return (enabled ? (IsAttacking() ? ERulesReturn.FALSE : ERulesReturn.TRUE) : ERulesReturn.DONT_CARE);
+		return (enabled ? (IsAttacking() ? ERulesReturn.NO : ERulesReturn.YES) : ERulesReturn.DONT_CARE);
 	}
 
     public void OnDestroy()

@@ -76,7 +76,7 @@ public class CTreantActor : CBossActor
         // Waits out the deploy frames at 24 per second, plus the end delay and 2 more seconds,
         // before going back to one axe. (m_deployDelayFrame + 2) / 24 is integer division when the
         // field is an int.
-        CallAsync((m_passiveRanged.m_deployDelayFrame + 2) / 24 + m_passiveRanged.m_endDelay + 2, new AsyncOp(delegate(object[] args)
+        CallAsync((m_passiveRanged.m_deployDelayFrame + 2) / 24 + m_passiveRanged.m_endDelay + 2, new AsyncOp(delegate()
         {
             m_passiveRanged.m_maxAxes = 1;
             m_passiveRanged.SetAxesToInstantiate(1);

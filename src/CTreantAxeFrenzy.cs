@@ -11,7 +11,7 @@ public class CTreantAxeFrenzy : CCooldownSkill2
     
     private void Update ()
     {
-        CDMJoystick gameplayJoystick =  GetComponent<CEnemyCommanderInputBrain>().GetGameplayJoystick();
+        CGameplayJoystick gameplayJoystick =  GetComponent<CEnemyCommanderInputBrain>().GetGameplayJoystick();
         
         // Releasing roll while the skill is running interrupts it, and that turns frenzy off.
         if (IsOnCourse() && gameplayJoystick.RollButtonUp() )

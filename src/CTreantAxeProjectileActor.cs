@@ -93,7 +93,7 @@ public class CTreantAxeProjectileActor : CActor
         // survives.
         TakeDamage(m_damageOnBounce,true);
         m_canBounce = false;
-        CallAsync(0.3f,new AsyncOp(delegate(object[] args)
+        CallAsync(0.3f,new AsyncOp(delegate()
         { 
             m_canBounce = true; 
         }));
@@ -136,7 +136,7 @@ public class CTreantAxeProjectileActor : CActor
             
             // After 0.5 s the hit list is cleared, so players struck before the retarget can be
             // hit again.
-            CallAsync(0.5f, new AsyncOp(delegate(object[] args)
+            CallAsync(0.5f, new AsyncOp(delegate()
             {
                 GetComponent<CInteractOnCollison>().ClearHitted();
             }));

@@ -663,4 +663,34 @@ public static class CUnityExtensions {
             action.Invoke(element);
         }
     }
+
+    /// <summary>
+    /// The enum value delta places away in declared order, wrapping at both ends.
+    /// </summary>
+    public static T AddToEnum<T>(this T p_field, int delta) where T : System.IConvertible {
+        return CUnityUtils.AddToEnum(p_field, delta);
+    }
+
+    public static Collider[] GetAliveActors(this Collider[] cols) {
+        return CGameplayUtilities.GetAliveActors<Collider>(cols);
+    }
+
+    public static Collider[] GetDeadActors(this Collider[] cols) {
+        return CGameplayUtilities.GetDeadActors<Collider>(cols);
+    }
+
+    /// <summary>
+    /// Sorts the array in place, nearest to pos first, and returns it.
+    /// </summary>
+    public static Collider[] SortDistancesBottomUp(this Collider[] cols, Vector3 pos) {
+        return CGameplayUtilities.SortDistancesBottomUp(pos, cols);
+    }
+
+    public static Vector3 ProjectOnFloor(this Vector3 pos) {
+        return CUnityUtils.ProjectOnFloor(pos);
+    }
+
+    public static bool IsValidPosition(this Vector3 pos, float radius) {
+        return CUnityUtils.IsValidPosition(pos, radius);
+    }
 }

@@ -94,7 +94,7 @@ public class CWarriorActor : CHeroActor
 	{
 		if(m_skillBlock.IsOnCourse())
 		{
-			if(m_skillBlock.m_shieldType == ECoverType.TOTALCOVER)
+			if(m_skillBlock.m_shieldType == CSkillBlock.EShieldType.BUBBLE)
 			{
 				return true;
 			}

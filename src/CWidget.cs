@@ -14,6 +14,13 @@ public abstract class CWidget : CCriticalComponent, IComparable<CWidget>,IDebugg
 
 	public delegate bool ForEachChildDelegate2( CWidget w, int pos );
 
+	/// <summary>
+	/// Style distances for SetStyle: NORMAL is a style set on the widget itself.
+	/// </summary>
+	public enum EDefaultState {
+		NORMAL = 0
+	}
+
 	#region Variables
 
 	#region Editor Exposed
@@ -257,7 +264,7 @@ public abstract class CWidget : CCriticalComponent, IComparable<CWidget>,IDebugg
 	/// The widget is detached from its parent before destruction so the parent's list does not keep
 	/// a destroyed entry until the next sort.
 	/// </summary>
-	public static void DestroyWidget( CWidget w, bool destroyGo ) {
+	public static void DestroyWidget( CWidget w, bool destroyGo = true ) {
 		if ( w != null ) {
 			if ( w.Parent != null ) {
 				w.Parent.RemoveChild( w );
@@ -265,7 +272,7 @@ public abstract class CWidget : CCriticalComponent, IComparable<CWidget>,IDebugg
 			if ( destroyGo ) {
 				Destroy( w.gameObject );
 			} else {
-				Destroy( w );
+				UnityEngine.Object.Destroy( w );
 			}
 		}
 	}

@@ -65,7 +65,7 @@ public class CYetiAttack : CTimeBasedAttack {
 	private ERulesReturn CanWalk (ERules rule) {
 		
 		// The actor cannot walk while this attack is in progress.
-		return (enabled ? (IsAttacking() ? ERulesReturn.FALSE : ERulesReturn.TRUE) : ERulesReturn.DONT_CARE);
+		return (enabled ? (IsAttacking() ? ERulesReturn.NO : ERulesReturn.YES) : ERulesReturn.DONT_CARE);
 		
 	}
 

@@ -106,7 +106,7 @@ public class CDMScoreboardState : CBaseGameState
     {
         // A game reset tears down every seat, so only seats leaving for other reasons are turned
         // into bots and dropped from the vote.
-        if (reason != EDeactivationReason.GAME_RESET)
+        if (reason != EDeactivationReason.GAME_RESTARTED)
         {
             CNetwork.Call("RemoveVoter", this, RPCMode.Server, seat.Profile.GetGUID());
             // Marks the leaving seat as ready, so its frame shows the same ready label that bot
@@ -135,7 +135,7 @@ public class CDMScoreboardState : CBaseGameState
             CNetworkController.GetInstance().Disconnect();
         }
 
-        CGameController.GetInstance().LoadLevel("MainMenu", hide_players: true, show_loading: true).OnCompletion =
+        CGameController.GetInstance().LoadLevel("MainMenu", true, true).OnCompletion =
             (r) => { CGameState.ChangeState<CMainMenuState>(); };
     }
 
@@ -188,7 +188,7 @@ public class CDMScoreboardState : CBaseGameState
     {
         Debug.LogError("BackToLobby");
         string levelToLoad = "MainMenu";
-        var future = CGameController.GetInstance().LoadLevel(levelToLoad, hide_players:true, show_loading:true);
+        var future = CGameController.GetInstance().LoadLevel(levelToLoad, true, true);
         future.OnCompletion = (AsyncResponseCallback)((CAsyncResponse resp) =>
         {
             CGameState.ChangeState<CDMModeLobbyState>();
@@ -210,7 +210,7 @@ public class CDMScoreboardState : CBaseGameState
             CNetworkController.GetInstance().Disconnect();
         }
 
-        CGameController.GetInstance().LoadLevel("MainMenu", hide_players: true, show_loading: true).OnCompletion =
+        CGameController.GetInstance().LoadLevel("MainMenu", true, true).OnCompletion =
             (resp) => { CGameState.ChangeState<CMainMenuState>(); };
     }
 
@@ -454,7 +454,7 @@ public class CDMScoreboardState : CBaseGameState
             CMatchController.GetInstance().ResetMatch();
             string levelToLoad = CMatchController.GetInstance().GetCurrentLevel();
 
-            var future = CGameController.GetInstance().LoadLevel(levelToLoad, hide_players: true, show_loading: true);
+            var future = CGameController.GetInstance().LoadLevel(levelToLoad, true, true);
             future.OnCompletion = (AsyncResponseCallback)((CAsyncResponse resp) =>
             {
                 CGameState.ChangeState<CNetworkedGameState>();

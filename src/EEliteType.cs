@@ -8,4 +8,8 @@ public enum EEliteType
 	MULTIPLIER,
 	SLOW_AREA,
 	NINJA,
+	/// <summary>
+	/// An enemy that is no elite.
+	/// </summary>
+	NONE,
 }

@@ -13,5 +13,12 @@ public enum ERules
 	GRAB,
 	RIDE,
 	THROW,
-	INTERACT
+	INTERACT,
+	/// <summary>
+	/// Rules that only hold a lock: NONE gates no action, DESTROY_DELAY is held while a dead actor
+	/// tears down, ACTOR_CAN_CHANGE_VEHICLE while a rider is seated.
+	/// </summary>
+	NONE,
+	DESTROY_DELAY,
+	ACTOR_CAN_CHANGE_VEHICLE
 }

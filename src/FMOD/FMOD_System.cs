@@ -1,8 +1,8 @@
 namespace FMOD
 {
-    using System;
-    using System.Runtime.InteropServices;
-    using System.Text;
+    using global::System;
+    using global::System.Runtime.InteropServices;
+    using global::System.Text;
 
     /// <summary>
     /// Bit flags matching FMOD's native values, so they can be combined; keep every value

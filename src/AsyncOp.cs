@@ -1,0 +1,4 @@
+/// <summary>
+/// Work run later by CallAsync.
+/// </summary>
+public delegate void AsyncOp();

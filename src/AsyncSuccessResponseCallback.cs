@@ -1,0 +1,4 @@
+/// <summary>
+/// Called when a future succeeds.
+/// </summary>
+public delegate void AsyncSuccessResponseCallback(CAsyncSuccessObject success);

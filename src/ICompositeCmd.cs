@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks a command made of other commands.
+/// </summary>
+public interface ICompositeCmd
+{
+}

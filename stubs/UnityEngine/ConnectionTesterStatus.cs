@@ -1,0 +1,14 @@
+// Stand-in for the Unity engine's ConnectionTesterStatus (UnityEngine): the connection tester's answer.
+namespace UnityEngine
+{
+    public enum ConnectionTesterStatus
+    {
+        Error = -2,
+        Undetermined = -1,
+        PublicIPIsConnectable = 2,
+        PublicIPPortBlocked = 3,
+        PublicIPNoServerStarted = 4,
+        LimitedNATPunchthroughPortRestricted = 5,
+        LimitedNATPunchthroughSymmetric = 6
+    }
+}

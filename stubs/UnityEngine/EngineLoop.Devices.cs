@@ -1,0 +1,37 @@
+// Stand-in for the Unity player's device and media update (not a Unity API): the GUI/input/animation/audio/physics
+// part of the engine loop. At the start of each frame the input edges of the last frame end and pending key presses
+// begin, a fresh GUI event is made for OnGUI, and playing animations and audio advance by the frame's time.
+namespace UnityEngine
+{
+    public static partial class EngineLoop
+    {
+        static partial void ResetDevices()
+        {
+            Input.Reset();
+            GUI.Reset();
+            Event.BeginFrame();
+            Physics.Reset();
+            Screen.showCursor = true;
+            Gizmos.color = Color.white;
+            Gizmos.matrix = Matrix4x4.identity;
+            RenderSettings.ambientLight = new Color(0.2f, 0.2f, 0.2f, 1f);
+        }
+
+        static partial void DevicesFrame()
+        {
+            Input.BeginFrame();
+            GUI.BeginFrame();
+            Event.BeginFrame();
+            foreach (Object o in Object.FindObjectsOfType(typeof(Animation)))
+            {
+                Animation a = (Animation)o;
+                if (a.enabled) a.Advance(Time.deltaTime);
+            }
+            foreach (Object o in Object.FindObjectsOfType(typeof(AudioSource)))
+            {
+                AudioSource s = (AudioSource)o;
+                if (s.enabled) s.Advance(Time.FrameSeconds);
+            }
+        }
+    }
+}

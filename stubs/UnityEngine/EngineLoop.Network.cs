@@ -1,0 +1,16 @@
+// Stand-in for the Unity player's networking update (UnityEngine): the networking part of the engine loop.
+namespace UnityEngine
+{
+    public static partial class EngineLoop
+    {
+        static partial void ResetNetwork()
+        {
+            Network.Reset();
+        }
+
+        static partial void NetworkFrame()
+        {
+            Network.Frame();
+        }
+    }
+}

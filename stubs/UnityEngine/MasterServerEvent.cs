@@ -1,0 +1,15 @@
+// Stand-in for the Unity engine's MasterServerEvent (UnityEngine): what OnMasterServerEvent reports.
+namespace UnityEngine
+{
+    public enum MasterServerEvent
+    {
+        RegistrationFailedGameName = 0,
+        RegistrationFailedGameType = 1,
+        RegistrationFailedNoServer = 2,
+        RegistrationSucceeded = 3,
+        HostListReceived = 4,
+
+        // The game names the registration confirmation HostRegistered; it is the same event.
+        HostRegistered = RegistrationSucceeded
+    }
+}

@@ -1,0 +1,153 @@
+// Stand-in for the Unity engine's Physics (UnityEngine): only the members the game calls.
+// Queries test the real shapes (see PhysicsShape) of the scene's colliders that are enabled, on active objects and
+// on a layer in the mask; triggers are hit, as with Unity's default "raycasts hit triggers". Nothing is simulated.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class Physics
+    {
+        public const int IgnoreRaycastLayer = 1 << 2;
+        public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
+        public const int AllLayers = -1;
+
+        private static readonly HashSet<long> s_ignored = new HashSet<long>();
+
+        private struct Candidate
+        {
+            public Collider Collider;
+            public PhysicsShape Shape;
+        }
+
+        private static List<Candidate> Colliders(int layerMask)
+        {
+            List<Candidate> list = new List<Candidate>();
+            foreach (Object o in Object.FindObjectsOfType(typeof(Collider)))
+            {
+                Collider c = o as Collider;
+                if (c == null || !c.enabled) continue;
+                GameObject go = c.gameObject;
+                if (go == null || !go.activeInHierarchy) continue;
+                if ((layerMask & (1 << go.layer)) == 0) continue;
+                PhysicsShape shape;
+                if (!c.GetShape(out shape)) continue;
+                list.Add(new Candidate { Collider = c, Shape = shape });
+            }
+            return list;
+        }
+
+        // Every hit of a capsule (a0-a1, radius) swept along direction, nearest first.
+        private static List<RaycastHit> SweepAll(Vector3 a0, Vector3 a1, float radius, Vector3 direction, float maxDistance, int layerMask)
+        {
+            List<RaycastHit> hits = new List<RaycastHit>();
+            if (direction.sqrMagnitude <= 0f) return hits;
+            Vector3 dir = direction.normalized;
+            foreach (Candidate c in Colliders(layerMask))
+            {
+                float d; Vector3 p, n;
+                if (c.Shape.Sweep(a0, a1, radius, dir, maxDistance, out d, out p, out n))
+                {
+                    RaycastHit hit = new RaycastHit();
+                    hit.point = p; hit.normal = n; hit.distance = d; hit.collider = c.Collider;
+                    hits.Add(hit);
+                }
+            }
+            hits.Sort((x, y) => x.distance.CompareTo(y.distance));
+            return hits;
+        }
+
+        private static bool SweepFirst(Vector3 a0, Vector3 a1, float radius, Vector3 direction, float maxDistance, int layerMask, out RaycastHit hitInfo)
+        {
+            List<RaycastHit> hits = SweepAll(a0, a1, radius, direction, maxDistance, layerMask);
+            hitInfo = hits.Count > 0 ? hits[0] : new RaycastHit();
+            return hits.Count > 0;
+        }
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            RaycastHit hit;
+            return SweepFirst(origin, origin, 0f, direction, distance, layerMask, out hit);
+        }
+
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return SweepFirst(origin, origin, 0f, direction, distance, layerMask, out hitInfo);
+        }
+
+        public static bool Raycast(Ray ray, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return Raycast(ray.origin, ray.direction, distance, layerMask);
+        }
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return Raycast(ray.origin, ray.direction, out hitInfo, distance, layerMask);
+        }
+
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return SweepAll(origin, origin, 0f, direction, distance, layerMask).ToArray();
+        }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return RaycastAll(ray.origin, ray.direction, distance, layerMask);
+        }
+
+        public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return SweepFirst(origin, origin, radius, direction, distance, layerMask, out hitInfo);
+        }
+
+        public static bool SphereCast(Ray ray, float radius, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            RaycastHit hit;
+            return SweepFirst(ray.origin, ray.origin, radius, ray.direction, distance, layerMask, out hit);
+        }
+
+        public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return SweepFirst(ray.origin, ray.origin, radius, ray.direction, distance, layerMask, out hitInfo);
+        }
+
+        public static bool CapsuleCast(Vector3 point1, Vector3 point2, float radius, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            RaycastHit hit;
+            return SweepFirst(point1, point2, radius, direction, distance, layerMask, out hit);
+        }
+
+        public static bool CapsuleCast(Vector3 point1, Vector3 point2, float radius, Vector3 direction, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
+        {
+            return SweepFirst(point1, point2, radius, direction, distance, layerMask, out hitInfo);
+        }
+
+        public static bool CheckCapsule(Vector3 start, Vector3 end, float radius, int layermask = DefaultRaycastLayers)
+        {
+            foreach (Candidate c in Colliders(layermask))
+                if (c.Shape.Overlaps(start, end, radius)) return true;
+            return false;
+        }
+
+        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers)
+        {
+            List<Collider> found = new List<Collider>();
+            foreach (Candidate c in Colliders(layerMask))
+                if (c.Shape.Overlaps(position, position, radius)) found.Add(c.Collider);
+            return found.ToArray();
+        }
+
+        // Kept for the pair; with no collision simulation there is nothing for it to change.
+        public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore = true)
+        {
+            int a = collider1.GetInstanceID(), b = collider2.GetInstanceID();
+            long key = a < b ? ((long)a << 32) ^ (uint)b : ((long)b << 32) ^ (uint)a;
+            if (ignore) s_ignored.Add(key); else s_ignored.Remove(key);
+        }
+
+        internal static void Reset()
+        {
+            s_ignored.Clear();
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+using Assert = Xunit.Assert;
+
+namespace Game.Tests
+{
+    // Enemy brains and bots act through Behave trees and walk A* paths (stubs/Behave, stubs/Pathfinding).
+    public class AiTests
+    {
+        // A 30 x 30 floor with its top at y 0, the A* object on it, and a 2 x 2 x 16 wall across x = 0.
+        private static AstarPath BuildLevel()
+        {
+            Box("Floor", new Vector3(0f, -0.5f, 0f), new Vector3(30f, 1f, 30f));
+            Box("Wall", new Vector3(0f, 1f, 0f), new Vector3(2f, 2f, 16f));
+            return new GameObject("A*").AddComponent<AstarPath>();
+        }
+
+        private static GameObject Box(string name, Vector3 position, Vector3 scale)
+        {
+            GameObject go = new GameObject(name);
+            go.AddComponent<BoxCollider>();
+            go.transform.position = position;
+            go.transform.localScale = scale;
+            return go;
+        }
+
+        [Fact]
+        public void PathEngineGetsPathAroundWall()
+        {
+            EngineLoop.Reset();
+            BuildLevel();
+            CPathEngine engine = new GameObject("Walker").AddComponent<CPathEngine>();
+            Vector3 from = new Vector3(-8f, 0f, 0f), to = new Vector3(8f, 0f, 0f);
+
+            CPath2 path = engine.GetPath(from, to);
+            Assert.False(path.IsValid());
+            EngineLoop.Step();
+
+            Assert.True(path.IsValid());
+            // The wall reaches z = +-8, so the walk must go past its end: far longer than the 16 straight.
+            Assert.True(engine.LastPathLength() > 20f, "length " + engine.LastPathLength());
+            Vector3 at = from;
+            for (int i = 0; i < 100 && (at - to).sqrMagnitude > 0.01f; i++)
+            {
+                Vector3 next = path.GetNextWayPoint(at);
+                Assert.False(Physics.Raycast(at + Vector3.up, next - at, (next - at).magnitude), "leg " + at + " -> " + next + " crosses the wall");
+                at = next;
+            }
+            Assert.Equal(to, at);
+        }
+
+        [Fact]
+        public void PathTestFailsForWalledOffPoint()
+        {
+            EngineLoop.Reset();
+            AstarPath astar = BuildLevel();
+            // A closed pen of four walls around (10, 0, 10).
+            Box("PenN", new Vector3(10f, 1f, 13f), new Vector3(7f, 2f, 1f));
+            Box("PenS", new Vector3(10f, 1f, 7f), new Vector3(7f, 2f, 1f));
+            Box("PenW", new Vector3(7f, 1f, 10f), new Vector3(1f, 2f, 7f));
+            Box("PenE", new Vector3(13f, 1f, 10f), new Vector3(1f, 2f, 7f));
+            astar.Scan();
+            GameObject start = new GameObject("Start"), pen = new GameObject("Pen");
+            start.transform.position = new Vector3(-8f, 0f, 0f);
+            pen.transform.position = new Vector3(10f, 0f, 10f);
+            CPathTest test = new GameObject("Tester").AddComponent<CPathTest>();
+            test.m_nodes = new GameObject[] { start, pen };
+
+            test.Test();
+            EngineLoop.Run(3);
+            Assert.True(test.IsDone);
+            Assert.False(test.IsSuccessful);
+
+            test.m_inverseReturn = true;
+            Assert.True(test.IsSuccessful);
+        }
+    }
+}

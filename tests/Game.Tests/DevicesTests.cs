@@ -1,0 +1,285 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using UnityEngine;
+using Xunit;
+using Assert = Xunit.Assert;
+
+namespace Game.Tests
+{
+    // The game's code on top of the engine's GUI, animation and physics stand-ins.
+    public class DevicesTests
+    {
+        // A label widget with fixed text; shows the colour it was last drawn with.
+        public class TestLabel : CBasicLabel
+        {
+            protected override string TextProvider() { return "Play"; }
+            public Color DrawnColor { get { return m_color; } }
+        }
+
+        // Records what a sensor hands its filters.
+        public class RecordingFilter : CSensorFilter
+        {
+            public List<string> Found = new List<string>();
+            public override void HandleInformation(RaycastHit p_hit) { }
+            public override void HandleInformation(Collider[] p_colliders)
+            {
+                Found = p_colliders.Select(c => c.name).OrderBy(n => n).ToList();
+            }
+        }
+
+        private static void Steps(int frames)
+        {
+            for (int i = 0; i < frames; i++) EngineLoop.Step();
+        }
+
+        [Fact]
+        public void WidgetDrawerLaysOutTreeAndFadesWidgetIn()
+        {
+            EngineLoop.Reset();
+            new GameObject("Drawer").AddComponent<CWidgetDrawer>();
+
+            GameObject labelGo = new GameObject("Label");
+            TestLabel label = labelGo.AddComponent<TestLabel>();
+            label.m_label = new CLabelInstance();
+            label.m_label.m_shadows.Clear();
+            GameObject buttonGo = new GameObject("Button");
+            labelGo.transform.parent = buttonGo.transform;
+            CButton button = buttonGo.AddComponent<CButton>();   // adopts the label on Awake
+            Assert.Same(button, label.Parent);
+
+            button.SetStyle(0, new GUIStyle());
+            button.SetScale(1f);
+            button.m_desiredColor.a = 0f;
+            button.FadeIn(0.5f);
+
+            Steps(12);
+            // Each repaint the drawer gives the root the whole 1280x720 screen and the root passes it on.
+            Assert.Equal(new Rect(0, 0, 1280, 720), button.Area);
+            Assert.Equal(new Rect(0, 0, 1280, 720), label.Area);
+            float midAlpha = button.m_desiredColor.a;
+            Assert.InRange(midAlpha, 0.05f, 0.95f);
+            Assert.True(button.IsFading);
+            // The child is drawn with the fading parent's colour.
+            Assert.Equal(midAlpha, label.DrawnColor.a, 4);
+
+            Steps(30);
+            Assert.False(button.IsFading);
+            Assert.Equal(1f, button.m_desiredColor.a, 4);
+            Assert.Equal(1f, label.DrawnColor.a, 4);
+
+            // "Play" at font size 16: 4 characters of 8 px, one line of 19.2 px.
+            Vector2 size = button.MeasureArea();
+            Assert.Equal(32f, size.x, 3);
+            Assert.Equal(19.2f, size.y, 3);
+        }
+
+        private static CBaseAnimationEngine2 MakeAnimatedActor(WrapMode wrap)
+        {
+            GameObject go = new GameObject("Actor");
+            go.SetActive(false);   // fields are set before Awake, as a prefab's are
+            Animation animation = go.AddComponent<Animation>();
+            AnimationClip clip = new AnimationClip();
+            clip.SetCurve("", typeof(Transform), "localPosition.x", AnimationCurve.Linear(0f, 0f, 1f, 2f));
+            animation.AddClip(clip, "attack01");
+
+            CBaseAnimationEngine2 engine = go.AddComponent<CBaseAnimationEngine2>();
+            CAnimationData2 data = new CAnimationData2();
+            data.m_name = "Attack";
+            data.m_animations = new List<string> { "attack01" };
+            data.m_wrapMode = wrap;
+            engine.m_animationData = new[] { data };
+            go.SetActive(true);
+            return engine;
+        }
+
+        [Fact]
+        public void AnimationEnginePlaysClipByNameUntilItsLengthPasses()
+        {
+            EngineLoop.Reset();
+            CBaseAnimationEngine2 engine = MakeAnimatedActor(WrapMode.Default);
+            Animation animation = engine.GetComponent<Animation>();
+
+            engine.Play("attack");   // set names are matched ignoring case
+            Assert.True(animation.IsPlaying("attack01"));
+
+            Steps(30);
+            Assert.True(engine.GetAnimation("Attack").IsPlaying());
+            Assert.Equal(0.5f, engine.GetAnimation("Attack").GetTime(), 2);
+            Assert.Equal(1f, engine.transform.localPosition.x, 1);   // the clip's curve is applied
+
+            Steps(36);   // 1.1 s: past the 1 s clip
+            Assert.False(engine.GetAnimation("Attack").IsPlaying());
+            Assert.False(animation.isPlaying);
+
+            // A name the engine does not hold plays nothing.
+            engine.Play("jump");
+            Assert.False(engine.GetAnimation("jump").IsPlaying());
+            Assert.False(animation.Play("jump01"));
+        }
+
+        [Fact]
+        public void AnimationEngineLeavesLoopingClipPlaying()
+        {
+            EngineLoop.Reset();
+            CBaseAnimationEngine2 engine = MakeAnimatedActor(WrapMode.Loop);
+
+            engine.Play("Attack");
+            Steps(150);   // 2.5 s of a 1 s looping clip
+
+            Assert.True(engine.GetAnimation("Attack").IsPlaying());
+            Assert.Equal(2.5f, engine.GetAnimation("Attack").GetTime(), 2);
+            Assert.Equal(1f, engine.transform.localPosition.x, 1);   // sampled half way through its third loop
+        }
+
+        private static GameObject Body(string name, Vector3 position, int layer)
+        {
+            GameObject go = new GameObject(name);
+            go.transform.position = position;
+            go.layer = layer;
+            return go;
+        }
+
+        [Fact]
+        public void SphereSensorFindsCollidersInsideItsRadiusOnly()
+        {
+            EngineLoop.Reset();
+            int enemy = LayerMask.NameToLayer("Enemy");
+
+            Body("Near", new Vector3(3f, 0f, 0f), enemy).AddComponent<SphereCollider>().radius = 0.5f;
+            Body("Far", new Vector3(6f, 0f, 0f), enemy).AddComponent<SphereCollider>().radius = 0.5f;
+            // Centre 5.5 away, but the 4-unit wide wall reaches to 3.5 from the sensor.
+            BoxCollider wall = Body("Wall", new Vector3(0f, 0f, 5.5f), enemy).AddComponent<BoxCollider>();
+            wall.size = new Vector3(10f, 2f, 4f);
+            // Inside the radius but on another layer.
+            Body("Friend", new Vector3(0f, 0f, -2f), LayerMask.NameToLayer("Player")).AddComponent<SphereCollider>();
+            // Inside the radius but switched off.
+            Body("Off", new Vector3(-2f, 0f, 0f), enemy).AddComponent<SphereCollider>().enabled = false;
+            // Stretched by its scale: radius 0.5 x 4 = 2 reaches 3 from the sensor.
+            GameObject big = Body("Big", new Vector3(-5f, 0f, 0f), enemy);
+            big.transform.localScale = new Vector3(4f, 4f, 4f);
+            big.AddComponent<SphereCollider>();
+
+            GameObject sensorGo = new GameObject("Sensor");
+            sensorGo.SetActive(false);   // fields are set before OnEnable starts the ticks, as a prefab's are
+            RecordingFilter filter = sensorGo.AddComponent<RecordingFilter>();
+            CSphereSensor sensor = sensorGo.AddComponent<CSphereSensor>();
+            sensor.m_radius = 4f;
+            sensor.m_layer = 1 << enemy;
+            sensor.m_tickPerSecond = 10f;
+            sensor.m_filters = new CSensorFilter[] { filter };
+            sensorGo.SetActive(true);
+
+            Steps(1);
+            Assert.Equal(new[] { "Big", "Near", "Wall" }, filter.Found);
+
+            // The sensor ticks again a tenth of a second later and sees the moved body.
+            GameObject.Find("Far").transform.position = new Vector3(0f, 4.2f, 0f);
+            Steps(7);
+            Assert.Equal(new[] { "Big", "Far", "Near", "Wall" }, filter.Found);
+        }
+    
+        [Fact]
+        public void SelectionRectIsTheMainCamerasProjectionOfTheBox()
+        {
+            EngineLoop.Reset();
+            GameObject off = new GameObject("Off camera");
+            off.tag = "MainCamera";
+            off.AddComponent<Camera>().enabled = false;   // Camera.main skips a disabled camera
+            off.transform.position = new Vector3(0f, 50f, 0f);
+            GameObject eye = new GameObject("Eye");
+            eye.tag = "MainCamera";
+            eye.AddComponent<Camera>();   // at the origin looking along +z, 60 degrees high
+            BoxCollider box = Body("Crate", new Vector3(0f, 0f, 10f), 0).AddComponent<BoxCollider>();
+            box.size = new Vector3(2f, 2f, 2f);
+
+            Rect r = CRTSSelector.BoundsToScreenRect(box.bounds);
+
+            // The near face (z 9) spans 1 / (9 tan 30) of half the 720 px height on each side: 69.28 px;
+            // the 16:9 screen makes it as many pixels wide.
+            Assert.Equal(640f - 69.282f, r.xMin, 2);
+            Assert.Equal(640f + 69.282f, r.xMax, 2);
+            Assert.Equal(360f - 69.282f, r.yMin, 2);
+            Assert.Equal(360f + 69.282f, r.yMax, 2);
+        }
+
+        [Fact]
+        public void SavedKeyBindingReadsPressedKeyForItsFrames()
+        {
+            EngineLoop.Reset();
+            IInputButton jump = new CStackDeserializer("keycodeButton(Space)", false).GetButton();
+            Assert.False(jump.Value());   // no device: nothing is pressed
+
+            Input.SetKey(KeyCode.Space, true);
+            EngineLoop.Step();
+            Assert.True(jump.Down());
+            Assert.True(jump.Value());
+
+            EngineLoop.Step();   // held: down only on the first frame
+            Assert.False(jump.Down());
+            Assert.True(jump.Value());
+
+            Input.SetKey(KeyCode.Space, false);
+            EngineLoop.Step();
+            Assert.True(jump.Up());
+            Assert.False(jump.Value());
+
+            EngineLoop.Step();
+            Assert.False(jump.Up());
+        }
+
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void HttpServicePostsThroughWwwAndFailedRequestAnswersEmpty()
+        {
+            EngineLoop.Reset();
+            int port = FreePort();
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            server.Start();
+            try
+            {
+                Task serve = Task.Run(() =>
+                {
+                    HttpListenerContext ctx = server.GetContext();
+                    string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                    byte[] answer = System.Text.Encoding.UTF8.GetBytes(ctx.Request.HttpMethod + " " + ctx.Request.UserAgent + " " + body);
+                    ctx.Response.OutputStream.Write(answer, 0, answer.Length);
+                    ctx.Response.Close();
+                });
+
+                CWWWHTTPService service = new CWWWHTTPService();
+                service.SetUserAgent("tester");
+                Assert.Equal("POST tester offer=7", service.POST("http://127.0.0.1:" + port + "/offers", "offer=7"));
+                serve.Wait(5000);
+            }
+            finally
+            {
+                server.Stop();
+            }
+
+            // Nothing listens on that port now: the request fails and the callback gets empty text.
+            CWWWHTTPService failing = new CWWWHTTPService();
+            string got = null;
+            failing.AsyncPOST("http://127.0.0.1:" + port + "/offers", "offer=7", text => got = text);
+            for (int i = 0; i < 500 && got == null; i++)
+            {
+                Thread.Sleep(10);
+                failing.AnswerCallbacks();
+            }
+            Assert.Equal("", got);
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+using Assert = Xunit.Assert;
+
+namespace Game.Tests
+{
+    // Legacy networking with one process and no peers: this peer is the server, and the game's own
+    // CNetwork sends its RPCs through the baked serializers, the bit stream and RPCReceiver_N.
+    public class NetworkTests
+    {
+        // A networked scene object as the game builds them: the NetworkView, the component, and
+        // CNetworkComponent, which numbers the components when it wakes.
+        private static GameObject Networked(string name, Type component)
+        {
+            return new GameObject(name, typeof(NetworkView), component, typeof(CNetworkComponent));
+        }
+
+        private static void StartServer()
+        {
+            Networked("GameState", typeof(CNetwork));
+            Network.InitializeServer(4, 25002, false);
+            EngineLoop.Step();
+            Assert.True(CNetwork.IsConnected());
+            Assert.True(CNetwork.IsServer());
+        }
+
+        [Fact]
+        public void CallWithPlainValuesRunsTheRpcHereOnlyWhenTheModeIncludesThisPeer()
+        {
+            EngineLoop.Reset();
+            StartServer();
+            CStraightLineMovement move = Networked("Bolt", typeof(CStraightLineMovement)).GetComponent<CStraightLineMovement>();
+
+            // Others: serialized and sent, but there is nobody else, and this peer is left out.
+            CNetwork.Call("RPCSetSpeedAndDistance", move, RPCMode.Others, 1f, 2f);
+            Assert.Equal(10f, move.m_speed);
+
+            // The game's own caller sends it AllBuffered: it comes back through the bit stream here.
+            move.SetSpeedAndDistance(3.5f, 12f);
+            Assert.Equal(3.5f, move.m_speed);
+            Assert.Equal(12f, move.m_distance);
+        }
+
+        [Fact]
+        public void CallWithAGameObjectCarriesItByViewIdAndTheRpcGetsThatObject()
+        {
+            EngineLoop.Reset();
+            StartServer();
+            GameObject crate = new GameObject("Crate", typeof(NetworkView));
+
+            // BufferedDestroy sends _BufferedDestroy(crate) to all; the crate travels as its view id.
+            CNetwork.BufferedDestroy(crate);
+            Assert.True(crate != null);
+            EngineLoop.Step();
+            Assert.True(crate == null);
+        }
+
+        [Fact]
+        public void ConnectFindsNoPeerAndTheGameGetsTheFailureBeforeItsTimeout()
+        {
+            EngineLoop.Reset();
+            HostData host = new HostData();
+            host.ip = new string[] { "127.0.0.1" };
+            host.port = 25002;
+
+            IFuture future = CNetworkController.GetInstance().AsyncConnectByHostData(host);
+            EngineLoop.Run(60);
+
+            Assert.True(future.IsReady());
+            CAsyncNetworkConnectionObject result = (CAsyncNetworkConnectionObject)future.AsyncResponseObject;
+            Assert.Equal(NetworkConnectionError.ConnectionFailed, result.m_NCE);
+            Assert.False(result.m_timeOut);
+            Assert.Equal(NetworkPeerType.Disconnected, Network.peerType);
+        }
+
+        [Fact]
+        public void TheMasterServerAnswersTheHostListRequestWithNoHosts()
+        {
+            EngineLoop.Reset();
+            CTypedFuture<HostData[]> hosts = CNetworkController.GetInstance().GetHosts(false);
+            EngineLoop.Run(30);
+
+            Assert.True(hosts.IsReady());
+            Assert.True(hosts.IsSuccess());
+            Assert.Empty(hosts.Value);
+        }
+
+        [Fact]
+        public void ADtoGoesThroughTheStaticSerializerAndBackEqual()
+        {
+            EngineLoop.Reset();
+            CChatMessage sent = new CChatMessage("hello there", new Color(0.25f, 0.5f, 0.75f, 1f));
+            CCriticalBitStream bits = new CCriticalBitStream();
+            Stack<NetworkViewID> stack = new Stack<NetworkViewID>();
+
+            CStaticSerializer.SerializeCBaseDTO(sent, bits, stack);
+            CChatMessage back = (CChatMessage)CStaticSerializer.DeserializeCBaseDTO(new CCriticalBitStream(bits.Flush()), stack);
+
+            Assert.NotSame(sent, back);
+            Assert.Equal(sent.m_msgString, back.m_msgString);
+            Assert.Equal(sent.m_color, back.m_color);
+        }
+    }
+}
