@@ -286,7 +286,11 @@ namespace ManagedSteam
         }
 
         /// <summary>Never raised: no friend invites this user here.</summary>
-        public event Action<GameLobbyJoinRequested> GameLobbyJoinRequested;
+        public event Action<GameLobbyJoinRequested> GameLobbyJoinRequested
+        {
+            add { }
+            remove { }
+        }
 
         /// <summary>The overlay shows nothing.</summary>
         public void ActivateGameOverlayInviteDialog(SteamID lobby)
@@ -403,7 +407,11 @@ namespace ManagedSteam
         }
 
         /// <summary>Never raised: no microtransaction is started at Steam here, so none is ever authorized.</summary>
-        public event Action<MicroTxnAuthorizationResponse> MicroTxnAuthorization;
+        public event Action<MicroTxnAuthorizationResponse> MicroTxnAuthorization
+        {
+            add { }
+            remove { }
+        }
 
         public SteamID GetSteamID()
         {

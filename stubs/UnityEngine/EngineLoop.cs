@@ -59,6 +59,9 @@ namespace UnityEngine
         private static readonly List<LevelRequest> s_levels = new List<LevelRequest>();
         private static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
 
+        // Timers compare with this slack, so that float rounding of the summed frame times does not cost a frame.
+        private const float TimeSlack = Time.FrameSeconds * 0.01f;
+
         internal static bool QuitRequested;
         private static bool s_inStep;
 
@@ -492,7 +495,7 @@ namespace UnityEngine
             }
             if (y is WaitForSeconds)
             {
-                return Time.time >= run.m_resumeAt;
+                return Time.time + TimeSlack >= run.m_resumeAt;
             }
             return true;
         }
@@ -552,7 +555,7 @@ namespace UnityEngine
                     s_invokes.Remove(e);
                     continue;
                 }
-                if (Time.time < e.m_due)
+                if (Time.time + TimeSlack < e.m_due)
                 {
                     continue;
                 }
@@ -589,7 +592,7 @@ namespace UnityEngine
                 again = false;
                 foreach (DestroyEntry e in s_destroys.ToArray())
                 {
-                    if (Time.time + Time.FrameSeconds * 0.01f >= e.m_due)
+                    if (Time.time + TimeSlack >= e.m_due)
                     {
                         s_destroys.Remove(e);
                         if (Object.IsAlive(e.m_target))

@@ -11,14 +11,7 @@ namespace UnityEngine
 
         public static void RegisterHost(string gameTypeName, string gameName, string comment)
         {
-            if (string.IsNullOrEmpty(gameTypeName))
-                Network.QueueMessage("OnMasterServerEvent", MasterServerEvent.RegistrationFailedGameType);
-            else if (string.IsNullOrEmpty(gameName))
-                Network.QueueMessage("OnMasterServerEvent", MasterServerEvent.RegistrationFailedGameName);
-            else if (!Network.isServer)
-                Network.QueueMessage("OnMasterServerEvent", MasterServerEvent.RegistrationFailedNoServer);
-            else
-                Network.QueueMessage("OnMasterServerEvent", MasterServerEvent.RegistrationSucceeded);
+            Network.QueueMessage("OnMasterServerEvent", Network.isServer ? MasterServerEvent.RegistrationSucceeded : MasterServerEvent.RegistrationFailedNoServer);
         }
 
         public static void UnregisterHost()

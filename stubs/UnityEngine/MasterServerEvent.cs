@@ -3,8 +3,6 @@ namespace UnityEngine
 {
     public enum MasterServerEvent
     {
-        RegistrationFailedGameName = 0,
-        RegistrationFailedGameType = 1,
         RegistrationFailedNoServer = 2,
         RegistrationSucceeded = 3,
         HostListReceived = 4,

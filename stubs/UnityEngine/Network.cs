@@ -21,7 +21,6 @@ namespace UnityEngine
         public static bool isMessageQueueRunning = true;
 
         private static NetworkPeerType s_peerType = NetworkPeerType.Disconnected;
-        private static int s_listenPort;
         private static int s_levelPrefix;
         private static int s_lastAllocatedID;
         private static int s_lastSceneID;
@@ -31,9 +30,7 @@ namespace UnityEngine
         private static readonly List<QueuedMessage> s_messages = new List<QueuedMessage>();
 
         // This peer's guid (Unity's is a number), made once per process.
-        internal static readonly string Guid = ((ulong)System.Guid.NewGuid().GetHashCode() * 2654435761UL).ToString();
-
-        internal static int ListenPort { get { return s_listenPort; } }
+        internal static readonly string Guid = BitConverter.ToUInt64(System.Guid.NewGuid().ToByteArray(), 0).ToString();
 
         public static NetworkPeerType peerType { get { return s_peerType; } }
         public static bool isServer { get { return s_peerType == NetworkPeerType.Server; } }
@@ -53,7 +50,6 @@ namespace UnityEngine
                 return NetworkConnectionError.AlreadyConnectedToAnotherServer;
             }
             s_peerType = NetworkPeerType.Server;
-            s_listenPort = listenPort;
             QueueMessage("OnServerInitialized", null, false);
             return NetworkConnectionError.NoError;
         }
@@ -121,8 +117,6 @@ namespace UnityEngine
         {
             Object copy = Object.Instantiate(prefab, position, rotation);
             GameObject go = copy as GameObject;
-            if (go == null && copy is Component)
-                go = ((Component)copy).gameObject;
             if (go != null)
             {
                 NetworkView[] views = go.GetComponentsInChildren<NetworkView>(true);
@@ -180,8 +174,6 @@ namespace UnityEngine
             return null;
         }
 
-        internal static int BufferedCount { get { return s_buffer.Count; } }
-
         internal static void SendRPC(NetworkView view, string name, RPCMode mode, object[] args)
         {
             if (!CanSend())
@@ -208,8 +200,7 @@ namespace UnityEngine
             return false;
         }
 
-        // Unity calls the one [RPC] method of that name found on the view's GameObject, adding a
-        // NetworkMessageInfo when the method takes one last.
+        // Unity calls the one [RPC] method of that name found on the view's GameObject.
         private static void RunRPC(NetworkView view, string name, object[] args)
         {
             if (args == null)
@@ -219,22 +210,14 @@ namespace UnityEngine
                 MethodInfo method = FindRPCMethod(script.GetType(), name);
                 if (method == null)
                     continue;
-                ParameterInfo[] parms = method.GetParameters();
-                object[] callArgs = args;
-                if (parms.Length == args.Length + 1 && parms[parms.Length - 1].ParameterType == typeof(NetworkMessageInfo))
+                if (method.GetParameters().Length != args.Length)
                 {
-                    callArgs = new object[args.Length + 1];
-                    Array.Copy(args, callArgs, args.Length);
-                    callArgs[args.Length] = new NetworkMessageInfo(time, player, view);
-                }
-                if (parms.Length != callArgs.Length)
-                {
-                    Debug.LogError("Sending RPC '" + name + "' failed because the number of supplied parameters doesn't match the rpc declaration. Expected " + parms.Length + " but got " + args.Length + " parameters.");
+                    Debug.LogError("Sending RPC '" + name + "' failed because the number of supplied parameters doesn't match the rpc declaration. Expected " + method.GetParameters().Length + " but got " + args.Length + " parameters.");
                     return;
                 }
                 try
                 {
-                    method.Invoke(script, callArgs);
+                    method.Invoke(script, args);
                 }
                 catch (TargetInvocationException e)
                 {
@@ -272,7 +255,6 @@ namespace UnityEngine
         internal static void Reset()
         {
             s_peerType = NetworkPeerType.Disconnected;
-            s_listenPort = 0;
             s_levelPrefix = 0;
             s_lastAllocatedID = 0;
             s_lastSceneID = 0;

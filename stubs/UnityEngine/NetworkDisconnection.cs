@@ -3,7 +3,6 @@ namespace UnityEngine
 {
     public enum NetworkDisconnection
     {
-        LostConnection = 20,
         Disconnected = 21
     }
 }

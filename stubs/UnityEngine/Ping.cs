@@ -4,17 +4,12 @@ namespace UnityEngine
 {
     public sealed class Ping
     {
-        private readonly string m_ip;
-
         public Ping(string address)
         {
-            m_ip = address;
         }
 
         public bool isDone { get { return true; } }
 
         public int time { get { return -1; } }
-
-        public string ip { get { return m_ip; } }
     }
 }

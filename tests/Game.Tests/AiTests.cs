@@ -76,5 +76,34 @@ namespace Game.Tests
             test.m_inverseReturn = true;
             Assert.True(test.IsSuccessful);
         }
+
+        [Fact]
+        public void BrawlerBrainTicksItsTreeAtItsFrequency()
+        {
+            EngineLoop.Reset();
+            List<string> ticks = new List<string>(); List<string> other = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => { if (text.StartsWith("Wrong Name!")) ticks.Add(text); else other.Add(type + " " + text + " @ " + stack); });
+            GameObject go = new GameObject("Brawler");
+            go.SetActive(false);
+            go.AddComponent<CNetworkComponent>();
+            CBasicBrawlerBrain brain = go.AddComponent<CBasicBrawlerBrain>();
+            brain.m_behaviourName = "BrawlerTree";
+            brain.m_sensors = new CBaseSensor[0];
+            go.SetActive(true);
+            EngineLoop.Step();
+            Assert.Empty(ticks);
+
+            brain.running = true;
+            EngineLoop.Run(60);
+
+            // The brain waits half a period between ticks: 2 x 4 ticks in the second, the first at once.
+            Assert.InRange(ticks.Count, 8, 9);
+            Assert.Equal("Wrong Name! BrawlerTree", ticks[0]);
+
+            Assert.Fail(string.Join("\n", other));
+            brain.running = false;
+            EngineLoop.Run(30);
+            Assert.InRange(ticks.Count, 8, 9);
+        }
     }
 }

@@ -39,6 +39,13 @@ namespace Game.Tests
             }
             Application.RegisterLogCallback(null);
             PIGSContext.ClearOwnedForTest();
+            NewSession(typeof(CIGSOffersRepository)); // forget the bundles a test made
+        }
+
+        // Drops a lazily made singleton, as a new run of the game starts without it.
+        private static void NewSession(Type singleton)
+        {
+            singleton.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         // The scene's CSteam, signed in as the bootstrap state does it.
@@ -61,10 +68,11 @@ namespace Game.Tests
                 Directory.Delete("SteamCloud", true);
             }
             StartSteam();
+            NewSession(typeof(CProfileController));
 
             IProfile created = CProfileController.GetInstance().CreateProfile("Ann");
             // A new session: the controller reads every profile back from the cloud.
-            typeof(CProfileController).GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            NewSession(typeof(CProfileController));
             IList<IProfile> loaded = CProfileController.GetInstance().GetAllProfiles();
 
             Assert.Single(loaded);
@@ -91,7 +99,7 @@ namespace Game.Tests
             StartSteam();
             CIGSOffersRepository repository = CIGSOffersRepository.GetInstance();
             repository.RefreshPigsData();
-            IItemBundle spawners = repository.ItemBundleRepository.__onlyUseOnGetDescription__GetItemBundle("item", "SPAWNER_PACK");
+            IItemBundle spawners = repository.ItemBundleRepository.__onlyUseOnGetDescription__GetItemBundle("_nullArmorEnchant", "SPAWNER_PACK");
 
             Assert.Equal("2.24 USD", spawners.Price);
             Assert.Equal(25, spawners.Discount);
