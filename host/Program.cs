@@ -37,6 +37,7 @@ public static class Program
         scene.AddComponent<CWidgetDrawer>();
         scene.AddComponent<CNetwork>();
         scene.AddComponent<CLevelLoaderHelper>();
+        scene.AddComponent<CMouseCursor>();
         scene.AddComponent<CGameOptionController>();
         scene.AddComponent<CMixDirector>();
         scene.AddComponent<CFMODManager>();

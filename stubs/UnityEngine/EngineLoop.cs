@@ -75,9 +75,16 @@ namespace UnityEngine
         static partial void ResetDevices();
         static partial void DevicesFrame();
 
-        // Empty scene, clock at 0; the previous scene's objects are dropped without messages.
+        // Empty scene, clock at 0; the previous scene's objects are destroyed as when play ends (OnDisable, OnDestroy).
         public static void Reset()
         {
+            foreach (GameObject go in s_scene.ToArray())
+            {
+                if (Object.IsAlive(go) && go.transform.m_parent == null)
+                {
+                    DestroyNow(go);
+                }
+            }
             foreach (GameObject go in s_scene)
             {
                 go.m_destroyed = true;

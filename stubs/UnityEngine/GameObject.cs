@@ -148,6 +148,7 @@ namespace UnityEngine
                 return null;
             }
             Component c = (Component)Activator.CreateInstance(componentType, true);
+            Instantiator.FillSerializedDefaults(c, 0);
             c.m_gameObject = this;
             m_components.Add(c);
             return c;

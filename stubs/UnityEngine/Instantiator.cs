@@ -120,6 +120,42 @@ namespace UnityEngine
             }
         }
 
+        // Unity's serializer never leaves a serialized field null: a new component has empty strings, empty arrays and
+        // lists, and a new instance of each [Serializable] class field.
+        internal static void FillSerializedDefaults(object target, int depth)
+        {
+            for (Type t = target.GetType(); t != null && !IsEngineCore(t); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) || f.GetValue(target) != null)
+                    {
+                        continue;
+                    }
+                    Type ft = f.FieldType;
+                    if (ft == typeof(string))
+                    {
+                        f.SetValue(target, string.Empty);
+                    }
+                    else if (ft.IsArray && ft.GetArrayRank() == 1)
+                    {
+                        f.SetValue(target, Array.CreateInstance(ft.GetElementType(), 0));
+                    }
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                    {
+                        f.SetValue(target, Activator.CreateInstance(ft));
+                    }
+                    else if (depth < MaxDepth && ft.IsClass && !ft.IsAbstract && ft.IsSerializable && !typeof(Object).IsAssignableFrom(ft)
+                        && !typeof(Delegate).IsAssignableFrom(ft) && !typeof(IEnumerable).IsAssignableFrom(ft) && ft.GetConstructor(Type.EmptyTypes) != null)
+                    {
+                        object value = Activator.CreateInstance(ft);
+                        FillSerializedDefaults(value, depth + 1);
+                        f.SetValue(target, value);
+                    }
+                }
+            }
+        }
+
         // The copy's value for a field value; false where Unity would not copy it (the copy keeps its own).
         private static bool TryMap(object value, Type declared, Dictionary<object, object> map, int depth, out object result)
         {

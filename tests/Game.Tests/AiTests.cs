@@ -81,8 +81,12 @@ namespace Game.Tests
         public void BrawlerBrainTicksItsTreeAtItsFrequency()
         {
             EngineLoop.Reset();
-            List<string> ticks = new List<string>(); List<string> other = new List<string>();
-            Application.RegisterLogCallback((text, stack, type) => { if (text.StartsWith("Wrong Name!")) ticks.Add(text); else other.Add(type + " " + text + " @ " + stack); });
+            List<string> ticks = new List<string>(), faults = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) =>
+            {
+                if (text.StartsWith("Wrong Name!")) ticks.Add(text);
+                if (type == LogType.Exception) faults.Add(text);
+            });
             GameObject go = new GameObject("Brawler");
             go.SetActive(false);
             go.AddComponent<CNetworkComponent>();
@@ -100,10 +104,48 @@ namespace Game.Tests
             Assert.InRange(ticks.Count, 8, 9);
             Assert.Equal("Wrong Name! BrawlerTree", ticks[0]);
 
-            Assert.Fail(string.Join("\n", other));
             brain.running = false;
             EngineLoop.Run(30);
             Assert.InRange(ticks.Count, 8, 9);
+            Assert.Empty(faults);
+        }
+
+        [Fact]
+        public void BotGoToActionWalksItsActorAroundTheWall()
+        {
+            EngineLoop.Reset();
+            List<string> faults = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception || type == LogType.Error) faults.Add(text + stack); });
+            BuildLevel();
+            GameObject director = new GameObject("Director");
+            director.SetActive(false);
+            director.AddComponent<CLayerRepository>();
+            director.AddComponent<CGameDirector>();
+            director.SetActive(true);
+            GameObject bot = new GameObject("Bot");
+            bot.SetActive(false);
+            bot.AddComponent<CNetworkComponent>();
+            bot.AddComponent<CActor>();
+            bot.AddComponent<CharacterController>();
+            bot.AddComponent<CBaseMotorEngine>().m_moveSpeed = new CFloatAttribute(5f);
+            CBlackBoard blackBoard = bot.AddComponent<CBlackBoard>();
+            CPathEngine pathEngine = bot.AddComponent<CPathEngine>();
+            bot.SetActive(true);
+            bot.transform.position = new Vector3(-8f, 0f, 0f);
+            Vector3 target = new Vector3(8f, 0f, 0f);
+            CBehaviour behaviour = new CBehaviour(blackBoard, pathEngine, "BotTree");
+            blackBoard.Write(EBlackboardVar.BOT_GO_TO_POSITION, target);
+
+            List<Vector3> walk = new List<Vector3>();
+            for (int frame = 0; frame < 600; frame++)
+            {
+                behaviour.TickBotGoToAction(null, "", 0f, behaviour, null);
+                EngineLoop.Step();
+                walk.Add(bot.transform.position);
+            }
+
+            Assert.Fail(string.Join("\n", faults) + " ended " + bot.transform.position);
+            Assert.True(Vector3.Distance(bot.transform.position, target) < 4f, "ended at " + bot.transform.position);
         }
     }
 }
