@@ -8,7 +8,7 @@ namespace Behave.Runtime
 {
     public class Tree
     {
-        public const float DefaultFrequency = 4f;
+        private const float DefaultFrequency = 4f;
 
         private readonly string m_name;
         private readonly IAgent m_agent;

@@ -6,13 +6,13 @@ namespace Pathfinding
 {
     public struct Int3
     {
-        public const int Precision = 1000;
+        internal const int Precision = 1000;
 
         public int x;
         public int y;
         public int z;
 
-        public Int3(int x, int y, int z)
+        internal Int3(int x, int y, int z)
         {
             this.x = x;
             this.y = y;

@@ -22,7 +22,7 @@ namespace Pathfinding
     {
         public Node node;
 
-        public NNInfo(Node node)
+        internal NNInfo(Node node)
         {
             this.node = node;
         }

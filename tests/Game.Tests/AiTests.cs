@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
@@ -15,6 +14,23 @@ namespace Game.Tests
             Box("Floor", new Vector3(0f, -0.5f, 0f), new Vector3(30f, 1f, 30f));
             Box("Wall", new Vector3(0f, 1f, 0f), new Vector3(2f, 2f, 16f));
             return new GameObject("A*").AddComponent<AstarPath>();
+        }
+
+        // BuildLevel, plus the game director the motors ask for the floor layers. The director's own
+        // scene (HUDs, party) is not built, so it is started before the log is watched; the list
+        // returned collects the errors and exceptions logged from then on.
+        private static List<string> BuildWalkLevel()
+        {
+            BuildLevel();
+            GameObject director = new GameObject("Director");
+            director.SetActive(false);
+            director.AddComponent<CLayerRepository>();
+            director.AddComponent<CGameDirector>();
+            director.SetActive(true);
+            EngineLoop.Step();
+            List<string> faults = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception || type == LogType.Error) faults.Add(text); });
+            return faults;
         }
 
         private static GameObject Box(string name, Vector3 position, Vector3 scale)
@@ -114,14 +130,7 @@ namespace Game.Tests
         public void BotGoToActionWalksItsActorAroundTheWall()
         {
             EngineLoop.Reset();
-            List<string> faults = new List<string>();
-            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception || type == LogType.Error) faults.Add(text + stack); });
-            BuildLevel();
-            GameObject director = new GameObject("Director");
-            director.SetActive(false);
-            director.AddComponent<CLayerRepository>();
-            director.AddComponent<CGameDirector>();
-            director.SetActive(true);
+            List<string> faults = BuildWalkLevel();
             GameObject bot = new GameObject("Bot");
             bot.SetActive(false);
             bot.AddComponent<CNetworkComponent>();
@@ -144,8 +153,43 @@ namespace Game.Tests
                 walk.Add(bot.transform.position);
             }
 
-            Assert.Fail(string.Join("\n", faults) + " ended " + bot.transform.position);
-            Assert.True(Vector3.Distance(bot.transform.position, target) < 4f, "ended at " + bot.transform.position);
+            Assert.Empty(faults);
+            // It arrives (the action stops it within 3 units) without ever walking through the wall.
+            Assert.True(Vector3.Distance(bot.transform.position, target) <= 3.5f, "ended at " + bot.transform.position);
+            Assert.DoesNotContain(walk, p => Mathf.Abs(p.x) < 1f && Mathf.Abs(p.z) < 8f);
+        }
+
+        [Fact]
+        public void BrawlerChaseFollowsTheSeekersPathToItsTarget()
+        {
+            EngineLoop.Reset();
+            List<string> faults = BuildWalkLevel();
+            GameObject go = new GameObject("Brawler");
+            go.SetActive(false);
+            go.AddComponent<CNetworkComponent>();
+            go.AddComponent<CharacterController>();
+            go.AddComponent<CBaseMotorEngine>().m_moveSpeed = new CFloatAttribute(5f);
+            go.AddComponent<CMeleeAttack>().m_range = 2f;
+            CBasicBrawlerBrain brain = go.AddComponent<CBasicBrawlerBrain>();
+            go.SetActive(true);
+            go.transform.position = new Vector3(-8f, 0f, 0f);
+            GameObject target = new GameObject("Target");
+            target.transform.position = new Vector3(8f, 0f, 0f);
+            brain.Actor.SaveOnBlackboard(typeof(CFindTargetFilter), target.transform);
+
+            List<Vector3> walk = new List<Vector3>();
+            for (int frame = 0; frame < 600; frame++)
+            {
+                brain.TickChaseAction(null, "", 0f, brain, null);
+                EngineLoop.Step();
+                walk.Add(go.transform.position);
+            }
+
+            Assert.Empty(faults);
+            // The seeker hands the path to the brain's PathComplete; the brain walks it round the wall's
+            // end (the straight line stays at z 0) and stops in attack range.
+            Assert.True(Vector3.Distance(go.transform.position, target.transform.position) <= 2.5f, "ended at " + go.transform.position);
+            Assert.Contains(walk, p => p.z > 5f);
         }
     }
 }
