@@ -2,6 +2,7 @@
 // runs its frame loop. No class of src/ does this part; this builds what that scene holds, sets the values the
 // scene holds for them, and runs the engine stand-in's loop.
 using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 
@@ -45,6 +46,12 @@ public static class Program
         // The master server, NAT facilitator and connection tester are settings: a run points them at this machine.
         scene.GetComponent<CBootstrapState>().m_usePrilalioMasterServer = false;
         MasterServer.ipAddress = Network.natFacilitatorIP = Network.connectionTesterIP = "127.0.0.1";
+
+        // A rig (a machine set up by a rig.txt in the working folder) holds the rig's configuration too.
+        if (File.Exists("rig.txt"))
+        {
+            scene.AddComponent<CRigConfiguration>();
+        }
 
         scene.SetActive(true);
         return scene;

@@ -37,6 +37,7 @@ public partial class CLANBroadcast : MonoBehaviour
 
     public int m_udpRequestPort = 21666;
     public int m_udpAnswerPort = 21667;
+    public string m_requestAddress = "255.255.255.255"; // where requests go: the LAN's broadcast address, or one host
     public float m_messageBroadcastInterval = 1f;
     public string m_magicNumber = "CSDG";
 
@@ -87,7 +88,7 @@ public partial class CLANBroadcast : MonoBehaviour
             {
                 // The request is resent every interval until an answer arrives or the timeout
                 // passes, which covers lost UDP packets.
-                Send(BuildRequest(), new IPEndPoint(IPAddress.Broadcast, m_udpRequestPort));
+                Send(BuildRequest(), new IPEndPoint(IPAddress.Parse(m_requestAddress), m_udpRequestPort));
                 m_nextMessageTime = Time.time + m_messageBroadcastInterval;
             }
         }
@@ -136,7 +137,7 @@ public partial class CLANBroadcast : MonoBehaviour
         }
 
         // A receive still pending on the closed socket completes in DefaultReceiver, where
-        // EndReceive then throws instead of running ProcessMessage.
+        // EndReceive then throws instead of running ProcessMessage, and the receiver ends quietly.
         currentState = EBroadcastState.NotActive;
     }
 
@@ -146,12 +147,20 @@ public partial class CLANBroadcast : MonoBehaviour
         // The port travels as AsyncState so the same receiver serves both modes.
         IPEndPoint ReceiveIpGroup = new IPEndPoint(IPAddress.Any, (int)objResult.AsyncState);
 
-        Byte[] objBuffer = objUDPClient.EndReceive(objResult, ref ReceiveIpGroup);
+        try
+        {
+            Byte[] objBuffer = objUDPClient.EndReceive(objResult, ref ReceiveIpGroup);
 
-        // Only re-arms the receive when ProcessMessage wants more messages; otherwise listening
-        // ends here.
-        if (ProcessMessage(objBuffer, ReceiveIpGroup))
-            objUDPClient.BeginReceive(new AsyncCallback(DefaultReceiver), (int)objResult.AsyncState);
+            // Only re-arms the receive when ProcessMessage wants more messages; otherwise listening
+            // ends here.
+            if (ProcessMessage(objBuffer, ReceiveIpGroup))
+                objUDPClient.BeginReceive(new AsyncCallback(DefaultReceiver), (int)objResult.AsyncState);
+        }
+        catch (Exception)
+        {
+            // Stop closed (and dropped) the socket under this receive: listening ends here, and the
+            // socket's thread must not take the program down with it.
+        }
     }
 
     // Returns TRUE iff wants to get another message

@@ -138,8 +138,8 @@ public class CConnectionTest : CCriticalComponent
 
 		WWW webRequest = new WWW("http://stats.example/netTest/registerConnectionAttempt2.php", form);
 
-        // Needs an existing instance to host the coroutine, which only waits on the request; its
-        // result is not read.
+        // Needs an existing instance to host the coroutine, which waits on the request and logs
+        // a failure.
         m_instance.StartCoroutine(m_instance.WaitForRequest(webRequest));
     }
 
@@ -184,6 +184,7 @@ public class CConnectionTest : CCriticalComponent
     IEnumerator WaitForRequest(WWW request)
     {
         yield return request;
+        if (request.error != null) Debug.LogWarning("Telemetry post to " + request.url + " failed: " + request.error);
     }
 
 

@@ -50,6 +50,7 @@ namespace UnityEngine
                 return NetworkConnectionError.AlreadyConnectedToAnotherServer;
             }
             s_peerType = NetworkPeerType.Server;
+            MasterServer.ServerStarted(listenPort, useNat);
             QueueMessage("OnServerInitialized", null, false);
             return NetworkConnectionError.NoError;
         }
