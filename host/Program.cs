@@ -42,6 +42,8 @@ public static class Program
         scene.AddComponent<CGameOptionController>();
         scene.AddComponent<CMixDirector>();
         scene.AddComponent<CFMODManager>();
+        scene.AddComponent<CAchievement>();
+        scene.GetComponent<CNetworkedGameState>().m_gameAnnounceBox = (GameObject)Resources.Load("GameAnnounceBox");
 
         // The master server, NAT facilitator and connection tester are settings: a run points them at this machine.
         scene.GetComponent<CBootstrapState>().m_usePrilalioMasterServer = false;

@@ -45,7 +45,7 @@ public class CGameplayJoystick
     /// </summary>
     private void ClearMashButtonsOnPause(EGameEvent p_id, params object[] parms)
     {
-        foreach (KeyValuePair<EInputButtons, float> pair in m_mashTimers)
+        foreach (KeyValuePair<EInputButtons, float> pair in new List<KeyValuePair<EInputButtons, float>>(m_mashTimers))
         {
             m_mashTimers[pair.Key] = 0.25f;
         }
@@ -64,7 +64,7 @@ public class CGameplayJoystick
     {
         m_lastTriggerValue = Mathf.Abs(m_inputProvider().GetAxis(EInputAxis.AXIS_3).x);
 
-        foreach (KeyValuePair<EInputButtons, float> pair in m_mashTimers)
+        foreach (KeyValuePair<EInputButtons, float> pair in new List<KeyValuePair<EInputButtons, float>>(m_mashTimers))
         {
             m_mashTimers[pair.Key] += Time.deltaTime;
 

@@ -17,14 +17,15 @@ public class CInfiniteDungeon : CCriticalComponent
 
     private void Awake()
     {
-        // Only the server registers for block events and decides difficulty; clients receive the
-        // floor through the RPC.
+        // Only the server registers for block events and decides difficulty, once the loaded block
+        // is in gameplay (infinity difficulty is refused before); clients receive the floor through
+        // the RPC.
         if(CNetwork.IsServer())
         {
             BackEndEvents.EndBlock.Register(GoUpAFloor);
             CGameEventEngine.GetInstance().RegisterCallback(EGameEvent.BLOCK_END, OnBlockEnd);
            
-            UpdateMatchController();
+            BackEndEvents.PosMatchBlockLoaded.Register(UpdateMatchController);
 
             SyncFloorCount(true);
         }
@@ -73,6 +74,7 @@ public class CInfiniteDungeon : CCriticalComponent
         if(CNetwork.IsServer())
         {
             BackEndEvents.EndBlock.Unregister(GoUpAFloor);
+            BackEndEvents.PosMatchBlockLoaded.Unregister(UpdateMatchController);
             CGameEventEngine.GetInstance().UnregisterCallback(EGameEvent.BLOCK_END, OnBlockEnd);
         }
     }

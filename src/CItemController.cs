@@ -89,8 +89,8 @@ public class CItemController
             }
         }
 
-        // This comparer never returns 0, even for the same item or equal types. Every item here
-        // already has equiptType, so the order that comes out is not defined.
+        // Orders by type. Every item here already has equiptType, so all compare equal and the
+        // order that comes out is not defined.
         ret.Sort(delegate(IItemDescription x, IItemDescription y)
         {
             Boolean canOrder = false;
@@ -98,7 +98,7 @@ public class CItemController
             canOrder = ((Int32)x.Type) > ((Int32)y.Type);
             if (canOrder)
                 return 1;
-            return -1;
+            return ((Int32)x.Type) < ((Int32)y.Type) ? -1 : 0;
         });
 
         return ret;

@@ -251,7 +251,7 @@ public class CPageSelection : CWidget
 
 		this.OnChildRemoved += (CWidget w) =>
 		{
-			this.CurrentSelection = UnityEngine.Mathf.Clamp(this.CurrentSelection, ChildsCount, ChildsCount - 1);
+			this.CurrentSelection = UnityEngine.Mathf.Clamp(this.CurrentSelection, 0, ChildsCount - 1);
 			this.ShowArrows();
 		};
 

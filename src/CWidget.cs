@@ -1130,8 +1130,8 @@ public abstract class CWidget : CCriticalComponent, IComparable<CWidget>,IDebugg
 	public bool DefaultIteract( IInterfaceCursor cursor ) {
 		if ( BaseDefaultInteraction( cursor ) ) {
 			OnDefaultInteraction();
+			return true;
 		}
-		// This always returns false, even when the default interaction fired.
 		return false;
 	}
 

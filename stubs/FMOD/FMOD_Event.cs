@@ -3,12 +3,13 @@
 // - EventSystem.load takes a project (the bytes of a .fev). Real .fev files aren't here, so a project is read as UTF-8
 //   text, one event path per line as getEvent takes it (e.g. "dungeonland/Generic Feedback/FB_TRAIN_STOP"); blank lines
 //   are skipped. getEvent knows only the events of the loaded projects and answers ERR_EVENT_NOTFOUND for any other
-//   name; events have no parameters (getParameter answers ERR_EVENT_NOTFOUND).
+//   name; events have no parameters (getParameter answers ERR_EVENT_NOTFOUND). A line "cue:NAME" is no event: it
+//   declares the interactive-music cue NAME (cues are numbered in load order).
 // - An event keeps its state: start makes it PLAYING with its channels active, stop ends both. Nothing plays, so an
 //   event has no known length (EVENT_INFO.lengthms is -1, "realtime") and never finishes by itself: its callback is
 //   kept and never called.
-// - There is one event category, "master"; there are no music cues and no reverb presets (getReverbPreset answers
-//   ERR_EVENT_NOTFOUND). Everything else answers RESULT.OK.
+// - There is one event category, "master"; the music cues are those the loaded projects declare; there are no reverb
+//   presets (getReverbPreset answers ERR_EVENT_NOTFOUND). Everything else answers RESULT.OK.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -116,7 +117,11 @@ namespace FMOD
             foreach (string line in Encoding.UTF8.GetString(data, 0, length).Split('\n'))
             {
                 string path = line.Trim();
-                if (path.Length > 0)
+                if (path.StartsWith("cue:"))
+                {
+                    m_musicSystem.AddCue(path.Substring(4).Trim());
+                }
+                else if (path.Length > 0)
                 {
                     events.Add(path);
                 }
@@ -384,24 +389,55 @@ namespace FMOD
         }
     }
 
-    /// <summary>The interactive music system: the projects hold no cues.</summary>
+    /// <summary>The interactive music system: the cues the loaded projects declare, each with its id (its number).</summary>
     public class MusicSystem
     {
+        private readonly List<string> m_cues = new List<string>();
+        private int m_next;
+
+        internal void AddCue(string name)
+        {
+            m_cues.Add(name);
+        }
+
+        // The iterator points at a MUSIC_ENTITY of the cue it stands on, valid until the next call.
+        private RESULT Point(ref MUSIC_ITERATOR iterator, int index)
+        {
+            if (iterator.value != IntPtr.Zero)
+            {
+                Marshal.DestroyStructure(iterator.value, typeof(MUSIC_ENTITY));
+                Marshal.FreeHGlobal(iterator.value);
+                iterator.value = IntPtr.Zero;
+            }
+            m_next = index + 1;
+            if (index < m_cues.Count)
+            {
+                MUSIC_ENTITY entity = new MUSIC_ENTITY { id = (uint)index, name = m_cues[index] };
+                iterator.value = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(MUSIC_ENTITY)));
+                Marshal.StructureToPtr(entity, iterator.value, false);
+            }
+            return RESULT.OK;
+        }
+
         public RESULT getCues(ref MUSIC_ITERATOR iterator, string filter)
         {
             iterator.value = IntPtr.Zero;
-            return RESULT.OK;
+            return Point(ref iterator, 0);
         }
 
         public RESULT getNextCue(ref MUSIC_ITERATOR iterator)
         {
-            iterator.value = IntPtr.Zero;
-            return RESULT.OK;
+            return Point(ref iterator, m_next);
         }
 
         public RESULT prepareCue(uint id, ref MusicPrompt prompt)
         {
-            return RESULT.ERR_INVALID_PARAM;
+            if (id >= m_cues.Count)
+            {
+                return RESULT.ERR_INVALID_PARAM;
+            }
+            prompt = new MusicPrompt();
+            return RESULT.OK;
         }
 
         public RESULT getVolume(ref float volume)

@@ -6,10 +6,12 @@ namespace UnityEngine
 {
     // Keys sorted by time; between two keys the value follows a cubic Hermite spline set by the
     // out-tangent of the first and the in-tangent of the second; outside the keys it holds the
-    // first / last key's value.
+    // first / last key's value. Serialized like Unity's: a new component's curve field holds an empty curve, and
+    // Instantiate copies the keys.
+    [Serializable]
     public sealed class AnimationCurve
     {
-        readonly List<Keyframe> m_keys = new List<Keyframe>();
+        List<Keyframe> m_keys = new List<Keyframe>();
 
         public AnimationCurve()
         {

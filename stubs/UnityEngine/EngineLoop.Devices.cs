@@ -1,6 +1,7 @@
 // Stand-in for the Unity player's device and media update (not a Unity API): the GUI/input/animation/audio/physics
 // part of the engine loop. At the start of each frame the input edges of the last frame end and pending key presses
-// begin, a fresh GUI event is made for OnGUI, and playing animations and audio advance by the frame's time.
+// begin, a fresh GUI event is made for OnGUI, the physics step sends its trigger messages, and playing animations and
+// audio advance by the frame's time.
 namespace UnityEngine
 {
     public static partial class EngineLoop
@@ -22,6 +23,7 @@ namespace UnityEngine
             Input.BeginFrame();
             GUI.BeginFrame();
             Event.BeginFrame();
+            Physics.SendTriggers();
             foreach (Object o in Object.FindObjectsOfType(typeof(Animation)))
             {
                 Animation a = (Animation)o;

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's Physics (UnityEngine): only the members the game calls.
 // Queries test the real shapes (see PhysicsShape) of the scene's colliders that are enabled, on active objects and
-// on a layer in the mask; triggers are hit, as with Unity's default "raycasts hit triggers". Nothing is simulated.
+// on a layer in the mask; triggers are hit, as with Unity's default "raycasts hit triggers". Nothing is simulated but
+// the trigger messages (SendTriggers, called once a frame by the engine loop).
 using System;
 using System.Collections.Generic;
 
@@ -13,6 +14,7 @@ namespace UnityEngine
         public const int AllLayers = -1;
 
         private static readonly HashSet<long> s_ignored = new HashSet<long>();
+        private static Dictionary<long, Collider[]> s_touching = new Dictionary<long, Collider[]>();
 
         private struct Candidate
         {
@@ -137,17 +139,76 @@ namespace UnityEngine
             return found.ToArray();
         }
 
-        // Kept for the pair; with no collision simulation there is nothing for it to change.
+        // Kept for the pair: an ignored pair sends no trigger messages.
         public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore = true)
         {
-            int a = collider1.GetInstanceID(), b = collider2.GetInstanceID();
-            long key = a < b ? ((long)a << 32) ^ (uint)b : ((long)b << 32) ^ (uint)a;
+            long key = Key(collider1, collider2);
             if (ignore) s_ignored.Add(key); else s_ignored.Remove(key);
+        }
+
+        private static long Key(Collider collider1, Collider collider2)
+        {
+            int a = collider1.GetInstanceID(), b = collider2.GetInstanceID();
+            return a < b ? ((long)a << 32) ^ (uint)b : ((long)b << 32) ^ (uint)a;
+        }
+
+        // The body a collider moves with: a Rigidbody on its object or above it, else itself if a CharacterController.
+        private static Component Body(Collider c)
+        {
+            for (Transform t = c.transform; t != null; t = t.parent)
+            {
+                Rigidbody body = t.GetComponent<Rigidbody>();
+                if (body != null) return body;
+            }
+            return c as CharacterController;
+        }
+
+        // Unity's trigger messages: OnTriggerEnter(other) when a trigger collider and another collider start to overlap,
+        // OnTriggerStay(other) each later frame they still do, OnTriggerExit(other) when they stop; sent to both
+        // colliders' objects (and a Rigidbody's object above them), only where at least one of the two moves as a body
+        // and they are not parts of the same body. No step while time is stopped.
+        internal static void SendTriggers()
+        {
+            if (Time.timeScale <= 0f) return;
+            List<Candidate> all = Colliders(AllLayers);
+            Dictionary<long, Collider[]> now = new Dictionary<long, Collider[]>();
+            foreach (Candidate t in all)
+            {
+                if (!t.Collider.isTrigger) continue;
+                foreach (Candidate o in all)
+                {
+                    if (o.Collider == t.Collider) continue;
+                    long key = Key(t.Collider, o.Collider);
+                    Component tb = Body(t.Collider), ob = Body(o.Collider);
+                    if (now.ContainsKey(key) || s_ignored.Contains(key) || (tb == null && ob == null) || tb == ob) continue;
+                    if (t.Shape.Bounds().Intersects(o.Shape.Bounds()) && t.Shape.Overlaps(o.Shape)) now[key] = new Collider[] { t.Collider, o.Collider };
+                }
+            }
+            Dictionary<long, Collider[]> before = s_touching;
+            s_touching = now;
+            foreach (KeyValuePair<long, Collider[]> pair in now) Send(pair.Value, before.ContainsKey(pair.Key) ? "OnTriggerStay" : "OnTriggerEnter");
+            foreach (KeyValuePair<long, Collider[]> pair in before)
+            {
+                if (!now.ContainsKey(pair.Key) && pair.Value[0] && pair.Value[1]) Send(pair.Value, "OnTriggerExit");
+            }
+        }
+
+        private static void Send(Collider[] pair, string message)
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                Collider self = pair[i], other = pair[1 - i];
+                if (!self) continue;
+                EngineLoop.SendMessageTo(self.gameObject, message, new object[] { other });
+                Rigidbody body = Body(self) as Rigidbody;
+                if (body != null && body.gameObject != self.gameObject) EngineLoop.SendMessageTo(body.gameObject, message, new object[] { other });
+            }
         }
 
         internal static void Reset()
         {
             s_ignored.Clear();
+            s_touching.Clear();
         }
     }
 }

@@ -108,6 +108,24 @@ namespace UnityEngine
             return Gap(a0, a1, radius, out q, out s) <= 0f;
         }
 
+        // Whether this shape and another touch or overlap. Two boxes: alternating projection between the two solids
+        // closes on a common point when they meet, and settles on a gap when they don't.
+        public bool Overlaps(PhysicsShape other)
+        {
+            if (!other.IsBox) return Overlaps(other.P0, other.P1, other.Radius);
+            if (!IsBox) return other.Overlaps(P0, P1, Radius);
+            Vector3 p = other.Center;
+            for (int i = 0; i < 64; i++)
+            {
+                Vector3 q = ClosestPoint(p);
+                Vector3 r = other.ClosestPoint(q);
+                if ((r - q).sqrMagnitude < 1e-10f) return true;
+                if ((r - p).sqrMagnitude < 1e-12f) return false;
+                p = r;
+            }
+            return false;
+        }
+
         // Sweeps a capsule (a0-a1, radius; a sphere or a point when a0 == a1) from its place along the unit direction,
         // up to maxDistance. As in Unity, a shape the query already touches at the start is not hit.
         public bool Sweep(Vector3 a0, Vector3 a1, float radius, Vector3 direction, float maxDistance, out float distance, out Vector3 point, out Vector3 normal)

@@ -1,22 +1,237 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
+using SharpPIGS;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
+using Object = UnityEngine.Object;
 
 namespace Game.Tests
 {
-    public class ShopTests
+    // The item shop (gold), the real-money store (bundles through the unpaid store stand-in) and achievements, driven
+    // from the program's start: the main menu's buttons open the shop, its pages and dialogs sell.
+    // LibrariesTests covers the store's price/discount, an unbought offer never owned, a test-marked offer owned, and an
+    // achievement's unlock/read/reset through Steam stats.
+    public class ShopTests : IDisposable
     {
-        [Fact]
-        public void Scratch()
+        private readonly List<string> m_log = new List<string>();
+        private readonly string m_oldRoot;
+
+        public ShopTests()
         {
             EngineLoop.Reset();
-            CItemController c = CItemController.GetInstance();
-            Console.WriteLine("items " + c.GetAllItemsCount() + " initial " + c.GetInitialItems().Count);
-            foreach (IItemDescription d in c.GetItems(EEquipmentType.WEAPON)) Console.WriteLine(d.Id + " " + d.GoldCost + " " + d.Bundle);
+            m_oldRoot = Resources.Root;
+            Resources.Root = RepositoryResources();
+            Application.RegisterLogCallback((text, stack, type) => m_log.Add(type + ": " + text));
+            if (CSteam.SteamInterface != null)
+            {
+                CSteam.SteamInterface.Shutdown(); // left running by an earlier test's scene
+            }
+            if (Directory.Exists("SteamCloud"))
+            {
+                Directory.Delete("SteamCloud", true);
+            }
+            // A new run of the game: the catalogue, the store and the profiles are read again.
+            NewSession(typeof(CItemController));
+            NewSession(typeof(CIGSOffersRepository));
+            NewSession(typeof(CProfileController));
+        }
+
+        public void Dispose()
+        {
+            CItemShopController.Close();
+            EngineLoop.Reset(); // the scene ends: its CSteam shuts Steam down
+            Application.RegisterLogCallback(null);
+            PIGSContext.ClearOwnedForTest();
+            Resources.Root = m_oldRoot;
+            NewSession(typeof(CItemController));
+            NewSession(typeof(CIGSOffersRepository));
+            NewSession(typeof(CProfileController));
+        }
+
+        private static string RepositoryResources([CallerFilePath] string here = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
+        }
+
+        private static void NewSession(Type singleton)
+        {
+            singleton.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        // The program from its start to the main menu, with these players seated as the party toolbar seats them.
+        private IProfile[] StartAtMainMenu(params string[] players)
+        {
+            Program.BuildFirstScene();
+            EngineLoop.Step();
+            for (int i = 0; i < 600 && !(CGameState.ActualState is CMainMenuState); i++)
+            {
+                EngineLoop.Step();
+            }
+            Assert.IsType<CMainMenuState>(CGameState.ActualState);
+
+            IProfile[] profiles = new IProfile[players.Length];
+            for (int i = 0; i < players.Length; i++)
+            {
+                profiles[i] = CProfileController.GetInstance().CreateProfile(players[i]);
+                CGameSeat seat = CGameController.GetInstance().GetFreeGameSeat();
+                seat.State = ESeatState.LOCAL_ALLOCATED;
+                seat.Profile = profiles[i];
+            }
+            EngineLoop.Step(); // someone sits: the main menu replaces the wallpaper
+            m_log.Clear();
+            return profiles;
+        }
+
+        private static T Shown<T>(string tag) where T : CWidget
+        {
+            return Object.FindObjectsOfType(typeof(T)).Cast<T>().SingleOrDefault(w => w.m_tag == tag && w.IsRealActive);
+        }
+
+        // What a mouse click on the button does.
+        private static void Click(string buttonTag)
+        {
+            CButton button = Shown<CButton>(buttonTag);
+            Assert.True(button != null, "no button " + buttonTag + " shown");
+            button.DefaultIteract(CInterfaceCursorProvider.GetRelatedCursor(button));
+            EngineLoop.Step();
+        }
+
+        // The shop tab's element whose name (or bundle name) label shows this code: picked as a double click picks it.
+        private static void Pick(string code)
+        {
+            CTabOrganizer tabs = Shown<CTabOrganizer>("shop_tabs");
+            for (int i = 0; i < tabs.ChildsCount; i++)
+            {
+                CPageSelection page = (CPageSelection)tabs.GetChild(i);
+                for (int j = 0; j < page.ChildsCount; j++)
+                {
+                    CWidget element = page.GetChild(j);
+                    CLabel name = element.FindTagged<CLabel>("lblName") ?? element.FindTagged<CLabel>("lblBundleName");
+                    if (code.Equals(name.TextCode))
+                    {
+                        tabs.Selection = i;
+                        page.SendEvent(new CWidgetSelectedEvent(page, element));
+                        EngineLoop.Step();
+                        return;
+                    }
+                }
+            }
+            Assert.Fail("the shop lists no " + code);
+        }
+
+        [Fact]
+        public void ShopFromTheMainMenuSellsAnItemForGoldAndRefusesOneUnaffordableOrOwned()
+        {
+            IProfile ann = StartAtMainMenu("Ann")[0];
+            ann.Gold = 2000;
+            CItemController catalogue = CItemController.GetInstance();
+            IItemDescription staff = catalogue.GetItemDescription("M_WEAPON_FR_05");
+            IItemDescription daggers = catalogue.GetItemDescription("R_WEAPON_DG_12");
+
+            Assert.True(CAchievement.GetInstance() != null); // the running program holds the achievements a match awards
+
+            Click("itemShop"); // its weapon tab lists 17 weapons: the catalogue sorts more than a few of a kind
+            Assert.True(CItemShopController.IsOpened());
+            Pick("M_WEAPON_FR_05");
+            Click("btnBuy");
+
+            Assert.Equal(500, ann.Gold);
+            Assert.True(ann.HasItem(staff));
+            EngineLoop.Step();
+            Assert.Null(Shown<CButton>("btnBuy")); // the dialog closed
+
+            // Too dear: the dialog's buy button is off, and the controller refuses the sale.
+            Pick("R_WEAPON_DG_12");
+            Assert.Null(Shown<CButton>("btnBuy"));
+            catalogue.BuyItem(ann, daggers);
+            Assert.Equal(500, ann.Gold);
+            Assert.False(ann.HasItem(daggers));
+            Click("btnDialogBack");
+            // Owned already: refused whatever the gold.
+            ann.Gold = 5000;
+            Pick("M_WEAPON_FR_05");
+            Assert.Null(Shown<CButton>("btnBuy"));
+            catalogue.BuyItem(ann, staff);
+            Assert.Equal(5000, ann.Gold);
+
+            // The sale was saved: a new session reads it back from the cloud.
+            NewSession(typeof(CProfileController));
+            IProfile saved = CProfileController.GetInstance().GetAllProfiles().Single();
+            Assert.Equal(500, saved.Gold);
+            Assert.True(saved.HasItem(staff));
+            Assert.DoesNotContain(m_log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+        }
+
+        [Fact]
+        public void UnpaidStoreRefusesABundleAndOneTheTestMarksOwnedGivesItsItemsToEveryProfile()
+        {
+            IProfile[] players = StartAtMainMenu("Ann", "Bob");
+            IItemDescription bundled = CItemController.GetInstance().GetItemDescription("M_WEAPON_FR_03");
+            Assert.True(CGameController.GetInstance().IsFreeToPlay());
+            Assert.Equal(new[] { EPlayThru.DMT, EPlayThru.DM_MODE }, CPlayThru.GetAllPlayablePlaythrus().Select(p => p.GetPlayThruType()));
+
+            Click("btnStoreDLC");
+            Pick("BUNDLE_MAGE_WEAPON_01");
+            CBuyBundleDialogInfoSetter dialog = (CBuyBundleDialogInfoSetter)Object.FindObjectsOfType(typeof(CBuyBundleDialogInfoSetter)).Single();
+            Assert.Equal("<1.99 USD", dialog.Widget.FindTagged<CLabel>("lblBundlePrice").TextCode);
+            Click("btnBuy");
+
+            // The purchase was handed to Steam and the shop waits under the Steam overlay's cover; nothing completes it.
+            Assert.NotNull(Object.FindObjectsOfType(typeof(CWidget)).Cast<CWidget>().FirstOrDefault(w => w.name == "lblWaiting" && w.IsRealActive));
+            CIGSOffersRepository.GetInstance().RefreshPigsData();
+            CProfileController.GetInstance().ResolveBundledItems();
+            Assert.False(bundled.Bundle.IsOwned);
+            Assert.All(players, p => Assert.False(p.HasItem(bundled)));
+
+            PIGSContext.MarkOwnedForTest("MAGE_WEAPON_01");
+            CIGSOffersRepository.GetInstance().RefreshPigsData();
+            CProfileController.GetInstance().ResolveBundledItems();
+            Assert.All(players, p => Assert.True(p.HasItem(bundled)));
+            Assert.DoesNotContain(m_log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
+        }
+
+        private static uint UnlockTime(EAchievements achievement)
+        {
+            bool achieved;
+            uint time;
+            CSteam.SteamInterface.Stats.GetAchievementAndUnlockTime(achievement.ToString(), out achieved, out time);
+            return time;
+        }
+
+        [Fact]
+        public void AchievementsUnlockThroughSteamOnAPurchaseAndOnProfileSaveAndLoadAndOnlyOnce()
+        {
+            new GameObject("Steam").AddComponent<CSteam>().InitSteam();
+            IAchievement shopper = CAchievement.GetAchievement(EAchievements.K_WINDOW_SHOPPER);
+            IAchievement loot = CAchievement.GetAchievement(EAchievements.K_MY_FIRST_LOOT);
+            CItemController catalogue = CItemController.GetInstance();
+
+            IProfile ann = CProfileController.GetInstance().CreateProfile("Ann"); // saved with no gold: no loot yet
+            Assert.False(loot.IsUnlocked());
+            ann.Gold = 6000;
+            catalogue.BuyItem(ann, catalogue.GetItemDescription("M_Helmet_02"));
+            Assert.True(shopper.IsUnlocked());
+            Assert.True(loot.IsUnlocked()); // the save after the sale: 5400 gold + 600 spent is over 5000
+
+            // Already unlocked: a second sale leaves the first unlock as it was.
+            uint first = UnlockTime(EAchievements.K_WINDOW_SHOPPER);
+            while (DateTimeOffset.UtcNow.ToUnixTimeSeconds() == first)
+            {
+                System.Threading.Thread.Sleep(20);
+            }
+            catalogue.BuyItem(ann, catalogue.GetItemDescription("AE_Protection"));
+            Assert.Equal(first, UnlockTime(EAchievements.K_WINDOW_SHOPPER));
+
+            // Loading the saved profile in a new session awards it again.
+            Assert.True(loot.Reset());
+            NewSession(typeof(CProfileController));
+            CProfileController.GetInstance().GetAllProfiles();
+            Assert.True(loot.IsUnlocked());
         }
     }
 }

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using ActorMouseHelper;
+using UnityEngine;
+using Xunit;
+using Assert = Xunit.Assert;
+using Object = UnityEngine.Object;
+
+namespace Game.Tests
+{
+    // Heroes in combat and the AI director, joined to the running program: from the start through the menus a player
+    // sits down with a warrior and the lobby starts the match; when the block's level loads, the objects its scene
+    // holds are placed (Resources/Level/Arena: director, AI director, rooms, chests, exit) and the engine drives them.
+    public class CombatTests : IDisposable
+    {
+        private readonly List<string> m_faults = new List<string>();
+        private readonly string m_oldRoot;
+
+        public CombatTests()
+        {
+            EngineLoop.Reset();
+            m_oldRoot = Resources.Root;
+            Resources.Root = RepositoryResources();
+        }
+
+        public void Dispose()
+        {
+            Application.RegisterLogCallback(null);
+            Resources.Root = m_oldRoot;
+            EngineLoop.Reset();
+        }
+
+        private static string RepositoryResources([CallerFilePath] string here = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
+        }
+
+        private static void Press(KeyCode key, int frames)
+        {
+            Input.SetKey(key, true);
+            EngineLoop.Run(frames);
+            Input.SetKey(key, false);
+            EngineLoop.Step();
+        }
+
+        // The player's seat once the director has built its hero in the block's level. The game's network controller
+        // takes the log callback when it wakes (Unity holds one), so the faults are listened to after it.
+        private CGameSeat EnterLevel(int difficulty)
+        {
+            Program.BuildFirstScene();
+            EngineLoop.Run(600);
+            CNetworkController.GetInstance();
+            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception || type == LogType.Error) m_faults.Add(text + "\n" + stack); });
+
+            IProfile profile = CProfileController.GetInstance().GetAllProfiles().Count == 0 ? CProfileController.GetInstance().CreateProfile("Ann") : CProfileController.GetInstance().GetAllProfiles()[0];
+            CGameSeat seat = CGameController.GetInstance().GetFreeGameSeat();
+            IInput input = CInputController.GetInstance().GetKeyboardInput(false);
+            seat.State = ESeatState.LOCAL_ALLOCATED;
+            seat.Profile = profile;
+            profile.SetRelatedInput(input);
+            CInputController.GetInstance().TakeInput(input);
+            BackEndEvents.LocalPlayerActivated.Trigger(seat);
+            EngineLoop.Run(10);
+            CGameState.ChangeState<CNetworkedLobbyState>();
+            EngineLoop.Run(10);
+            CMatchController.GetInstance().DifficultyObject = CDifficultySettings.GetInstance().GetAllDifficulties(EPlayMode.ADVENTURE_MODE)[difficulty];
+            seat.BuildDefinition = new CCharacterBuildDefinition(ECharacterClass.WARRIOR, "W_WEAPON_WS_01", "WARRIOR_TAUNT", "W_ARMOR_01", "W_Helmet_01");
+
+            Action<string> placeLevel = level => Object.Instantiate(Resources.Load("Level/Arena"));
+            BackEndEvents.OnBackEndLevelLoaded.Register(placeLevel);
+            seat.Ready = true;
+            for (int i = 0; i < 1200 && seat.GameplayInfo.Hero == null; i++)
+            {
+                EngineLoop.Step();
+            }
+            BackEndEvents.OnBackEndLevelLoaded.Unregister(placeLevel);
+            Assert.True(seat.GameplayInfo.Hero is CSwordAndShieldWarriorActor, "no hero built in " + Application.loadedLevelName);
+            // The party (the player and two bots) stands still; the camera settles on it.
+            EngineLoop.Run(120);
+            return seat;
+        }
+
+        // Where the player's hero turns when it attacks: towards the cursor on the floor.
+        private static Vector3 InFrontOf(CHeroActor hero, float distance)
+        {
+            Vector3 toCursor = hero.GetComponent<CHeroInputBrain>().GetMousePosition() - hero.transform.position;
+            toCursor.y = 0f;
+            return hero.transform.position + toCursor.normalized * distance;
+        }
+
+        [Fact]
+        public void HeroAttackAndPushHitAnEnemyAndItsDeathDropsGoldForTheSeat()
+        {
+            CGameSeat seat = EnterLevel(0);
+            CHeroActor hero = seat.GameplayInfo.Hero;
+            m_faults.Clear();
+            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), InFrontOf(hero, 2f), Quaternion.identity);
+            CEnemyActor brawler = enemy.GetComponent<CEnemyActor>();
+            CGPLife life = enemy.GetComponent<CGPLife>();
+            EngineLoop.Run(2);
+            int full = life.GetLife();
+            Assert.Equal(0, seat.GameplayInfo.Coins);
+
+            // A sword swing (the attack button): a light hit, or a critical one.
+            Press(KeyCode.Mouse0, 3);
+            EngineLoop.Run(30);
+            Assert.Contains(full - life.GetLife(), new[] { 10, 20 });
+
+            // The shield push (the skill button) damages, stuns and pushes; the stun wears off.
+            enemy.transform.position = InFrontOf(hero, 2f);
+            int before = life.GetLife();
+            Press(KeyCode.Q, 3);
+            EngineLoop.Run(20);
+            Assert.Equal(before - 5, life.GetLife());
+            Assert.True(brawler.HasStatus<CStunnedStatus>());
+            EngineLoop.Run(90);
+            Assert.False(brawler.HasStatus<CStunnedStatus>());
+
+            for (int i = 0; i < 10 && !brawler.IsDead(); i++)
+            {
+                enemy.transform.position = InFrontOf(hero, 2f);
+                Press(KeyCode.Mouse0, 3);
+                EngineLoop.Run(30);
+            }
+            Assert.True(brawler.IsDead());
+
+            // The dead brawler drops a coin (its drop class, as the drop system's balance says); it flies to the hero.
+            EngineLoop.Run(120);
+            Assert.Equal(5, seat.GameplayInfo.Coins);
+            Assert.Equal(5, CGameDirector.GetInstance().GetPartySystem().GetTotalGold());
+            Assert.Empty(m_faults);
+        }
+
+        [Fact]
+        public void DeadHeroIsRevivedWithALifeTicketAndWithNoneLeftTheBlockIsLost()
+        {
+            CGameSeat seat = EnterLevel(3);
+            CHeroActor hero = seat.GameplayInfo.Hero;
+            CGPLife life = hero.GetComponent<CGPLife>();
+            CPartySystem party = CGameDirector.GetInstance().GetPartySystem();
+            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), InFrontOf(hero, 2f), Quaternion.identity);
+            m_faults.Clear();
+            Assert.Equal(1, party.GetActualTickets());
+
+            hero.ExternalExecute(new CDamageCmd(enemy.GetComponent<CActor>(), 1000));
+            EngineLoop.Step();
+            Assert.True(hero.IsDead());
+            Assert.True(hero.OnReviveCountdown);
+
+            // After the 12 s countdown the party spends its ticket: the hero stands again at full life, invincible
+            // for 3 s.
+            EngineLoop.Run(60 * 12 + 10);
+            Assert.False(hero.IsDead());
+            Assert.Equal(life.GetMaxLife(), life.GetLife());
+            Assert.Equal(0, party.GetActualTickets());
+            Assert.True(hero.HasStatus<CStatusInvincible>());
+            EngineLoop.Run(60 * 3 + 10);
+            Assert.False(hero.HasStatus<CStatusInvincible>());
+
+            // Down again with no ticket left: nobody revives it, the block is lost and the Scoreboard level follows.
+            hero.ExternalExecute(new CDamageCmd(enemy.GetComponent<CActor>(), 1000));
+            EngineLoop.Run(60 * 12 + 10);
+            Assert.True(hero.IsDead());
+            Assert.False(party.CanRevive);
+            Assert.Empty(m_faults);
+            EngineLoop.Run(60 * 7);
+            Assert.Equal("Scoreboard", Application.loadedLevelName);
+            Assert.IsType<CScoreboardState>(CGameState.ActualState);
+            Assert.False(CMatchController.GetInstance().GetLastBlockResult().PlayersWon);
+            Assert.Equal(0, CMatchController.GetInstance().GetCurrentBlock());
+        }
+
+        [Fact]
+        public void ReachingTheLevelExitWinsTheBlockAndTheScoreboardFollows()
+        {
+            CGameSeat seat = EnterLevel(0);
+            m_faults.Clear();
+
+            // The player walks forward into the exit's trigger; the director announces the victory.
+            Input.SetKey(KeyCode.W, true);
+            for (int i = 0; i < 300 && CGameDirector.GetInstance().GetPartySystem().CanRevive; i++)
+            {
+                EngineLoop.Step();
+            }
+            Input.SetKey(KeyCode.W, false);
+            Assert.False(CGameDirector.GetInstance().GetPartySystem().CanRevive);
+            Assert.Empty(m_faults);
+
+            EngineLoop.Run(60 * 4);
+            Assert.Equal("Scoreboard", Application.loadedLevelName);
+            Assert.IsType<CScoreboardState>(CGameState.ActualState);
+            Assert.True(CMatchController.GetInstance().GetLastBlockResult().PlayersWon);
+            Assert.Equal(1, CMatchController.GetInstance().GetCurrentBlock());
+        }
+
+        [Fact]
+        public void AiDirectorSpawnsARoomsEnemiesWhenHeroesEnterAndKeepsTheChestsItsBalanceSays()
+        {
+            CGameSeat seat = EnterLevel(0);
+            m_faults.Clear();
+            Collider room1 = GameObject.Find("Room1").collider, room2 = GameObject.Find("Room2#").collider;
+
+            // At the level's start the brain kept two of the three chests (its chest weights: 2), and no room has
+            // spawned yet.
+            int chests = 0;
+            foreach (CChestActor chest in Object.FindObjectsOfType(typeof(CChestActor)))
+            {
+                if (chest.gameObject.activeInHierarchy) chests++;
+            }
+            Assert.Equal(2, chests);
+            Assert.Empty(Object.FindObjectsOfType(typeof(CEnemyActor)));
+
+            // The player walks right into Room1: its idle brawlers appear (as many as the balance's global maximum,
+            // 4), and as the brain marked it for danger, a horde comes from the adjacent Room2.
+            Input.SetKey(KeyCode.D, true);
+            for (int i = 0; i < 300 && !room1.bounds.Contains(seat.GameplayInfo.Hero.transform.position); i++)
+            {
+                EngineLoop.Step();
+            }
+            Input.SetKey(KeyCode.D, false);
+            EngineLoop.Run(10);
+            int idle = 0, horde = 0;
+            foreach (CEnemyActor enemy in Object.FindObjectsOfType(typeof(CEnemyActor)))
+            {
+                Assert.IsType<CMeleeEnemyActor>(enemy);
+                Vector3 at = enemy.transform.position;
+                if (enemy.GetOrigin() == ESpawnOrigin.IDLE && room1.bounds.Contains(at)) idle++;
+                if (enemy.GetOrigin() == ESpawnOrigin.HORDE && room2.bounds.Contains(at)) horde++;
+            }
+            Assert.Equal(4, idle);
+            Assert.InRange(horde, 1, 6);
+            Assert.True(CDMMain.GetDMModule<CDMBrain>().IsHolyShitOn());
+            Assert.Empty(m_faults);
+        }
+    }
+}

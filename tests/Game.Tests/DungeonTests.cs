@@ -1,0 +1,550 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+using Assert = Xunit.Assert;
+using Object = UnityEngine.Object;
+
+namespace Game.Tests
+{
+    // Dungeon generation, Dungeon-Master mode and sound, driven through the game's own classes. Level scenes are not
+    // written: each test places the components as the level would, with the prefabs the repository ships in Resources/.
+    public class DungeonTests : IDisposable
+    {
+        private readonly List<string> m_log = new List<string>();
+        private readonly string m_oldRoot;
+
+        public DungeonTests()
+        {
+            EngineLoop.Reset();
+            ForgetBackEndListeners();
+            m_oldRoot = Resources.Root;
+            Resources.Root = RepositoryResources();
+            ListenToLog();
+        }
+
+        // The back-end events are static: a new run of the game starts without the listeners of the objects an earlier
+        // test's scene held (a destroyed object, or a listener holding one).
+        private static void ForgetBackEndListeners()
+        {
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+            foreach (FieldInfo field in typeof(BackEndEvents).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                object ev = field.GetValue(null);
+                foreach (FieldInfo listeners in ev.GetType().GetFields(all))
+                {
+                    IList list = (IList)listeners.GetValue(ev);
+                    for (int i = list.Count - 1; i >= 0; i--)
+                    {
+                        Delegate listener = list[i] as Delegate;
+                        object target = listener != null ? listener.Target : list[i];
+                        bool gone = target is Object && (Object)target == null;
+                        foreach (FieldInfo held in target == null || gone ? new FieldInfo[0] : target.GetType().GetFields(all))
+                        {
+                            object value = held.GetValue(target);
+                            gone |= value is Object && (Object)value == null;
+                        }
+                        if (gone)
+                        {
+                            list.RemoveAt(i);
+                        }
+                    }
+                }
+            }
+        }
+
+        // The game's network controller takes the log callback when it starts; the test listens again after that.
+        private void ListenToLog()
+        {
+            Application.RegisterLogCallback((text, stack, type) => m_log.Add(type + ": " + text + (type == LogType.Exception ? stack : "")));
+        }
+
+        public void Dispose()
+        {
+            Application.RegisterLogCallback(null);
+            Resources.Root = m_oldRoot;
+        }
+
+        private static string RepositoryResources([CallerFilePath] string here = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
+        }
+
+        private static GameObject Prefab(string path)
+        {
+            GameObject prefab = (GameObject)Resources.Load(path);
+            Assert.True(prefab != null, "no prefab " + path);
+            return prefab;
+        }
+
+        // What a generated level's scene holds: the director, the DM modules the generator calls, the A* object and the
+        // level object with its flow, set as the inspector would.
+        private static CPCGLevel PlaceLevel(int roomsInFlow, int branchBudget)
+        {
+            PlaceDirector();
+            PlaceDMModules();
+
+            GameObject astar = new GameObject("A*");
+            astar.AddComponent<AstarPath>();
+
+            GameObject go = new GameObject("PCG");
+            go.SetActive(false);
+            go.AddComponent<NetworkView>();
+            CInfinitePCGFlow flow = go.AddComponent<CInfinitePCGFlow>();
+            flow.m_firstStartRoom = flow.m_startRoom = Prefab("PCGLevels/StartRoom");
+            flow.m_endingRoom = Prefab("PCGLevels/EndRoom");
+            flow.m_branchRoomBudget = branchBudget;
+            flow.m_flowInfo = new CPCGFlowInfo[] { new CPCGFlowInfo { m_theme = EPCGTheme.DUNGEON, m_count = roomsInFlow } };
+            CPCGLevel level = go.AddComponent<CPCGLevel>();
+            level.m_flow = flow;
+            level.m_cellSize = 40f;
+            level.m_branchSizeRates = new int[] { 0, 2, 1 };
+            level.m_tilesPerKillDoor = 3;
+            level.m_boxPrefab = Prefab("PCGLevels/Box");
+            level.m_pcgBlock = Prefab("PCGLevels/Block");
+            level.m_dmBrushDummy = Prefab("PCGLevels/BrushDummy");
+            level.m_killDoorPrefab = Prefab("PCGLevels/KillDoor");
+            go.SetActive(true);
+            return level;
+        }
+
+        [Fact]
+        public void GeneratedLevelHasItsCriticalPathAndEveryRoomIsReachable()
+        {
+            // The infinite dungeon's level: its flow has one theme of four rooms and a budget of three branch rooms.
+            CMatchController.GetInstance().PlayThru = EPlayThru.INFINITE_DUNGEON;
+            CPCGLevel level = PlaceLevel(4, 3);
+            EngineLoop.Run(12); // the chests and the A* scan wait 0.1 s
+
+            Assert.True(!m_log.Exists(line => line.StartsWith("Exception") || line.StartsWith("Error")), string.Join("\n", m_log));
+            Assert.Equal(6, level.GetCriticalPathSize());
+            List<CPCGLevelCell> cells = new List<CPCGLevelCell>();
+            CPCGLevelCell[] critical = new CPCGLevelCell[6];
+            foreach (CPCGLevelCell cell in level.GetLevelGrid())
+            {
+                if (cell.IsCriticalPath())
+                {
+                    critical[cell.m_criticalPosition] = cell;
+                }
+                if (cell.IsCriticalPath() || cell.IsBranchPath())
+                {
+                    cells.Add(cell);
+                }
+            }
+            // The critical path: start to end, each room opening into the next.
+            for (int i = 1; i < 6; i++)
+            {
+                Assert.Contains(critical[i], critical[i - 1].GetAdjacentCells());
+            }
+            Assert.Equal(6 + 3, cells.Count);
+
+            // Every room reached from the start through open sides.
+            HashSet<CPCGLevelCell> reached = new HashSet<CPCGLevelCell> { critical[0] };
+            Queue<CPCGLevelCell> open = new Queue<CPCGLevelCell>(reached);
+            while (open.Count > 0)
+            {
+                foreach (CPCGLevelCell next in open.Dequeue().GetAdjacentCells())
+                {
+                    if (reached.Add(next))
+                    {
+                        open.Enqueue(next);
+                    }
+                }
+            }
+            Assert.Equal(cells.Count, reached.Count);
+
+            // A room of the repository's tiles stands on every cell, under the level; then A* was scanned over them: the
+            // end room's node is on the grid and reached from the start room's.
+            Transform rooms = level.GetBaseLevelObject().transform.Find("Rooms");
+            Assert.Equal("aROOM_START", rooms.GetChild(0).name);
+            Assert.Equal(cells.Count - 2, Enumerable.Range(0, rooms.GetChildCount()).Count(i => rooms.GetChild(i).name.StartsWith("ROOM_") && rooms.GetChild(i).GetComponent<CPCGRoomDefinition>() != null));
+            Vector3 end = GameObject.Find("zROOM_END").transform.position;
+            Pathfinding.Node startNode = AstarPath.active.GetNearest(rooms.GetChild(0).position).node;
+            Pathfinding.Node endNode = AstarPath.active.GetNearest(end).node;
+            Assert.True(Vector3.Distance((Vector3)endNode.position, end) < 2f, "A* grid ends at " + (Vector3)endNode.position);
+            Assert.True(AstarPath.IsPathPossible(startNode, endNode));
+        }
+
+        // The infinite dungeon's level holds the game event engine and a CInfiniteDungeon; the level's objects wake,
+        // then the load is reported (CLevelLoaderHelper.OnLevelWasLoaded), which puts the match into gameplay.
+        private static GameObject LoadInfiniteDungeonFloor()
+        {
+            GameObject go = new GameObject("InfiniteDungeon", typeof(NetworkView), typeof(CGameEventEngine), typeof(CInfiniteDungeon));
+            BackEndEvents.OnBackEndLevelLoaded.Trigger("InfiniteDungeon");
+            EngineLoop.Step();
+            return go;
+        }
+
+        [Fact]
+        public void InfiniteDungeonFloorCounterAndDifficultyRiseFromFloorToFloor()
+        {
+            CMatchController match = CMatchController.GetInstance();
+            match.PlayThru = EPlayThru.INFINITE_DUNGEON;
+            match.EnterMatch();
+
+            GameObject floor = LoadInfiniteDungeonFloor();
+            Assert.Equal(0, CInfiniteDungeon.LastPlayTroughMaxFloor);
+            Assert.Equal(0, match.DifficultyObject.Level);
+            Assert.Equal(0, match.Challenges);
+
+            // The floor is cleared: the match moves to the next block and the same level loads again.
+            Assert.Equal("InfiniteDungeon", match.NextLevel(new CBlockResult()));
+            Object.Destroy(floor);
+            EngineLoop.Step();
+            LoadInfiniteDungeonFloor();
+
+            Assert.True(!m_log.Exists(line => line.StartsWith("Exception") || line.StartsWith("Error")), string.Join("\n", m_log));
+            Assert.Equal(1, CInfiniteDungeon.LastPlayTroughMaxFloor);
+            Assert.Equal(1, match.DifficultyObject.Level);
+            Assert.Equal(1, match.Challenges);
+        }
+
+        private static T Child<T>(GameObject parent, string name) where T : Component
+        {
+            GameObject go = new GameObject(name);
+            go.transform.parent = parent.transform;
+            return go.AddComponent<T>();
+        }
+
+        [Fact]
+        public void SoundEventsMusicCuesAndMixSnapshotsStartAndStopThroughFmod()
+        {
+            // The shipped bank, and a music project with the cues the scene's themes name.
+            string root = Path.Combine(Path.GetTempPath(), "dungeon-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "CriticalSounds"));
+            File.Copy(Path.Combine(RepositoryResources(), "CriticalSounds", "dungeonland.fev.bytes"), Path.Combine(root, "CriticalSounds", "dungeonland.fev.bytes"));
+            File.WriteAllText(Path.Combine(root, "CriticalSounds", "music.fev.bytes"), "cue:LOADING\ncue:SCOREBOARD_HEROES\n");
+            Resources.Root = root;
+            try
+            {
+                // The first scene's sound objects: the manager and the mix director with its snapshots.
+                GameObject sound = new GameObject("Sound");
+                sound.SetActive(false);
+                sound.AddComponent<NetworkView>();
+                sound.AddComponent<CFMODManager>().m_debug = true;
+                CMixDirector mix = sound.AddComponent<CMixDirector>();
+                CSnapshot scoreboard = Child<CSnapshot>(sound, "Scoreboard");
+                scoreboard.m_snapInfo.m_masterVolume = 0.8f;
+                scoreboard.m_snapInfo.m_enterFadeTime = 0f;
+                CSnapshot duck = Child<CSnapshot>(sound, "VO DUCK");
+                duck.m_snapInfo.m_masterVolume = 0.5f;
+                duck.m_snapInfo.m_enterFadeTime = duck.m_snapInfo.m_exitFadeTime = 0f;
+                sound.SetActive(true);
+                Assert.True(CFMODManager.m_initialized);
+
+                GameObject music = new GameObject("Music");
+                music.SetActive(false);
+                music.AddComponent<NetworkView>();
+                CBGMDirector2 bgm = music.AddComponent<CBGMDirector2>();
+                Child<CLoadingScreenTheme>(music, "Loading").m_loadingCue = "LOADING";
+                Child<CScoreboardTheme>(music, "Scoreboard").m_scoreboardPlayerCue = "SCOREBOARD_HEROES";
+                music.SetActive(true);
+                EngineLoop.Step();
+
+                // The loading screen's cue, then the scoreboard's: its main snapshot and its cue, the loading cue ended and
+                // the train stop played as the loading theme ends.
+                BackEndEvents.OnLoadingScreenLoaded.Trigger();
+                Assert.Equal("LOADING", bgm.GetCurrentCue());
+                CMatchController match = CMatchController.GetInstance();
+                match.EnterMatch();
+                match.SetBlockResult(new CBlockResult { PlayersWon = true });
+                BackEndEvents.OnBackEndLevelLoaded.Trigger("Scoreboard");
+                EngineLoop.Run(10);
+                Assert.Equal("SCOREBOARD_HEROES", bgm.GetCurrentCue());
+                Assert.Contains("Log: Playing FMOD event dungeonland/Generic Feedback/FB_TRAIN_STOP", m_log);
+                float[] volumes = mix.m_currentMix.GetVolumes();
+                Assert.Equal(0.8f, volumes[volumes.Length - 1], 3);
+
+                // A voice line queued on the voice director ducks the mix (its sub snapshot stacks on the main one) until
+                // the line has had its turn.
+                GameObject camera = new GameObject("Main Camera", typeof(Camera));
+                camera.tag = "MainCamera";
+                CVoiceDirector voice = new GameObject("Voice", typeof(NetworkView)).AddComponent<CVoiceDirector>();
+                CActor speaker = new GameObject("Speaker", typeof(NetworkView), typeof(CNetworkComponent), typeof(CBaseEventEngine), typeof(CActor)).GetComponent<CActor>();
+                EngineLoop.Step();
+                voice.AddEvent("Sounds/DM/Laugh", speaker);
+                for (int i = 0; i < 30 && mix.m_currentMix.GetVolumes()[volumes.Length - 1] > 0.5f; i++)
+                {
+                    EngineLoop.Step();
+                }
+                Assert.Equal(0.4f, mix.m_currentMix.GetVolumes()[volumes.Length - 1], 3);
+                for (int i = 0; i < 30 && mix.m_currentMix.GetVolumes()[volumes.Length - 1] < 0.5f; i++)
+                {
+                    EngineLoop.Step();
+                }
+                Assert.Equal(0.8f, mix.m_currentMix.GetVolumes()[volumes.Length - 1], 3);
+                Assert.True(!m_log.Exists(line => line.StartsWith("Exception") || line.StartsWith("Error")), string.Join("\n", m_log));
+
+                // A cue no project holds is reported.
+                bgm.BeginCue("NO_SUCH_CUE");
+                Assert.Contains("Error: Music cue \"NO_SUCH_CUE\" does not exist.", m_log);
+
+                // An effect plays its event and stops it; one naming an event no bank holds is reported and stops.
+                CFMODFx click = new GameObject("Click").AddComponent<CFMODFx>();
+                click.m_FMODEventName = "dungeonland/interface/UI_MENU_CLICK_BIG";
+                click.Play();
+                EngineLoop.Step();
+                FMOD.Event clickEvent = (FMOD.Event)typeof(CFMODFx).GetField("m_event", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(click);
+                Assert.True(click.isPlaying() && CFMODManager.isPlaying(clickEvent));
+                click.Stop();
+                Assert.False(CFMODManager.isPlaying(clickEvent));
+
+                CFMODFx missing = new GameObject("Missing").AddComponent<CFMODFx>();
+                missing.m_FMODEventName = "dungeonland/interface/UI_MISSING";
+                missing.Play();
+                EngineLoop.Step();
+                Assert.False(missing.isPlaying());
+                Assert.Contains(m_log, line => line.StartsWith("Error: ERR_EVENT_NOTFOUND"));
+                Assert.Contains(m_log, line => line.StartsWith("Log: Failed to play event dungeonland/interface/UI_MISSING"));
+            }
+            finally
+            {
+                CFMODManager.Shutdown();
+                Directory.Delete(root, true);
+            }
+        }
+
+        // The gameplay level's director object, as the level holds it.
+        private static GameObject PlaceDirector()
+        {
+            GameObject director = new GameObject("GameDirector");
+            director.SetActive(false);
+            director.AddComponent<NetworkView>();
+            CLayerRepository layers = director.AddComponent<CLayerRepository>();
+            layers.m_floorLayers = 1 << LayerMask.NameToLayer("Floor");
+            layers.m_wallLayers = (1 << LayerMask.NameToLayer("BlockingObstacle")) | (1 << LayerMask.NameToLayer("DoorObstacles"));
+            director.AddComponent<CGameEventEngine>();
+            director.AddComponent<CDataGatherer>();
+            director.AddComponent<CPartySystem>();
+            director.AddComponent<CFxManager>();
+            CGameDirector gameDirector = director.AddComponent<CGameDirector>();
+            gameDirector.m_blackScreenPrefab = Prefab("Level/BlackScreen");
+            gameDirector.m_ticketsPrefab = Prefab("Level/LifeTickets");
+            director.SetActive(true);
+            return director;
+        }
+
+        private static GameObject PlaceDMModules()
+        {
+            GameObject dm = new GameObject("DM");
+            dm.SetActive(false);
+            dm.AddComponent<NetworkView>();
+            dm.AddComponent<CDMMain>().m_sheeps = new CSheepInfo[] { new CSheepInfo { m_sheepPrefab = Prefab("DMMode/Monsters/Sheep"), m_sheepWeight = 1f } };
+            dm.AddComponent<CDMBrushGraph>();
+            dm.AddComponent<CDMBrain>().m_overrideBalance = dm.AddComponent<CDMBrainBalanceData>();
+            dm.AddComponent<CDMSpecialsSpawner>();
+            dm.SetActive(true);
+            return dm;
+        }
+
+        // The DM level: the director, the DM modules, the floor, the main camera and the DM actor with its systems.
+        private CDMActor PlaceDMLevel()
+        {
+            PlaceDirector();
+            PlaceDMModules();
+            GameObject floor = new GameObject("Floor");
+            floor.layer = LayerMask.NameToLayer("Floor");
+            floor.AddComponent<BoxCollider>().size = new Vector3(100f, 1f, 100f);
+            floor.transform.position = new Vector3(0f, -0.5f, 0f);
+            GameObject camera = new GameObject("Main Camera");
+            camera.SetActive(false);
+            camera.tag = "MainCamera";
+            camera.AddComponent<NetworkView>();
+            camera.AddComponent<Camera>();
+            camera.AddComponent<CRTSCamera>().m_ballPrefab = Prefab("DMMode/CameraBall");
+            camera.AddComponent<CCameraFollow>();
+            camera.transform.position = new Vector3(0f, 30f, -20f);
+            camera.transform.LookAt(Vector3.zero);
+            camera.SetActive(true);
+
+            GameObject go = new GameObject("DMActor");
+            go.SetActive(false);
+            go.AddComponent<NetworkView>();
+            go.AddComponent<CNetworkComponent>();
+            go.AddComponent<CBaseEventEngine>();
+            CDMActor actor = go.AddComponent<CDMActor>();
+            actor.m_dmCursorPrefab = Prefab("DMMode/Cursor").GetComponent<CDMCursor>();
+            actor.m_dmGUICameraPrefab = Prefab("DMMode/GUICamera");
+            actor.m_commanderViewPrefab = Prefab("DMMode/CommanderView").GetComponent<CDMCommanderView>();
+            actor.m_possessionViewPrefab = Prefab("DMMode/PossessionStackView").GetComponent<CDMPossessionStackView>();
+            actor.m_dmBalance = Prefab("DMMode/EnemyBalance").GetComponent<CDMEnemyBalance>();
+            CDMCardSystem cards = go.AddComponent<CDMCardSystem>();
+            cards.m_dmHandViewPrefab = Prefab("DMMode/HandView").GetComponent<CDMHandView3D>();
+            cards.m_dmCardViewPrefab = Prefab("DMMode/CardView").GetComponent<CDMCardView3D>();
+            cards.m_spellAreaPrefab = Prefab("DMMode/SpellArea");
+            cards.m_blockAreaPrefab = Prefab("DMMode/BlockArea");
+            cards.m_spawnerCard = Prefab("DMMode/Cards/Spawner").GetComponent<CDMCard>();
+            cards.m_drawTime = 5f;
+            cards.m_manaGainTime = new CFloatAttribute(3f);
+            cards.m_manaPerDraw = 1;
+            CDMEvilSystem evil = go.AddComponent<CDMEvilSystem>();
+            evil.m_evilMax = 300;
+            evil.m_tiers = new CDMEvilTier[] { new CDMEvilTier { m_perc = 0f, m_monsterCap = 16 }, new CDMEvilTier { m_perc = 0.5f, m_monsterCap = 24 } };
+            go.AddComponent<CDMCommanderSystem>();
+            go.SetActive(true);
+            return actor;
+        }
+
+        private static T Tagged<T>(string tag) where T : CWidget
+        {
+            return Object.FindObjectsOfType(typeof(T)).Cast<T>().Single(w => w.m_tag == tag && w.IsRealActive);
+        }
+
+        // A click: the interaction a mouse click on the button starts.
+        private static void Click(CButton button)
+        {
+            button.DefaultIteract(CInterfaceCursorProvider.GetRelatedCursor(button));
+            EngineLoop.Step();
+        }
+
+        // What a click on a card slot of the deck table starts: the card popup for that kind of card.
+        private static void OpenDeckSlots(string list)
+        {
+            CRenderTarget target = Tagged<CRenderTarget>(list);
+            target.SendEvent(new CRendererListClick(target, target.GetComponent<CRendererListAdapter>().m_worldObjects[0]));
+            EngineLoop.Step();
+        }
+
+        // A click on the popup tab that shows this page.
+        private static void SelectTabOf(CWidget page)
+        {
+            for (Transform t = page.transform.parent; t != null; t = t.parent)
+            {
+                CTabOrganizer tabs = t.GetComponent<CTabOrganizer>();
+                if (tabs != null)
+                {
+                    for (int i = 0; i < tabs.ChildsCount; i++)
+                    {
+                        if (page.transform.IsChildOf(tabs.GetChild(i).transform))
+                        {
+                            tabs.Selection = i;
+                            EngineLoop.Step();
+                        }
+                    }
+                    return;
+                }
+            }
+        }
+
+        // What clicks on the popup's cards start, one after another.
+        private static void PickCards(params string[] names)
+        {
+            foreach (string name in names)
+            {
+                bool found = false;
+                foreach (CImageModelBoxOrganizer box in Object.FindObjectsOfType(typeof(CImageModelBoxOrganizer)))
+                {
+                    foreach (IImageBoxModel model in box.Model)
+                    {
+                        string id = model is CDMCardModel ? ((CDMCardModel)model).Card.name : model is CDMCommanderModel ? ((CDMCommanderModel)model).Commander.ToString() : null;
+                        if (!found && id == name)
+                        {
+                            SelectTabOf(box);
+                            box.SendEvent(new CImageModelBoxItemClickedEvent(box, model));
+                            found = true;
+                        }
+                    }
+                }
+                Assert.True(found, "no card " + name + " in the popup");
+                EngineLoop.Step();
+            }
+        }
+
+        private static void RunUntil<T>(int frames) where T : CBaseGameState
+        {
+            for (int i = 0; i < frames && !(CGameState.ActualState is T); i++)
+            {
+                EngineLoop.Step();
+            }
+            Assert.IsType<T>(CGameState.ActualState);
+        }
+
+        [Fact]
+        public void DungeonMasterBuildsADeckPlaysCardsTheManaAllowsAndVotesOnTheScoreboard()
+        {
+            // The program from its start to the main menu (the first scene also holds the achievements and the game
+            // state's announce box), with one profile seated as the party toolbar seats it.
+            GameObject firstScene = Program.BuildFirstScene();
+            firstScene.AddComponent<CAchievement>();
+            firstScene.GetComponent<CNetworkedGameState>().m_gameAnnounceBox = Prefab("GameAnnounceBox");
+            EngineLoop.Step();
+            RunUntil<CMainMenuState>(600);
+            CNetworkController.GetInstance();
+            ListenToLog();
+            CGameSeat seat = CGameController.GetInstance().GetFreeGameSeat();
+            seat.State = ESeatState.LOCAL_ALLOCATED;
+            seat.Profile = CProfileController.GetInstance().CreateProfile("Master " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            EngineLoop.Run(5);
+
+            // Play, Dungeon Master: the DM builds the deck in the card popups (three monsters, two specials, seven
+            // spells and a boss) and is ready; the match loads the DM level.
+            Click(Tagged<CButton>("playOptions"));
+            Click(Tagged<CButton>("createDm"));
+            RunUntil<CDMModeLobbyState>(10);
+            OpenDeckSlots("monsterList");
+            PickCards("Brawlers", "Thugs", "Tanks");
+            OpenDeckSlots("specialList");
+            PickCards("Stalker", "Alchemist");
+            OpenDeckSlots("spellList");
+            PickCards("BlockWall", "TrappingWalls", "HealingTower", "FireTower", "SlowArea", "FalseDrop", "Freeze");
+            OpenDeckSlots("commanderList");
+            PickCards("MINO_COW");
+            Click(Tagged<CButton>("ReadyDM"));
+            CGameSeat dmSeat = CGameController.GetInstance().GetDmSeat();
+            Assert.True(dmSeat.Ready);
+            Assert.True(dmSeat.DMDeck.IsPlayable());
+            RunUntil<CNetworkedGameState>(300);
+            Assert.Equal("DMModeMainLevel", Application.loadedLevelName);
+
+            // The level's objects; the DM's grimoire is the deck's copies plus two spawners, and the first hand is dealt.
+            CDMActor actor = PlaceDMLevel();
+            EngineLoop.Run(30);
+            CDMCardSystem cards = actor.m_cardSystem;
+            Assert.Equal(6, cards.GetHandCount());
+            Assert.Equal(6, cards.GetActualMana());
+            Assert.Equal(3 * 3 + 2 * 2 + 7 * 4 + 2, cards.GetHandCount() + cards.GetGrimoireCount() + cards.GetGraveyardCount());
+            for (int i = 0; i < 300 && !(cards.GetHand().Exists(c => c.GetCardType() == ECardType.MONSTER) && cards.GetHand().Exists(c => c is CDMSpellBlockWall) && cards.GetHand().Exists(c => c is CDMSpellHealingTower)); i++)
+            {
+                CGameEventEngine.GetInstance().TriggerEvent(EGameEvent.DM_REFILL);
+            }
+            actor.m_dmCursor.transform.position = new Vector3(5f, 0f, 5f);
+
+            // A monster card the mana allows: its squad stands on the floor and the mana is spent.
+            CDMCard monster = cards.GetHand().Find(c => c.GetCardType() == ECardType.MONSTER);
+            int mana = cards.GetActualMana() - monster.m_useCost;
+            cards.CardClicked(monster);
+            cards.MouseDown();
+            EngineLoop.Run(5);
+            Assert.Equal(mana, cards.GetActualMana());
+            Assert.DoesNotContain(monster, cards.GetHand());
+            Assert.Equal(2, Object.FindObjectsOfType(typeof(CEnemyActor)).Length);
+
+            // A spell costing more than the mana left is refused; one the mana allows puts its wall up.
+            CDMCard tower = cards.GetHand().Find(c => c is CDMSpellHealingTower);
+            cards.CardClicked(tower);
+            Assert.False(cards.HasCardSelected());
+            Assert.Equal(mana, cards.GetActualMana());
+            Assert.Contains(tower, cards.GetHand());
+            CDMCard wall = cards.GetHand().Find(c => c is CDMSpellBlockWall);
+            cards.CardClicked(wall);
+            cards.MouseDown();
+            EngineLoop.Run(5);
+            Assert.Equal(mana - wall.m_useCost, cards.GetActualMana());
+            Assert.Single(Object.FindObjectsOfType(typeof(CDelayedDestroy)));
+
+            // The heroes have no life left: the DM wins, the match ends on the DM's scoreboard, and the DM's vote for a
+            // new deck takes it back to the DM's lobby.
+            CGameEventEngine.GetInstance().TriggerEvent(EGameEvent.NO_LIFE_LEFT);
+            RunUntil<CDMScoreboardState>(1200);
+            Click(Tagged<CButton>("changeLoadoutDM"));
+            RunUntil<CDMModeLobbyState>(300);
+            // The only errors are the two the game logs as notes (a DM promoted, the vote back to the lobby).
+            Assert.True(!m_log.Exists(line => line.StartsWith("Exception") || (line.StartsWith("Error") && !line.StartsWith("Error: Promote ") && line != "Error: BackToLobby")), string.Join("\n", m_log));
+        }
+    }
+}

@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+using Assert = Xunit.Assert;
+using Object = UnityEngine.Object;
+
+namespace Game.Tests
+{
+    // What the main menu keeps of a player's data, run from the start of the program: profiles, options, input mappings
+    // and localized text. Each test runs the program in a folder of its own (the files "beside the program" land there)
+    // and deletes it afterwards.
+    public class ProfilesTests : IDisposable
+    {
+        private readonly string m_oldDirectory;
+        private readonly string m_oldRoot;
+        private readonly string m_directory;
+
+        public ProfilesTests()
+        {
+            EngineLoop.Reset();
+            m_oldDirectory = Directory.GetCurrentDirectory();
+            m_directory = Path.Combine(Path.GetTempPath(), "profiles-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_directory);
+            Directory.SetCurrentDirectory(m_directory);
+            m_oldRoot = Resources.Root;
+            Resources.Root = RepositoryResources();
+            if (CSteam.SteamInterface != null)
+            {
+                CSteam.SteamInterface.Shutdown(); // left running by an earlier test
+            }
+        }
+
+        public void Dispose()
+        {
+            EngineLoop.Reset();
+            NewSession(typeof(CProfileController));
+            NewSession(typeof(CInputController));
+            Directory.SetCurrentDirectory(m_oldDirectory);
+            Resources.Root = m_oldRoot;
+            CRosettaStone.ChangeCulture(null);
+            Directory.Delete(m_directory, true);
+        }
+
+        private static string RepositoryResources([CallerFilePath] string here = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
+        }
+
+        // A new run of the program starts without the singletons the last one made.
+        private static void NewSession(Type singleton)
+        {
+            singleton.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        // The program from its start to the main menu's wallpaper.
+        private static void StartProgram()
+        {
+            NewSession(typeof(CProfileController));
+            NewSession(typeof(CInputController));
+            Program.BuildFirstScene();
+            EngineLoop.Run(600);
+            Assert.IsType<CMainMenuState>(CGameState.ActualState);
+        }
+
+        // The player closes the program: its objects are destroyed (OnDisable, OnDestroy).
+        private static void EndProgram()
+        {
+            EngineLoop.Reset();
+        }
+
+        private static void Press(KeyCode key)
+        {
+            Input.SetKey(key, true);
+            EngineLoop.Step();
+            Input.SetKey(key, false);
+            EngineLoop.Step();
+        }
+
+        private static void TypeText(string text)
+        {
+            foreach (char c in text)
+            {
+                Input.SetKey(KeyCode.LeftShift, char.IsUpper(c));
+                Press((KeyCode)char.ToLowerInvariant(c));
+            }
+            Input.SetKey(KeyCode.LeftShift, false);
+            EngineLoop.Step();
+        }
+
+        private static T Tagged<T>(string tag) where T : CWidget
+        {
+            return Object.FindObjectsOfType(typeof(T)).Cast<T>().Single(w => w.m_tag == tag);
+        }
+
+        // What a player's cursor does on a widget it interacts with.
+        private static void Click(string tag)
+        {
+            CWidget widget = Tagged<CWidget>(tag);
+            widget.DefaultIteract(CInterfaceCursorProvider.GetRelatedCursor(widget));
+            EngineLoop.Run(3);
+        }
+
+        // A player drops in with the keyboard and a new profile: the profile selection, its create popup, the input
+        // dialog; the main menu then shows.
+        private static void JoinWithNewProfile(string name)
+        {
+            Press(KeyCode.Return);
+            EngineLoop.Run(3);
+            Click("btnCreateNewProfile");
+            Press(KeyCode.Return);
+            TypeText(name);
+            Click("btnComfirmCreateNewProfile");
+            Press(KeyCode.Return);
+            EngineLoop.Run(3);
+            Assert.NotNull(GameObject.Find("MainMenu(Clone)"));
+        }
+
+        private static string Localized(string code)
+        {
+            return CRosettaStone.Interpret(code);
+        }
+
+        [Fact]
+        public void ProfileMadeInTheCreatePopupIsSavedWithItsGoldAndItemsAndListedAtTheNextStart()
+        {
+            StartProgram();
+            Press(KeyCode.Return); // a player drops in: the profile selection opens
+            EngineLoop.Run(3);
+            Click("btnCreateNewProfile");
+            GameObject popup = GameObject.Find("CreateNewProfile(Clone)");
+            Assert.Equal(Localized("MaximumProfileNameSize") + "16", popup.GetComponentsInChildren<CLabel>().Single(l => l.m_tag == "lblLimit").Text);
+
+            // An empty name is refused with its message, and confirming it creates nothing.
+            Press(KeyCode.Return);
+            CLabel error = popup.transform.Find("3_lblError").GetComponent<CLabel>();
+            Assert.True(error.IsActive);
+            Assert.Equal("The name is too short.", error.Text);
+            Click("btnComfirmCreateNewProfile");
+            Assert.NotNull(GameObject.Find("CreateNewProfile(Clone)"));
+            Assert.Empty(CProfileController.GetInstance().GetAllProfiles());
+
+            TypeText("Bob");
+            Click("btnComfirmCreateNewProfile");
+            Assert.Null(GameObject.Find("CreateNewProfile(Clone)"));
+            Press(KeyCode.Return); // the keyboard is Bob's input
+            IProfile bob = CGameController.GetInstance().GetFirstLocalPlayer().Profile;
+            Assert.Equal("Bob", bob.ProfileName());
+
+            // Buying saves the profile with the gold left and the item.
+            IItemDescription armour = CItemController.GetInstance().GetItemDescription("M_ARMOR_17");
+            Assert.False(bob.HasItem(armour));
+            bob.Gold = armour.GoldCost + 250;
+            CItemController.GetInstance().BuyItem(bob, armour);
+            EndProgram();
+
+            StartProgram();
+            Press(KeyCode.Return);
+            EngineLoop.Run(3);
+            Assert.NotNull(GameObject.Find("ProfileTicket_of_Bob"));
+            IProfile saved = CProfileController.GetInstance().GetAllProfiles().Single();
+            Assert.Equal(bob.GetGUID(), saved.GetGUID());
+            Assert.Equal(250, saved.Gold);
+            Assert.True(saved.HasItem(armour));
+
+            CProfileController.GetInstance().DeleteProfile(saved);
+            NewSession(typeof(CProfileController));
+            Assert.Empty(CProfileController.GetInstance().GetAllProfiles());
+        }
+
+        [Fact]
+        public void OptionsChosenOnTheOptionsScreenAreWrittenWhenTheProgramEndsAndReadAtTheNextStart()
+        {
+            StartProgram();
+            Assert.Equal("en", CRosettaStone.CurrentCulture.Name);
+            JoinWithNewProfile("Bob");
+            Click("gameOptions");
+            CLabel title = GameObject.Find("GameOptions(Clone)/1_language/0_title").GetComponent<CLabel>();
+            Assert.Equal("Language", title.Text);
+
+            Press(KeyCode.D); // language: English -> French
+            Press(KeyCode.S);
+            Press(KeyCode.A); // music: 7 -> 6
+            Press(KeyCode.S);
+            Press(KeyCode.D); // effects: 7 -> 8
+            Press(KeyCode.S);
+            Press(KeyCode.Return); // help hints: off
+            Assert.Equal("Langue", title.Text);
+            Assert.False(Tagged<CCheckBox>("cbxHelpHint").FindTagged("iconChecked").IsActive);
+            EndProgram();
+            Assert.True(File.Exists("dungeonland.opt"));
+
+            CRosettaStone.ChangeCulture(null);
+            Program.BuildFirstScene();
+            EngineLoop.Step();
+            Assert.Equal("fr", CGameOptionController.Culture.Name);
+            Assert.Equal("fr", CRosettaStone.CurrentCulture.Name);
+            Assert.Equal(6, CGameOptionController.MusicVolume);
+            Assert.Equal(8, CGameOptionController.FxVolume);
+            Assert.False(CGameOptionController.HelpHint);
+        }
+
+        [Fact]
+        public void RemappedKeyIsSavedLoadedAtTheNextStartAndRestoringDefaultsWritesTheDefaults()
+        {
+            StartProgram();
+            JoinWithNewProfile("Bob");
+            Click("gameOptions");
+            Click("btnControls");
+
+            // The keyboard's (first column's) cell on the Action row is chosen (as the mouse does) and remapped to K.
+            CPageSelection table = GameObject.Find("ControlsOverlay(Clone)/2_grid").GetComponent<CPageSelection>();
+            CLabel row = GameObject.Find("ControlsOverlay(Clone)/1_rowTitles").GetComponentsInChildren<CLabel>().Single(l => l.Text == "Action");
+            int cell = int.Parse(row.name) * table.m_columns;
+            Assert.Equal("F", table.GetChild(cell).GetComponent<CLabel>().Text);
+            table.CurrentSelection = cell;
+            Press(KeyCode.Return);
+            Assert.Equal("Press a key for Action", GameObject.Find("RemapDialog(Clone)/0_msg").GetComponent<CLabel>().Text);
+            Press(KeyCode.K);
+            EngineLoop.Step();
+            Assert.Null(GameObject.Find("RemapDialog(Clone)"));
+            Assert.Equal("K", table.GetChild(cell).GetComponent<CLabel>().Text);
+            Click("btnQuitControls");
+            Assert.Contains("ACTION_BTN=keycodeButton(K)\n", File.ReadAllText("Input-0-gameplay_.cfg"));
+            EndProgram();
+
+            StartProgram();
+            IInput keyboard = CInputController.GetInstance().GetAllInputs()[0];
+            Assert.Equal("keycodeButton(K)", keyboard.GetGameplayMapping().GetButton(EInputButtons.ACTION_BTN).Serialize());
+
+            JoinWithNewProfile("Tom");
+            Click("gameOptions");
+            Click("btnControls");
+            Click("btnRestoreDefaults");
+            Click("dialogConfirm");
+            Click("btnQuitControls");
+            Assert.Contains("ACTION_BTN=keycodeButton(F)\n", File.ReadAllText("Input-0-gameplay_.cfg"));
+        }
+
+        [Fact]
+        public void ShippedTextsCoverTheStartAndMainMenuViewsInEverySupportedCulture()
+        {
+            string[] views = { "Splashs/DungeonLandPresentation", "MainMenu", "PlayOptions", "BlockOptions", "GameOptions", "ControlsOverlay", "RemapDialog", "SelectProfileNew", "CreateNewProfile", "selectInputDialog", "confirmationDialog", "PartyProfileWindow" };
+            List<string> codes = new List<string>();
+            foreach (string view in views)
+            {
+                string json = File.ReadAllText(Path.Combine(Resources.Root, view + ".json"));
+                foreach (Match m in Regex.Matches(json, "\"m_textCode\": \"([^\"<]+)"))
+                {
+                    codes.Add(m.Groups[1].Value);
+                }
+            }
+            Assert.Contains("MENU_OPTIONS", codes);
+
+            foreach (CultureInfo culture in CRosettaStone.PossibleCultures)
+            {
+                CRosettaStone.ChangeCulture(culture);
+                Assert.All(codes, code => Assert.NotEqual(CRosettaStone.NOT_FINDED_ERROR, CRosettaStone.Interpret(code)));
+            }
+
+            CRosettaStone.ChangeCulture(CultureInfo.GetCultureInfo("en"));
+            Assert.Equal("Options", CRosettaStone.Interpret("MENU_OPTIONS"));
+            Assert.Equal("Maximum name size: 16", CRosettaStone.Interpret("MaximumProfileNameSize<16"));
+            CRosettaStone.ChangeCulture(CultureInfo.GetCultureInfo("de"));
+            Assert.Equal("Optionen", CRosettaStone.Interpret("MENU_OPTIONS"));
+            Assert.Equal(CRosettaStone.NOT_FINDED_ERROR, CRosettaStone.Interpret("NO_SUCH_CODE"));
+        }
+    }
+}
