@@ -14,6 +14,8 @@ public static class Program
 
         BuildFirstScene();
         EngineLoop.Run(frames);
+        // Play ends: the scene's objects are disabled and destroyed, as when the player quits.
+        EngineLoop.Reset();
         return 0;
     }
 

@@ -45,8 +45,9 @@ namespace Game.Tests
             EngineLoop.Step();
         }
 
-        // The player's seat once the director has built its hero in the block's level. The game's network controller
-        // takes the log callback when it wakes (Unity holds one), so the faults are listened to after it.
+        // The player's seat once the director has built its hero in the block's level; difficulty is the menu's index
+        // (0 casual: five life tickets, 3 suicide: one). The game's network controller takes the log callback when it
+        // wakes (Unity holds one), so the faults are listened to after it.
         private CGameSeat EnterLevel(int difficulty)
         {
             Program.BuildFirstScene();

@@ -25,27 +25,33 @@ namespace Game.Tests
         public ProfilesTests()
         {
             EngineLoop.Reset();
-            m_oldDirectory = Directory.GetCurrentDirectory();
-            m_directory = Path.Combine(Path.GetTempPath(), "profiles-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_directory);
-            Directory.SetCurrentDirectory(m_directory);
-            m_oldRoot = Resources.Root;
-            Resources.Root = RepositoryResources();
             if (CSteam.SteamInterface != null)
             {
                 CSteam.SteamInterface.Shutdown(); // left running by an earlier test
             }
+            m_oldRoot = Resources.Root;
+            Resources.Root = RepositoryResources();
+            m_oldDirectory = Directory.GetCurrentDirectory();
+            m_directory = Path.Combine(Path.GetTempPath(), "profiles-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(m_directory);
+            Directory.SetCurrentDirectory(m_directory);
         }
 
         public void Dispose()
         {
-            EngineLoop.Reset();
-            NewSession(typeof(CProfileController));
-            NewSession(typeof(CInputController));
-            Directory.SetCurrentDirectory(m_oldDirectory);
-            Resources.Root = m_oldRoot;
-            CRosettaStone.ChangeCulture(null);
-            Directory.Delete(m_directory, true);
+            try
+            {
+                EngineLoop.Reset(); // the program's last writes land in the test's folder
+                NewSession(typeof(CProfileController));
+                NewSession(typeof(CInputController));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(m_oldDirectory);
+                Resources.Root = m_oldRoot;
+                CRosettaStone.ChangeCulture(null);
+                Directory.Delete(m_directory, true);
+            }
         }
 
         private static string RepositoryResources([CallerFilePath] string here = "")
@@ -122,20 +128,15 @@ namespace Game.Tests
             Assert.NotNull(GameObject.Find("MainMenu(Clone)"));
         }
 
-        private static string Localized(string code)
-        {
-            return CRosettaStone.Interpret(code);
-        }
-
         [Fact]
-        public void ProfileMadeInTheCreatePopupIsSavedWithItsGoldAndItemsAndListedAtTheNextStart()
+        public void CreatePopupRefusesEmptyOrTakenNamesAndItsProfileIsSavedWithGoldAndItemsForTheNextStart()
         {
             StartProgram();
             Press(KeyCode.Return); // a player drops in: the profile selection opens
             EngineLoop.Run(3);
             Click("btnCreateNewProfile");
             GameObject popup = GameObject.Find("CreateNewProfile(Clone)");
-            Assert.Equal(Localized("MaximumProfileNameSize") + "16", popup.GetComponentsInChildren<CLabel>().Single(l => l.m_tag == "lblLimit").Text);
+            Assert.Equal("Maximum name size: 16", popup.GetComponentsInChildren<CLabel>().Single(l => l.m_tag == "lblLimit").Text);
 
             // An empty name is refused with its message, and confirming it creates nothing.
             Press(KeyCode.Return);
@@ -164,6 +165,13 @@ namespace Game.Tests
             Press(KeyCode.Return);
             EngineLoop.Run(3);
             Assert.NotNull(GameObject.Find("ProfileTicket_of_Bob"));
+
+            // A name already taken is refused with its message.
+            Click("btnCreateNewProfile");
+            Press(KeyCode.Return);
+            TypeText("Bob");
+            Click("btnComfirmCreateNewProfile");
+            Assert.Equal("A profile with this name already exists.", GameObject.Find("MessageBox(Clone)/0_msg").GetComponent<CLabel>().Text);
             IProfile saved = CProfileController.GetInstance().GetAllProfiles().Single();
             Assert.Equal(bob.GetGUID(), saved.GetGUID());
             Assert.Equal(250, saved.Gold);
@@ -246,7 +254,7 @@ namespace Game.Tests
         [Fact]
         public void ShippedTextsCoverTheStartAndMainMenuViewsInEverySupportedCulture()
         {
-            string[] views = { "Splashs/DungeonLandPresentation", "MainMenu", "PlayOptions", "BlockOptions", "GameOptions", "ControlsOverlay", "RemapDialog", "SelectProfileNew", "CreateNewProfile", "selectInputDialog", "confirmationDialog", "PartyProfileWindow" };
+            string[] views = { "Splashs/DungeonLandPresentation", "MainMenu", "PlayOptions", "BlockOptions", "DifficultyOptions", "ServerList", "GameOptions", "ControlsOverlay", "RemapDialog", "SelectProfileNew", "CreateNewProfile", "selectInputDialog", "confirmationDialog", "MessageBox", "PartyProfileWindow", "StarsTutorial" };
             List<string> codes = new List<string>();
             foreach (string view in views)
             {
