@@ -8,6 +8,11 @@ namespace Game.Tests
     // Enemy brains and bots act through Behave trees and walk A* paths (stubs/Behave, stubs/Pathfinding).
     public class AiTests
     {
+        public AiTests()
+        {
+            Session.New();
+        }
+
         // A 30 x 30 floor with its top at y 0, the A* object on it, and a 2 x 2 x 16 wall across x = 0.
         private static AstarPath BuildLevel()
         {
@@ -45,7 +50,6 @@ namespace Game.Tests
         [Fact]
         public void PathEngineGetsPathAroundWall()
         {
-            EngineLoop.Reset();
             BuildLevel();
             CPathEngine engine = new GameObject("Walker").AddComponent<CPathEngine>();
             Vector3 from = new Vector3(-8f, 0f, 0f), to = new Vector3(8f, 0f, 0f);
@@ -70,7 +74,6 @@ namespace Game.Tests
         [Fact]
         public void PathTestFailsForWalledOffPoint()
         {
-            EngineLoop.Reset();
             AstarPath astar = BuildLevel();
             // A closed pen of four walls around (10, 0, 10).
             Box("PenN", new Vector3(10f, 1f, 13f), new Vector3(7f, 2f, 1f));
@@ -96,7 +99,6 @@ namespace Game.Tests
         [Fact]
         public void BrawlerBrainTicksItsTreeAtItsFrequency()
         {
-            EngineLoop.Reset();
             List<string> ticks = new List<string>(), faults = new List<string>();
             Application.RegisterLogCallback((text, stack, type) =>
             {
@@ -129,7 +131,6 @@ namespace Game.Tests
         [Fact]
         public void BotGoToActionWalksItsActorAroundTheWall()
         {
-            EngineLoop.Reset();
             List<string> faults = BuildWalkLevel();
             GameObject bot = new GameObject("Bot");
             bot.SetActive(false);
@@ -162,7 +163,6 @@ namespace Game.Tests
         [Fact]
         public void BrawlerChaseFollowsTheSeekersPathToItsTarget()
         {
-            EngineLoop.Reset();
             List<string> faults = BuildWalkLevel();
             GameObject go = new GameObject("Brawler");
             go.SetActive(false);

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.CompilerServices;
 using ActorMouseHelper;
 using UnityEngine;
 using Xunit;
@@ -13,36 +11,13 @@ namespace Game.Tests
     // Heroes in combat and the AI director, joined to the running program: from the start through the menus a player
     // sits down with a warrior and the lobby starts the match; when the block's level loads, the objects its scene
     // holds are placed (Resources/Level/Arena: director, AI director, rooms, chests, exit) and the engine drives them.
-    public class CombatTests : IDisposable
+    public class CombatTests
     {
         private readonly List<string> m_faults = new List<string>();
-        private readonly string m_oldRoot;
 
         public CombatTests()
         {
-            EngineLoop.Reset();
-            m_oldRoot = Resources.Root;
-            Resources.Root = RepositoryResources();
-        }
-
-        public void Dispose()
-        {
-            Application.RegisterLogCallback(null);
-            Resources.Root = m_oldRoot;
-            EngineLoop.Reset();
-        }
-
-        private static string RepositoryResources([CallerFilePath] string here = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
-        }
-
-        private static void Press(KeyCode key, int frames)
-        {
-            Input.SetKey(key, true);
-            EngineLoop.Run(frames);
-            Input.SetKey(key, false);
-            EngineLoop.Step();
+            Session.New();
         }
 
         // The player's seat once the director has built its hero in the block's level; difficulty is the menu's index
@@ -105,14 +80,14 @@ namespace Game.Tests
             Assert.Equal(0, seat.GameplayInfo.Coins);
 
             // A sword swing (the attack button): a light hit, or a critical one.
-            Press(KeyCode.Mouse0, 3);
+            Session.Press(KeyCode.Mouse0, 3);
             EngineLoop.Run(30);
             Assert.Contains(full - life.GetLife(), new[] { 10, 20 });
 
             // The shield push (the skill button) damages, stuns and pushes; the stun wears off.
             enemy.transform.position = InFrontOf(hero, 2f);
             int before = life.GetLife();
-            Press(KeyCode.Q, 3);
+            Session.Press(KeyCode.Q, 3);
             EngineLoop.Run(20);
             Assert.Equal(before - 5, life.GetLife());
             Assert.True(brawler.HasStatus<CStunnedStatus>());
@@ -122,7 +97,7 @@ namespace Game.Tests
             for (int i = 0; i < 10 && !brawler.IsDead(); i++)
             {
                 enemy.transform.position = InFrontOf(hero, 2f);
-                Press(KeyCode.Mouse0, 3);
+                Session.Press(KeyCode.Mouse0, 3);
                 EngineLoop.Run(30);
             }
             Assert.True(brawler.IsDead());

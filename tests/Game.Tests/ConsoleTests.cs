@@ -18,7 +18,7 @@ namespace Game.Tests
 
         public ConsoleTests()
         {
-            EngineLoop.Reset();
+            Session.New();
             Application.RegisterLogCallback((text, stack, type) => m_log.Add(type + ": " + text + "\n" + stack));
             Program.BuildFirstScene();
         }

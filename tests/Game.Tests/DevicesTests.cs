@@ -14,6 +14,11 @@ namespace Game.Tests
     // The game's code on top of the engine's GUI, animation and physics stand-ins.
     public class DevicesTests
     {
+        public DevicesTests()
+        {
+            Session.New();
+        }
+
         // A label widget with fixed text; shows the colour it was last drawn with.
         public class TestLabel : CBasicLabel
         {
@@ -40,7 +45,6 @@ namespace Game.Tests
         [Fact]
         public void WidgetDrawerLaysOutTreeAndFadesWidgetIn()
         {
-            EngineLoop.Reset();
             new GameObject("Drawer").AddComponent<CWidgetDrawer>();
 
             GameObject labelGo = new GameObject("Label");
@@ -100,7 +104,6 @@ namespace Game.Tests
         [Fact]
         public void AnimationEnginePlaysClipByNameUntilItsLengthPasses()
         {
-            EngineLoop.Reset();
             CBaseAnimationEngine2 engine = MakeAnimatedActor(WrapMode.Default);
             Animation animation = engine.GetComponent<Animation>();
 
@@ -125,7 +128,6 @@ namespace Game.Tests
         [Fact]
         public void AnimationEngineLeavesLoopingClipPlaying()
         {
-            EngineLoop.Reset();
             CBaseAnimationEngine2 engine = MakeAnimatedActor(WrapMode.Loop);
 
             engine.Play("Attack");
@@ -147,7 +149,6 @@ namespace Game.Tests
         [Fact]
         public void SphereSensorFindsCollidersInsideItsRadiusOnly()
         {
-            EngineLoop.Reset();
             int enemy = LayerMask.NameToLayer("Enemy");
 
             Body("Near", new Vector3(3f, 0f, 0f), enemy).AddComponent<SphereCollider>().radius = 0.5f;
@@ -186,7 +187,6 @@ namespace Game.Tests
         [Fact]
         public void SelectionRectIsTheMainCamerasProjectionOfTheBox()
         {
-            EngineLoop.Reset();
             GameObject off = new GameObject("Off camera");
             off.tag = "MainCamera";
             off.AddComponent<Camera>().enabled = false;   // Camera.main skips a disabled camera
@@ -210,7 +210,6 @@ namespace Game.Tests
         [Fact]
         public void SavedKeyBindingReadsPressedKeyForItsFrames()
         {
-            EngineLoop.Reset();
             IInputButton jump = new CStackDeserializer("keycodeButton(Space)", false).GetButton();
             Assert.False(jump.Value());   // no device: nothing is pressed
 
@@ -244,7 +243,6 @@ namespace Game.Tests
         [Fact]
         public void HttpServicePostsThroughWwwAndFailedRequestAnswersEmpty()
         {
-            EngineLoop.Reset();
             int port = FreePort();
             HttpListener server = new HttpListener();
             server.Prefixes.Add("http://127.0.0.1:" + port + "/");

@@ -1,10 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
@@ -14,65 +12,20 @@ namespace Game.Tests
 {
     // Dungeon generation, Dungeon-Master mode and sound, driven through the game's own classes. Level scenes are not
     // written: each test places the components as the level would, with the prefabs the repository ships in Resources/.
-    public class DungeonTests : IDisposable
+    public class DungeonTests
     {
         private readonly List<string> m_log = new List<string>();
-        private readonly string m_oldRoot;
 
         public DungeonTests()
         {
-            EngineLoop.Reset();
-            ForgetBackEndListeners();
-            m_oldRoot = Resources.Root;
-            Resources.Root = RepositoryResources();
+            Session.New();
             ListenToLog();
-        }
-
-        // The back-end events are static: a new run of the game starts without the listeners of the objects an earlier
-        // test's scene held (a destroyed object, or a listener holding one).
-        private static void ForgetBackEndListeners()
-        {
-            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-            foreach (FieldInfo field in typeof(BackEndEvents).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                object ev = field.GetValue(null);
-                foreach (FieldInfo listeners in ev.GetType().GetFields(all))
-                {
-                    IList list = (IList)listeners.GetValue(ev);
-                    for (int i = list.Count - 1; i >= 0; i--)
-                    {
-                        Delegate listener = list[i] as Delegate;
-                        object target = listener != null ? listener.Target : list[i];
-                        bool gone = target is Object && (Object)target == null;
-                        foreach (FieldInfo held in target == null || gone ? new FieldInfo[0] : target.GetType().GetFields(all))
-                        {
-                            object value = held.GetValue(target);
-                            gone |= value is Object && (Object)value == null;
-                        }
-                        if (gone)
-                        {
-                            list.RemoveAt(i);
-                        }
-                    }
-                }
-            }
         }
 
         // The game's network controller takes the log callback when it starts; the test listens again after that.
         private void ListenToLog()
         {
             Application.RegisterLogCallback((text, stack, type) => m_log.Add(type + ": " + text + (type == LogType.Exception ? stack : "")));
-        }
-
-        public void Dispose()
-        {
-            Application.RegisterLogCallback(null);
-            Resources.Root = m_oldRoot;
-        }
-
-        private static string RepositoryResources([CallerFilePath] string here = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
         }
 
         private static GameObject Prefab(string path)
@@ -217,7 +170,7 @@ namespace Game.Tests
             // The shipped bank, and a music project with the cues the scene's themes name.
             string root = Path.Combine(Path.GetTempPath(), "dungeon-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "CriticalSounds"));
-            File.Copy(Path.Combine(RepositoryResources(), "CriticalSounds", "dungeonland.fev.bytes"), Path.Combine(root, "CriticalSounds", "dungeonland.fev.bytes"));
+            File.Copy(Path.Combine(Resources.Root, "CriticalSounds", "dungeonland.fev.bytes"), Path.Combine(root, "CriticalSounds", "dungeonland.fev.bytes"));
             File.WriteAllText(Path.Combine(root, "CriticalSounds", "music.fev.bytes"), "cue:LOADING\ncue:SCOREBOARD_HEROES\n");
             Resources.Root = root;
             try
@@ -305,6 +258,7 @@ namespace Game.Tests
             finally
             {
                 CFMODManager.Shutdown();
+                Resources.Root = null;
                 Directory.Delete(root, true);
             }
         }
@@ -390,22 +344,10 @@ namespace Game.Tests
             return actor;
         }
 
-        private static T Tagged<T>(string tag) where T : CWidget
-        {
-            return Object.FindObjectsOfType(typeof(T)).Cast<T>().Single(w => w.m_tag == tag && w.IsRealActive);
-        }
-
-        // A click: the interaction a mouse click on the button starts.
-        private static void Click(CButton button)
-        {
-            button.DefaultIteract(CInterfaceCursorProvider.GetRelatedCursor(button));
-            EngineLoop.Step();
-        }
-
         // What a click on a card slot of the deck table starts: the card popup for that kind of card.
         private static void OpenDeckSlots(string list)
         {
-            CRenderTarget target = Tagged<CRenderTarget>(list);
+            CRenderTarget target = Session.Shown<CRenderTarget>(list);
             target.SendEvent(new CRendererListClick(target, target.GetComponent<CRendererListAdapter>().m_worldObjects[0]));
             EngineLoop.Step();
         }
@@ -483,8 +425,8 @@ namespace Game.Tests
 
             // Play, Dungeon Master: the DM builds the deck in the card popups (three monsters, two specials, seven
             // spells and a boss) and is ready; the match loads the DM level.
-            Click(Tagged<CButton>("playOptions"));
-            Click(Tagged<CButton>("createDm"));
+            Session.Click("playOptions");
+            Session.Click("createDm");
             RunUntil<CDMModeLobbyState>(10);
             OpenDeckSlots("monsterList");
             PickCards("Brawlers", "Thugs", "Tanks");
@@ -494,7 +436,7 @@ namespace Game.Tests
             PickCards("BlockWall", "TrappingWalls", "HealingTower", "FireTower", "SlowArea", "FalseDrop", "Freeze");
             OpenDeckSlots("commanderList");
             PickCards("MINO_COW");
-            Click(Tagged<CButton>("ReadyDM"));
+            Session.Click("ReadyDM");
             CGameSeat dmSeat = CGameController.GetInstance().GetDmSeat();
             Assert.True(dmSeat.Ready);
             Assert.True(dmSeat.DMDeck.IsPlayable());
@@ -541,7 +483,7 @@ namespace Game.Tests
             // new deck takes it back to the DM's lobby.
             CGameEventEngine.GetInstance().TriggerEvent(EGameEvent.NO_LIFE_LEFT);
             RunUntil<CDMScoreboardState>(1200);
-            Click(Tagged<CButton>("changeLoadoutDM"));
+            Session.Click("changeLoadoutDM");
             RunUntil<CDMModeLobbyState>(300);
             // The only errors are the two the game logs as notes (a DM promoted, the vote back to the lobby).
             Assert.True(!m_log.Exists(line => line.StartsWith("Exception") || (line.StartsWith("Error") && !line.StartsWith("Error: Promote ") && line != "Error: BackToLobby")), string.Join("\n", m_log));

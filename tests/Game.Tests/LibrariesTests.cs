@@ -3,76 +3,44 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using SharpPIGS;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
-using Object = UnityEngine.Object;
 
 namespace Game.Tests
 {
     // The game's code through the library stand-ins: Steam (cloud, achievements), the store (PIGS), the debug console's
     // compiler, FMOD, the native pad plugin and the HTTP client.
-    public class LibrariesTests : IDisposable
+    public class LibrariesTests
     {
         public static int s_consoleResult;
 
         private readonly List<string> m_log = new List<string>();
-        private GameObject m_steamObject;
 
         public LibrariesTests()
         {
-            EngineLoop.Reset();
+            Session.New();
             Application.RegisterLogCallback((text, stack, type) => m_log.Add(type + ": " + text));
         }
 
-        public void Dispose()
-        {
-            if (m_steamObject != null)
-            {
-                // OnDestroy: CSteam shuts Steam down.
-                Object.Destroy(m_steamObject);
-                EngineLoop.Step();
-            }
-            Application.RegisterLogCallback(null);
-            PIGSContext.ClearOwnedForTest();
-            NewSession(typeof(CIGSOffersRepository)); // forget the bundles a test made
-        }
-
-        // Drops a lazily made singleton, as a new run of the game starts without it.
-        private static void NewSession(Type singleton)
-        {
-            singleton.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
-
         // The scene's CSteam, signed in as the bootstrap state does it.
-        private void StartSteam()
+        private static void StartSteam()
         {
-            if (CSteam.SteamInterface != null)
-            {
-                CSteam.SteamInterface.Shutdown(); // left running by an earlier test's scene
-            }
-            m_steamObject = new GameObject("Steam");
-            m_steamObject.AddComponent<CSteam>().InitSteam();
+            new GameObject("Steam").AddComponent<CSteam>().InitSteam();
             Assert.True(CSteam.IsInitialized());
         }
 
         [Fact]
         public void ProfileSavedToSteamCloudLoadsInANewSession()
         {
-            if (Directory.Exists("SteamCloud"))
-            {
-                Directory.Delete("SteamCloud", true);
-            }
             StartSteam();
-            NewSession(typeof(CProfileController));
 
             IProfile created = CProfileController.GetInstance().CreateProfile("Ann");
             // A new session: the controller reads every profile back from the cloud.
-            NewSession(typeof(CProfileController));
+            Session.Forget(typeof(CProfileController));
             IList<IProfile> loaded = CProfileController.GetInstance().GetAllProfiles();
 
             Assert.Single(loaded);
@@ -130,7 +98,6 @@ namespace Game.Tests
             string root = Path.Combine(Path.GetTempPath(), "libs-tests-" + Guid.NewGuid().ToString("N"), "Resources");
             Directory.CreateDirectory(Path.Combine(root, "CriticalSounds"));
             File.WriteAllText(Path.Combine(root, "CriticalSounds", "test.fev.bytes"), "test/feedback/click\ntest/feedback/hit\n");
-            string oldRoot = Resources.Root;
             Resources.Root = root;
             CFMODManager.isDebugging = true;
             try
@@ -151,7 +118,7 @@ namespace Game.Tests
             {
                 CFMODManager.Shutdown();
                 CFMODManager.isDebugging = false;
-                Resources.Root = oldRoot;
+                Resources.Root = null;
                 Directory.Delete(Path.GetDirectoryName(root), true);
             }
         }

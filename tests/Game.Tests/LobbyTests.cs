@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
@@ -14,31 +12,19 @@ namespace Game.Tests
     public class LobbyTests : IDisposable
     {
         private const string s_optionsFile = "./dungeonland.opt"; // CGameOptionController's
-        private readonly string m_oldRoot;
         private readonly string m_oldOptions;
         private static Action<string> s_placeLevel;
 
         public LobbyTests()
         {
-            EngineLoop.Reset();
-            // A new run of the program: no input controller, no profiles loaded, an empty cloud folder.
-            NewSession(typeof(CInputController));
-            NewSession(typeof(CProfileController));
-            if (Directory.Exists("SteamCloud"))
-            {
-                Directory.Delete("SteamCloud", true);
-            }
-            m_oldRoot = Resources.Root;
-            Resources.Root = RepositoryResources();
+            Session.New();
             m_oldOptions = File.Exists(s_optionsFile) ? File.ReadAllText(s_optionsFile) : null;
         }
 
         public void Dispose()
         {
             BackEndEvents.OnBackEndLevelLoaded.Unregister(s_placeLevel);
-            Time.timeScale = 1;
             EngineLoop.Reset();
-            Resources.Root = m_oldRoot;
             // The options are written when the program ends; what a test chose is not kept for the next.
             if (m_oldOptions != null)
             {
@@ -48,35 +34,6 @@ namespace Game.Tests
             {
                 File.Delete(s_optionsFile);
             }
-        }
-
-        private static string RepositoryResources([CallerFilePath] string here = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
-        }
-
-        private static void NewSession(Type singleton)
-        {
-            singleton.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
-
-        private static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            EngineLoop.Step();
-            Input.SetKey(key, false);
-            EngineLoop.Run(5);
-        }
-
-        private static void Click(CWidget w)
-        {
-            IInterfaceCursor cursor = CInterfaceCursorProvider.GetRelatedCursor(w); // none for a frame's hot keys
-            if (cursor != null)
-            {
-                cursor.Select(w);
-            }
-            w.DefaultIteract(cursor);
-            EngineLoop.Run(2);
         }
 
         // The program from its start to the main menu, where the keyboard takes the first seat for a new profile, and
@@ -90,9 +47,9 @@ namespace Game.Tests
             {
                 CProfileController.GetInstance().CreateProfile("Ann");
             }
-            Press(KeyCode.J);
-            Press(KeyCode.Return); // Ann's ticket
-            Press(KeyCode.Return); // the keyboard
+            Session.Press(KeyCode.J);
+            Session.Press(KeyCode.Return); // Ann's ticket
+            Session.Press(KeyCode.Return); // the keyboard
             CGameState.ChangeState<CNetworkedLobbyState>();
             EngineLoop.Run(5);
             return CGameController.GetInstance().GetAllGameSeats()[0];
@@ -115,8 +72,8 @@ namespace Game.Tests
             };
             BackEndEvents.OnBackEndLevelLoaded.Register(s_placeLevel);
             CWidget frame = GameObject.Find("frame0").GetComponent<CWidget>();
-            Click(frame.FindTagged("btnHotKeyA"));
-            Click(frame.FindTagged("Ready1"));
+            Session.Click(frame.FindTagged("btnHotKeyA"));
+            Session.Click(frame.FindTagged("Ready1"));
             EngineLoop.Run(300);
         }
 
@@ -130,17 +87,17 @@ namespace Game.Tests
             CWidget frame = GameObject.Find("frame0").GetComponent<CWidget>();
 
             // A new player starts on the class page: one class on, confirmed with the A hot key.
-            Click(frame.FindTagged<CGenericList>("buildList").m_rightButton);
-            Click(frame.FindTagged("btnHotKeyA"));
+            Session.Click(frame.FindTagged<CGenericList>("buildList").m_rightButton);
+            Session.Click(frame.FindTagged("btnHotKeyA"));
             // The weapon page lists Ann's daggers; then the weapon enchantments.
-            Click(frame.FindTagged("btnWeapon"));
-            Click(frame.Find(w => w.name == "R_WEAPON_DG_12"));
-            Click(frame.FindTagged("btnWeaponEnchant"));
-            Click(frame.Find(w => w.name == "WE_Cruel"));
+            Session.Click(frame.FindTagged("btnWeapon"));
+            Session.Click(frame.Find(w => w.name == "R_WEAPON_DG_12"));
+            Session.Click(frame.FindTagged("btnWeaponEnchant"));
+            Session.Click(frame.Find(w => w.name == "WE_Cruel"));
             Assert.Equal(0, CMatchController.GetInstance().GetCurrentBlock());
             Assert.False(CMatchController.GetInstance().IsInMatch());
 
-            Click(frame.FindTagged("Ready1"));
+            Session.Click(frame.FindTagged("Ready1"));
             EngineLoop.Run(300);
 
             Assert.IsType<CNetworkedGameState>(CGameState.ActualState);
@@ -167,10 +124,10 @@ namespace Game.Tests
             Assert.Equal(0f, Time.timeScale);
             Assert.NotNull(popUp.Find(w => w.name == "Basic_0(Clone)"));
             EngineLoop.Run(30);
-            Click(popUp.FindTagged("btnContinue"));
+            Session.Click(popUp.FindTagged("btnContinue"));
             Assert.NotNull(popUp.Find(w => w.name == "Basic_1(Clone)"));
             EngineLoop.Run(30);
-            Click(popUp.FindTagged("btnDontShow"));
+            Session.Click(popUp.FindTagged("btnDontShow"));
             EngineLoop.Run(60);
             Assert.Null(GameObject.Find("HelpPopUp(Clone)"));
             Assert.Empty(UnityEngine.Object.FindObjectsOfType(typeof(CHelpSystem)));
@@ -178,9 +135,7 @@ namespace Game.Tests
             Assert.False(CGameOptionController.HelpHint);
 
             // The program ends and starts again: the next level's help system shows nothing.
-            EngineLoop.Reset();
-            NewSession(typeof(CInputController));
-            NewSession(typeof(CProfileController));
+            Session.Restart();
             SeatedInTheLobby();
             ReadyIntoTheLevel("Level/Arena", "HelpSystem");
             Assert.False(CGameOptionController.HelpHint);
@@ -212,7 +167,7 @@ namespace Game.Tests
             Assert.Equal(3, seat.Profile.Statistics.RegularMonstersKilled);
             Assert.Equal(50, seat.Profile.Gold);
 
-            Click(scoreboard.FindTagged("continue0"));
+            Session.Click(scoreboard.FindTagged("continue0"));
             EngineLoop.Run(300);
 
             Assert.IsType<CNetworkedGameState>(CGameState.ActualState);
@@ -225,15 +180,15 @@ namespace Game.Tests
         {
             CGameSeat seat = SeatedInTheLobby();
             // The host's match settings: one difficulty up from the default.
-            Click(GameObject.Find("Lobby(Clone)").GetComponent<CWidget>().FindTagged("btnMatchSettings"));
+            Session.Click(GameObject.Find("Lobby(Clone)").GetComponent<CWidget>().FindTagged("btnMatchSettings"));
             CWidget settings = GameObject.Find("MatchSettings(Clone)").GetComponent<CWidget>();
-            Click(settings.FindTagged("btnDiffcultyRightButton"));
-            Click(settings.FindTagged("MatchSettingsBackButton"));
+            Session.Click(settings.FindTagged("btnDiffcultyRightButton"));
+            Session.Click(settings.FindTagged("MatchSettingsBackButton"));
             Assert.Equal(1, CMatchController.GetInstance().DifficultyObject.Level);
             ReadyIntoTheLevel("Level/Arena");
-            Click(WinTheBlock().FindTagged("continue0"));
+            Session.Click(WinTheBlock().FindTagged("continue0"));
             EngineLoop.Run(300);
-            Click(WinTheBlock().FindTagged("continue0"));
+            Session.Click(WinTheBlock().FindTagged("continue0"));
             EngineLoop.Run(300);
             Assert.Equal(0, seat.Profile.Stars);
 
@@ -245,7 +200,7 @@ namespace Game.Tests
             Assert.Equal(1, seat.Profile.Statistics.DungeonsCleared);
             Assert.False(scoreboard.FindTagged("continue0").IsActive);
 
-            Click(scoreboard.FindTagged("backToLobby0"));
+            Session.Click(scoreboard.FindTagged("backToLobby0"));
             EngineLoop.Run(300);
 
             Assert.IsType<CNetworkedLobbyState>(CGameState.ActualState);

@@ -60,7 +60,7 @@ namespace Game.Tests
         [Fact]
         public void PathFollowsSmoothCurvesThroughItsPoints()
         {
-            EngineLoop.Reset();
+            Session.New();
             CPath path = new GameObject("path").AddComponent<CPath>();
             path.m_points = new[] { new Vector3(0f, 0f, 0f), new Vector3(10f, 0f, 0f), new Vector3(10f, 10f, 0f) };
             path.m_forwards = new[] { Vector3.forward, Vector3.forward, Vector3.forward };

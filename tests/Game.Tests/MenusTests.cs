@@ -1,8 +1,5 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
@@ -11,53 +8,11 @@ namespace Game.Tests
 {
     // Seats and menus from the start of the program: keys are pressed through the engine stand-in's Input (no pad is
     // connected) and the widget toolkit's cursors turn them into the views' button events.
-    public class MenusTests : IDisposable
+    public class MenusTests
     {
-        private readonly string m_oldRoot;
-
         public MenusTests()
         {
-            EngineLoop.Reset();
-            // A new run of the program: no input controller, no profiles loaded, an empty cloud folder.
-            NewSession();
-            if (Directory.Exists("SteamCloud"))
-            {
-                Directory.Delete("SteamCloud", true);
-            }
-            m_oldRoot = Resources.Root;
-            Resources.Root = RepositoryResources();
-        }
-
-        public void Dispose()
-        {
-            CItemShopController.Close();
-            Time.timeScale = 1;
-            EngineLoop.Reset();
-            NewSession();
-            Resources.Root = m_oldRoot;
-        }
-
-        private static string RepositoryResources([CallerFilePath] string here = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
-        }
-
-        // The statics a run of the program starts without: the plain-class singletons, and the main menu's screen path
-        // (a run that ends on a menu screen leaves it set, and the next start would not load the wallpaper).
-        private static void NewSession()
-        {
-            typeof(CInputController).GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(CProfileController).GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(CMainMenuState).GetField("m_currentScreenPrefabPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, string.Empty);
-        }
-
-        // A key pressed for one frame and released, then a few frames for what it opens.
-        private static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            EngineLoop.Step();
-            Input.SetKey(key, false);
-            EngineLoop.Run(5);
+            Session.New();
         }
 
         private static bool Shown(string view)
@@ -77,11 +32,11 @@ namespace Game.Tests
         // Any key joins: Return picks Ann's ticket on the profile screen and then the keyboard on the input dialog.
         private static void JoinWithTheKeyboard()
         {
-            Press(KeyCode.J);
+            Session.Press(KeyCode.J);
             Assert.True(CProfileSelectionController.IsOpen);
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Return);
             Assert.True(Shown("selectInputDialog"));
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Return);
         }
 
         private static bool Within(GameObject go, Transform ancestor)
@@ -119,11 +74,11 @@ namespace Game.Tests
             Assert.False(Shown("DungeonLandPresentation"));
 
             // START opens the profile list on Ann's ticket; X leaves the seat once the reset is confirmed.
-            Press(KeyCode.Escape);
+            Session.Press(KeyCode.Escape);
             Assert.True(Shown("PartyProfileWindow"));
-            Press(KeyCode.Space);
+            Session.Press(KeyCode.Space);
             Assert.True(Shown("confirmationDialog"));
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Return);
 
             Assert.False(seats[0].Full);
             Assert.True(Shown("DungeonLandPresentation"));
@@ -137,7 +92,7 @@ namespace Game.Tests
             JoinWithTheKeyboard();
 
             // The keyboard is seated, so a second press of it joins no one.
-            Press(KeyCode.K);
+            Session.Press(KeyCode.K);
             Assert.False(CProfileSelectionController.IsOpen);
 
             // The other seats go to two players reserving them on this server.
@@ -158,34 +113,32 @@ namespace Game.Tests
             StartProgram();
             JoinWithTheKeyboard();
 
-            Press(KeyCode.Return); // play
-            Press(KeyCode.Return); // play local
+            Session.Press(KeyCode.Return); // play
+            Session.Press(KeyCode.Return); // play local
             Assert.True(Shown("BlockOptions"));
-            Press(KeyCode.Return); // the stars tutorial, shown once to a new profile
+            Session.Press(KeyCode.Return); // the stars tutorial, shown once to a new profile
             Assert.False(Shown("StarsTutorial"));
 
-            Press(KeyCode.Return); // the first campaign: its passport is not owned
+            Session.Press(KeyCode.Return); // the first campaign: its passport is not owned
             Assert.True(CItemShopController.IsOpened());
             CTabOrganizer shopTabs = GameObject.Find("shop_tabs").GetComponent<CTabOrganizer>();
             Assert.True(Within(GameObject.Find("PassportPageModel(Clone)"), shopTabs.SelectedWidget.transform)); // the passports page
             Assert.IsType<CMainMenuState>(CGameState.ActualState);
 
             // The shop's close button, clicked as the toolkit does it.
-            CWidget close = GameObject.Find("shop_close").GetComponent<CWidget>();
-            close.DefaultIteract(CInterfaceCursorProvider.GetRelatedCursor(close));
-            EngineLoop.Run(5);
+            Session.Click(GameObject.Find("shop_close").GetComponent<CWidget>());
             Assert.False(CItemShopController.IsOpened());
 
-            Press(KeyCode.S);
-            Press(KeyCode.S);
-            Press(KeyCode.Return); // DMT
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.Return); // DMT
             Assert.True(Shown("DifficultyOptions"));
-            Press(KeyCode.S); // from the difficulty to the challenge count
-            Press(KeyCode.D); // one challenge more
-            Press(KeyCode.S);
-            Press(KeyCode.S);
-            Press(KeyCode.S);
-            Press(KeyCode.Return); // confirm, the last button
+            Session.Press(KeyCode.S); // from the difficulty to the challenge count
+            Session.Press(KeyCode.D); // one challenge more
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.Return); // confirm, the last button
 
             Assert.IsType<CNetworkedLobbyState>(CGameState.ActualState);
             Assert.Equal(EPlayThru.DMT, CMatchController.GetInstance().PlayThru);
@@ -199,12 +152,12 @@ namespace Game.Tests
             CGameSeat[] seats = StartProgram();
             JoinWithTheKeyboard();
 
-            Press(KeyCode.Return); // play
+            Session.Press(KeyCode.Return); // play
             for (int i = 0; i < 4; i++)
             {
-                Press(KeyCode.S);
+                Session.Press(KeyCode.S);
             }
-            Press(KeyCode.Return); // Dungeon-Master mode, the fifth button
+            Session.Press(KeyCode.Return); // Dungeon-Master mode, the fifth button
 
             Assert.IsType<CDMModeLobbyState>(CGameState.ActualState);
             CGameSeat dm = CGameController.GetInstance().GetDmSeat();
@@ -228,18 +181,18 @@ namespace Game.Tests
             brain.TakeABreak(false);
             EngineLoop.Run(5);
 
-            Press(KeyCode.Escape); // START
+            Session.Press(KeyCode.Escape); // START
             Assert.True(Shown("PauseMenu"));
             Assert.Equal(0f, Time.timeScale);
-            Press(KeyCode.Return); // resume
+            Session.Press(KeyCode.Return); // resume
             Assert.False(Shown("PauseMenu"));
             Assert.Equal(1f, Time.timeScale);
             Assert.False(brain.isOnBreak);
 
             EngineLoop.Run(10);
-            Press(KeyCode.Escape);
-            Press(KeyCode.S);
-            Press(KeyCode.Return); // take a break
+            Session.Press(KeyCode.Escape);
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.Return); // take a break
             Assert.False(Shown("PauseMenu"));
             Assert.Equal(1f, Time.timeScale);
             Assert.True(brain.isOnBreak);
@@ -253,25 +206,25 @@ namespace Game.Tests
             CGameState.ChangeState<CNetworkedGameState>(); // as the lobby does once every seat is ready
             EngineLoop.Run(5);
 
-            Press(KeyCode.Y);
+            Session.Press(KeyCode.Y);
             Assert.True(CChatController.GetInstance().IsOpen());
             foreach (KeyCode key in new[] { KeyCode.H, KeyCode.Less, KeyCode.I, KeyCode.Greater, KeyCode.Ampersand })
             {
-                Press(key);
+                Session.Press(key);
             }
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Return);
 
             Assert.False(CChatController.GetInstance().IsOpen());
             Assert.Equal(new[] { "<Ann: hi" }, AnnouncedLines()); // "<": a text shown as it is, not a text code
 
-            Press(KeyCode.Y);
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Y);
+            Session.Press(KeyCode.Return);
             Assert.False(CChatController.GetInstance().IsOpen());
             Assert.Single(AnnouncedLines());
 
-            Press(KeyCode.Y);
-            Press(KeyCode.A);
-            Press(KeyCode.Escape);
+            Session.Press(KeyCode.Y);
+            Session.Press(KeyCode.A);
+            Session.Press(KeyCode.Escape);
             Assert.False(CChatController.GetInstance().IsOpen());
             Assert.Single(AnnouncedLines());
         }

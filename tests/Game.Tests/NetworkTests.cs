@@ -10,6 +10,11 @@ namespace Game.Tests
     // CNetwork sends its RPCs through the baked serializers, the bit stream and RPCReceiver_N.
     public class NetworkTests
     {
+        public NetworkTests()
+        {
+            Session.New();
+        }
+
         // A networked scene object as the game builds them: the NetworkView, the component, and
         // CNetworkComponent, which numbers the components when it wakes.
         private static GameObject Networked(string name, Type component)
@@ -29,7 +34,6 @@ namespace Game.Tests
         [Fact]
         public void CallWithPlainValuesRunsTheRpcHereOnlyWhenTheModeIncludesThisPeer()
         {
-            EngineLoop.Reset();
             StartServer();
             CStraightLineMovement move = Networked("Bolt", typeof(CStraightLineMovement)).GetComponent<CStraightLineMovement>();
 
@@ -46,7 +50,6 @@ namespace Game.Tests
         [Fact]
         public void CallWithAGameObjectCarriesItByViewIdAndTheRpcGetsThatObject()
         {
-            EngineLoop.Reset();
             StartServer();
             GameObject crate = new GameObject("Crate", typeof(NetworkView));
 
@@ -60,7 +63,6 @@ namespace Game.Tests
         [Fact]
         public void ConnectFindsNoPeerAndTheGameGetsTheFailureBeforeItsTimeout()
         {
-            EngineLoop.Reset();
             HostData host = new HostData();
             host.ip = new string[] { "127.0.0.1" };
             host.port = 25002;
@@ -78,7 +80,6 @@ namespace Game.Tests
         [Fact]
         public void TheMasterServerAnswersTheHostListRequestWithNoHosts()
         {
-            EngineLoop.Reset();
             CTypedFuture<HostData[]> hosts = CNetworkController.GetInstance().GetHosts(false);
             EngineLoop.Run(30);
 
@@ -90,7 +91,6 @@ namespace Game.Tests
         [Fact]
         public void ADtoGoesThroughTheStaticSerializerAndBackEqual()
         {
-            EngineLoop.Reset();
             CChatMessage sent = new CChatMessage("hello there", new Color(0.25f, 0.5f, 0.75f, 1f));
             CCriticalBitStream bits = new CCriticalBitStream();
             Stack<NetworkViewID> stack = new Stack<NetworkViewID>();

@@ -11,6 +11,11 @@ namespace Game.Tests
     // The object model and frame loop of the engine stand-in, driven through the game's own components.
     public class ObjectModelTests
     {
+        public ObjectModelTests()
+        {
+            Session.New();
+        }
+
         private static GameObject MakeStateMachine(out CBaseGameState plain, out CInviteLimboState limbo)
         {
             GameObject go = new GameObject("GameState");
@@ -24,7 +29,6 @@ namespace Game.Tests
         [Fact]
         public void ChangeStateEnablesOnlyTheNewStateAndLeavingStopsItsCoroutine()
         {
-            EngineLoop.Reset();
             List<string> logs = new List<string>();
             Application.RegisterLogCallback((text, stack, type) => logs.Add(text));
             CBaseGameState plain;
@@ -57,7 +61,6 @@ namespace Game.Tests
         [Fact]
         public void BackToMainMenuCoroutineAdvancesOneYieldPerFrame()
         {
-            EngineLoop.Reset();
             List<string> logs = new List<string>();
             Application.RegisterLogCallback((text, stack, type) => logs.Add(text));
             CBaseGameState plain;
@@ -85,7 +88,6 @@ namespace Game.Tests
         [Fact]
         public void ResourcesPrefabInstantiatesWithReferencesPointingIntoTheCopy()
         {
-            EngineLoop.Reset();
             string dir = Path.Combine(Path.GetTempPath(), "objmodel-" + Guid.NewGuid().ToString("N"), "Resources");
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "Door.json"),

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -13,27 +12,17 @@ namespace Game.Tests
     // the rig file, LAN discovery over loopback and the connection test. No address but 127.0.0.1 is used.
     public class OnlineTests : IDisposable
     {
-        private readonly string m_oldRoot;
         private readonly string m_dir = Path.Combine(Path.GetTempPath(), "online-" + Guid.NewGuid().ToString("N"));
 
         public OnlineTests()
         {
-            EngineLoop.Reset();
-            m_oldRoot = Resources.Root;
-            Resources.Root = RepositoryResources();
+            Session.New();
             Directory.CreateDirectory(m_dir);
         }
 
         public void Dispose()
         {
-            EngineLoop.Reset();
-            Resources.Root = m_oldRoot;
             Directory.Delete(m_dir, true);
-        }
-
-        private static string RepositoryResources([CallerFilePath] string here = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
         }
 
         // Frames with a little real time between them, for what happens on sockets; at most p_frames frames.

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
-using Object = UnityEngine.Object;
 
 namespace Game.Tests
 {
@@ -19,18 +16,11 @@ namespace Game.Tests
     public class ProfilesTests : IDisposable
     {
         private readonly string m_oldDirectory;
-        private readonly string m_oldRoot;
         private readonly string m_directory;
 
         public ProfilesTests()
         {
-            EngineLoop.Reset();
-            if (CSteam.SteamInterface != null)
-            {
-                CSteam.SteamInterface.Shutdown(); // left running by an earlier test
-            }
-            m_oldRoot = Resources.Root;
-            Resources.Root = RepositoryResources();
+            Session.New();
             m_oldDirectory = Directory.GetCurrentDirectory();
             m_directory = Path.Combine(Path.GetTempPath(), "profiles-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(m_directory);
@@ -42,51 +32,21 @@ namespace Game.Tests
             try
             {
                 EngineLoop.Reset(); // the program's last writes land in the test's folder
-                NewSession(typeof(CProfileController));
-                NewSession(typeof(CInputController));
             }
             finally
             {
                 Directory.SetCurrentDirectory(m_oldDirectory);
-                Resources.Root = m_oldRoot;
                 CRosettaStone.ChangeCulture(null);
                 Directory.Delete(m_directory, true);
             }
         }
 
-        private static string RepositoryResources([CallerFilePath] string here = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
-        }
-
-        // A new run of the program starts without the singletons the last one made.
-        private static void NewSession(Type singleton)
-        {
-            singleton.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
-
         // The program from its start to the main menu's wallpaper.
         private static void StartProgram()
         {
-            NewSession(typeof(CProfileController));
-            NewSession(typeof(CInputController));
             Program.BuildFirstScene();
             EngineLoop.Run(600);
             Assert.IsType<CMainMenuState>(CGameState.ActualState);
-        }
-
-        // The player closes the program: its objects are destroyed (OnDisable, OnDestroy).
-        private static void EndProgram()
-        {
-            EngineLoop.Reset();
-        }
-
-        private static void Press(KeyCode key)
-        {
-            Input.SetKey(key, true);
-            EngineLoop.Step();
-            Input.SetKey(key, false);
-            EngineLoop.Step();
         }
 
         private static void TypeText(string text)
@@ -94,36 +54,23 @@ namespace Game.Tests
             foreach (char c in text)
             {
                 Input.SetKey(KeyCode.LeftShift, char.IsUpper(c));
-                Press((KeyCode)char.ToLowerInvariant(c));
+                Session.Press((KeyCode)char.ToLowerInvariant(c));
             }
             Input.SetKey(KeyCode.LeftShift, false);
             EngineLoop.Step();
-        }
-
-        private static T Tagged<T>(string tag) where T : CWidget
-        {
-            return Object.FindObjectsOfType(typeof(T)).Cast<T>().Single(w => w.m_tag == tag);
-        }
-
-        // What a player's cursor does on a widget it interacts with.
-        private static void Click(string tag)
-        {
-            CWidget widget = Tagged<CWidget>(tag);
-            widget.DefaultIteract(CInterfaceCursorProvider.GetRelatedCursor(widget));
-            EngineLoop.Run(3);
         }
 
         // A player drops in with the keyboard and a new profile: the profile selection, its create popup, the input
         // dialog; the main menu then shows.
         private static void JoinWithNewProfile(string name)
         {
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Return);
             EngineLoop.Run(3);
-            Click("btnCreateNewProfile");
-            Press(KeyCode.Return);
+            Session.Click("btnCreateNewProfile");
+            Session.Press(KeyCode.Return);
             TypeText(name);
-            Click("btnComfirmCreateNewProfile");
-            Press(KeyCode.Return);
+            Session.Click("btnComfirmCreateNewProfile");
+            Session.Press(KeyCode.Return);
             EngineLoop.Run(3);
             Assert.NotNull(GameObject.Find("MainMenu(Clone)"));
         }
@@ -132,25 +79,25 @@ namespace Game.Tests
         public void CreatePopupRefusesEmptyOrTakenNamesAndItsProfileIsSavedWithGoldAndItemsForTheNextStart()
         {
             StartProgram();
-            Press(KeyCode.Return); // a player drops in: the profile selection opens
+            Session.Press(KeyCode.Return); // a player drops in: the profile selection opens
             EngineLoop.Run(3);
-            Click("btnCreateNewProfile");
+            Session.Click("btnCreateNewProfile");
             GameObject popup = GameObject.Find("CreateNewProfile(Clone)");
             Assert.Equal("Maximum name size: 16", popup.GetComponentsInChildren<CLabel>().Single(l => l.m_tag == "lblLimit").Text);
 
             // An empty name is refused with its message, and confirming it creates nothing.
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Return);
             CLabel error = popup.transform.Find("3_lblError").GetComponent<CLabel>();
             Assert.True(error.IsActive);
             Assert.Equal("The name is too short.", error.Text);
-            Click("btnComfirmCreateNewProfile");
+            Session.Click("btnComfirmCreateNewProfile");
             Assert.NotNull(GameObject.Find("CreateNewProfile(Clone)"));
             Assert.Empty(CProfileController.GetInstance().GetAllProfiles());
 
             TypeText("Bob");
-            Click("btnComfirmCreateNewProfile");
+            Session.Click("btnComfirmCreateNewProfile");
             Assert.Null(GameObject.Find("CreateNewProfile(Clone)"));
-            Press(KeyCode.Return); // the keyboard is Bob's input
+            Session.Press(KeyCode.Return); // the keyboard is Bob's input
             IProfile bob = CGameController.GetInstance().GetFirstLocalPlayer().Profile;
             Assert.Equal("Bob", bob.ProfileName());
 
@@ -159,18 +106,18 @@ namespace Game.Tests
             Assert.False(bob.HasItem(armour));
             bob.Gold = armour.GoldCost + 250;
             CItemController.GetInstance().BuyItem(bob, armour);
-            EndProgram();
+            Session.Restart();
 
             StartProgram();
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Return);
             EngineLoop.Run(3);
             Assert.NotNull(GameObject.Find("ProfileTicket_of_Bob"));
 
             // A name already taken is refused with its message.
-            Click("btnCreateNewProfile");
-            Press(KeyCode.Return);
+            Session.Click("btnCreateNewProfile");
+            Session.Press(KeyCode.Return);
             TypeText("Bob");
-            Click("btnComfirmCreateNewProfile");
+            Session.Click("btnComfirmCreateNewProfile");
             Assert.Equal("A profile with this name already exists.", GameObject.Find("MessageBox(Clone)/0_msg").GetComponent<CLabel>().Text);
             IProfile saved = CProfileController.GetInstance().GetAllProfiles().Single();
             Assert.Equal(bob.GetGUID(), saved.GetGUID());
@@ -178,7 +125,7 @@ namespace Game.Tests
             Assert.True(saved.HasItem(armour));
 
             CProfileController.GetInstance().DeleteProfile(saved);
-            NewSession(typeof(CProfileController));
+            Session.Forget(typeof(CProfileController));
             Assert.Empty(CProfileController.GetInstance().GetAllProfiles());
         }
 
@@ -188,20 +135,20 @@ namespace Game.Tests
             StartProgram();
             Assert.Equal("en", CRosettaStone.CurrentCulture.Name);
             JoinWithNewProfile("Bob");
-            Click("gameOptions");
+            Session.Click("gameOptions");
             CLabel title = GameObject.Find("GameOptions(Clone)/1_language/0_title").GetComponent<CLabel>();
             Assert.Equal("Language", title.Text);
 
-            Press(KeyCode.D); // language: English -> French
-            Press(KeyCode.S);
-            Press(KeyCode.A); // music: 7 -> 6
-            Press(KeyCode.S);
-            Press(KeyCode.D); // effects: 7 -> 8
-            Press(KeyCode.S);
-            Press(KeyCode.Return); // help hints: off
+            Session.Press(KeyCode.D); // language: English -> French
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.A); // music: 7 -> 6
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.D); // effects: 7 -> 8
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.Return); // help hints: off
             Assert.Equal("Langue", title.Text);
-            Assert.False(Tagged<CCheckBox>("cbxHelpHint").FindTagged("iconChecked").IsActive);
-            EndProgram();
+            Assert.False(Session.Shown<CCheckBox>("cbxHelpHint").FindTagged("iconChecked").IsActive);
+            Session.Restart();
             Assert.True(File.Exists("dungeonland.opt"));
 
             CRosettaStone.ChangeCulture(null);
@@ -219,8 +166,8 @@ namespace Game.Tests
         {
             StartProgram();
             JoinWithNewProfile("Bob");
-            Click("gameOptions");
-            Click("btnControls");
+            Session.Click("gameOptions");
+            Session.Click("btnControls");
 
             // The keyboard's (first column's) cell on the Action row is chosen (as the mouse does) and remapped to K.
             CPageSelection table = GameObject.Find("ControlsOverlay(Clone)/2_grid").GetComponent<CPageSelection>();
@@ -228,26 +175,26 @@ namespace Game.Tests
             int cell = int.Parse(row.name) * table.m_columns;
             Assert.Equal("F", table.GetChild(cell).GetComponent<CLabel>().Text);
             table.CurrentSelection = cell;
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Return);
             Assert.Equal("Press a key for Action", GameObject.Find("RemapDialog(Clone)/0_msg").GetComponent<CLabel>().Text);
-            Press(KeyCode.K);
+            Session.Press(KeyCode.K);
             EngineLoop.Step();
             Assert.Null(GameObject.Find("RemapDialog(Clone)"));
             Assert.Equal("K", table.GetChild(cell).GetComponent<CLabel>().Text);
-            Click("btnQuitControls");
+            Session.Click("btnQuitControls");
             Assert.Contains("ACTION_BTN=keycodeButton(K)\n", File.ReadAllText("Input-0-gameplay_.cfg"));
-            EndProgram();
+            Session.Restart();
 
             StartProgram();
             IInput keyboard = CInputController.GetInstance().GetAllInputs()[0];
             Assert.Equal("keycodeButton(K)", keyboard.GetGameplayMapping().GetButton(EInputButtons.ACTION_BTN).Serialize());
 
             JoinWithNewProfile("Tom");
-            Click("gameOptions");
-            Click("btnControls");
-            Click("btnRestoreDefaults");
-            Click("dialogConfirm");
-            Click("btnQuitControls");
+            Session.Click("gameOptions");
+            Session.Click("btnControls");
+            Session.Click("btnRestoreDefaults");
+            Session.Click("dialogConfirm");
+            Session.Click("btnQuitControls");
             Assert.Contains("ACTION_BTN=keycodeButton(F)\n", File.ReadAllText("Input-0-gameplay_.cfg"));
         }
 

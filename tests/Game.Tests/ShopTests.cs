@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using SharpPIGS;
 using UnityEngine;
 using Xunit;
@@ -16,51 +13,14 @@ namespace Game.Tests
     // from the program's start: the main menu's buttons open the shop, its pages and dialogs sell.
     // LibrariesTests covers the store's price/discount, an unbought offer never owned, a test-marked offer owned, and an
     // achievement's unlock/read/reset through Steam stats.
-    public class ShopTests : IDisposable
+    public class ShopTests
     {
         private readonly List<string> m_log = new List<string>();
-        private readonly string m_oldRoot;
 
         public ShopTests()
         {
-            EngineLoop.Reset();
-            m_oldRoot = Resources.Root;
-            Resources.Root = RepositoryResources();
+            Session.New();
             Application.RegisterLogCallback((text, stack, type) => m_log.Add(type + ": " + text));
-            if (CSteam.SteamInterface != null)
-            {
-                CSteam.SteamInterface.Shutdown(); // left running by an earlier test's scene
-            }
-            if (Directory.Exists("SteamCloud"))
-            {
-                Directory.Delete("SteamCloud", true);
-            }
-            // A new run of the game: the catalogue, the store and the profiles are read again.
-            NewSession(typeof(CItemController));
-            NewSession(typeof(CIGSOffersRepository));
-            NewSession(typeof(CProfileController));
-        }
-
-        public void Dispose()
-        {
-            CItemShopController.Close();
-            EngineLoop.Reset(); // the scene ends: its CSteam shuts Steam down
-            Application.RegisterLogCallback(null);
-            PIGSContext.ClearOwnedForTest();
-            Resources.Root = m_oldRoot;
-            NewSession(typeof(CItemController));
-            NewSession(typeof(CIGSOffersRepository));
-            NewSession(typeof(CProfileController));
-        }
-
-        private static string RepositoryResources([CallerFilePath] string here = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Resources"));
-        }
-
-        private static void NewSession(Type singleton)
-        {
-            singleton.GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         // The program from its start to the main menu, with these players seated as the party toolbar seats them.
@@ -87,24 +47,10 @@ namespace Game.Tests
             return profiles;
         }
 
-        private static T Shown<T>(string tag) where T : CWidget
-        {
-            return Object.FindObjectsOfType(typeof(T)).Cast<T>().SingleOrDefault(w => w.m_tag == tag && w.IsRealActive);
-        }
-
-        // What a mouse click on the button does.
-        private static void Click(string buttonTag)
-        {
-            CButton button = Shown<CButton>(buttonTag);
-            Assert.True(button != null, "no button " + buttonTag + " shown");
-            button.DefaultIteract(CInterfaceCursorProvider.GetRelatedCursor(button));
-            EngineLoop.Step();
-        }
-
         // The shop tab's element whose name (or bundle name) label shows this code: picked as a double click picks it.
         private static void Pick(string code)
         {
-            CTabOrganizer tabs = Shown<CTabOrganizer>("shop_tabs");
+            CTabOrganizer tabs = Session.Shown<CTabOrganizer>("shop_tabs");
             for (int i = 0; i < tabs.ChildsCount; i++)
             {
                 CPageSelection page = (CPageSelection)tabs.GetChild(i);
@@ -135,32 +81,32 @@ namespace Game.Tests
 
             Assert.True(CAchievement.GetInstance() != null); // the running program holds the achievements a match awards
 
-            Click("itemShop"); // its weapon tab lists 17 weapons: the catalogue sorts more than a few of a kind
+            Session.Click("itemShop"); // its weapon tab lists 17 weapons: the catalogue sorts more than a few of a kind
             Assert.True(CItemShopController.IsOpened());
             Pick("M_WEAPON_FR_05");
-            Click("btnBuy");
+            Session.Click("btnBuy");
 
             Assert.Equal(500, ann.Gold);
             Assert.True(ann.HasItem(staff));
             EngineLoop.Step();
-            Assert.Null(Shown<CButton>("btnBuy")); // the dialog closed
+            Assert.Null(Session.Shown<CButton>("btnBuy")); // the dialog closed
 
             // Too dear: the dialog's buy button is off, and the controller refuses the sale.
             Pick("R_WEAPON_DG_12");
-            Assert.Null(Shown<CButton>("btnBuy"));
+            Assert.Null(Session.Shown<CButton>("btnBuy"));
             catalogue.BuyItem(ann, daggers);
             Assert.Equal(500, ann.Gold);
             Assert.False(ann.HasItem(daggers));
-            Click("btnDialogBack");
+            Session.Click("btnDialogBack");
             // Owned already: refused whatever the gold.
             ann.Gold = 5000;
             Pick("M_WEAPON_FR_05");
-            Assert.Null(Shown<CButton>("btnBuy"));
+            Assert.Null(Session.Shown<CButton>("btnBuy"));
             catalogue.BuyItem(ann, staff);
             Assert.Equal(5000, ann.Gold);
 
             // The sale was saved: a new session reads it back from the cloud.
-            NewSession(typeof(CProfileController));
+            Session.Forget(typeof(CProfileController));
             IProfile saved = CProfileController.GetInstance().GetAllProfiles().Single();
             Assert.Equal(500, saved.Gold);
             Assert.True(saved.HasItem(staff));
@@ -175,11 +121,11 @@ namespace Game.Tests
             Assert.True(CGameController.GetInstance().IsFreeToPlay());
             Assert.Equal(new[] { EPlayThru.DMT, EPlayThru.DM_MODE }, CPlayThru.GetAllPlayablePlaythrus().Select(p => p.GetPlayThruType()));
 
-            Click("btnStoreDLC");
+            Session.Click("btnStoreDLC");
             Pick("BUNDLE_MAGE_WEAPON_01");
             CBuyBundleDialogInfoSetter dialog = (CBuyBundleDialogInfoSetter)Object.FindObjectsOfType(typeof(CBuyBundleDialogInfoSetter)).Single();
             Assert.Equal("<1.99 USD", dialog.Widget.FindTagged<CLabel>("lblBundlePrice").TextCode);
-            Click("btnBuy");
+            Session.Click("btnBuy");
 
             // The purchase was handed to Steam and the shop waits under the Steam overlay's cover; nothing completes it.
             Assert.NotNull(Object.FindObjectsOfType(typeof(CWidget)).Cast<CWidget>().FirstOrDefault(w => w.name == "lblWaiting" && w.IsRealActive));
@@ -229,7 +175,7 @@ namespace Game.Tests
 
             // Loading the saved profile in a new session awards it again.
             Assert.True(loot.Reset());
-            NewSession(typeof(CProfileController));
+            Session.Forget(typeof(CProfileController));
             CProfileController.GetInstance().GetAllProfiles();
             Assert.True(loot.IsUnlocked());
         }

@@ -8,7 +8,7 @@ namespace Game.Tests
         [Fact]
         public void FirstSceneRunsToTheMainMenuWallpaper()
         {
-            EngineLoop.Reset();
+            Session.New();
             Program.BuildFirstScene();
 
             EngineLoop.Run(600);
@@ -16,7 +16,6 @@ namespace Game.Tests
             Assert.IsType<CMainMenuState>(CGameState.ActualState);
             Assert.NotNull(GameObject.Find("DungeonLandPresentation(Clone)"));
             Assert.False(CGameController.GetInstance().HasSomeoneSeat());
-            EngineLoop.Reset();
         }
     }
 }

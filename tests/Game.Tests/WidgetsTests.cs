@@ -24,18 +24,14 @@ namespace Game.Tests
             }
         }
 
-        private static void Press(KeyCode key)
+        public WidgetsTests()
         {
-            Input.SetKey(key, true);
-            EngineLoop.Step();
-            Input.SetKey(key, false);
-            EngineLoop.Step();
+            Session.New();
         }
 
         [Fact]
         public void TextListMovesBetweenItsEntriesAndReportsSelectionName()
         {
-            EngineLoop.Reset();
             CTextList list = new GameObject("list").AddComponent<CTextList>();
             list.AddToList("<en");
             list.AddToList("<fr");
@@ -70,7 +66,6 @@ namespace Game.Tests
         [Fact]
         public void TextListKeepsASelectionSetBeforeStart()
         {
-            EngineLoop.Reset();
             CTextList list = new GameObject("list").AddComponent<CTextList>();
             list.AddToList("<0");
             list.AddToList("<1");
@@ -82,34 +77,33 @@ namespace Game.Tests
         [Fact]
         public void TextBoxRefusesCharactersOverItsMaximumAndReportsErrors()
         {
-            EngineLoop.Reset();
             CTextBox box = new GameObject("box").AddComponent<CTextBox>();
             box.m_maxCharacters = 2;
             List<TextConfirmationError> errors = new List<TextConfirmationError>();
             box.OnTextConfirmFalid += (text, error) => errors.Add(error);
             EngineLoop.Step();
 
-            Press(KeyCode.A);
+            Session.Press(KeyCode.A);
             Assert.Equal(string.Empty, box.Text);
 
             box.DefaultIteract(null);
             Input.SetKey(KeyCode.LeftShift, true);
-            Press(KeyCode.A);
+            Session.Press(KeyCode.A);
             Input.SetKey(KeyCode.LeftShift, false);
-            Press(KeyCode.B);
-            Press(KeyCode.C);
+            Session.Press(KeyCode.B);
+            Session.Press(KeyCode.C);
             Assert.Equal("Ab", box.Text);
             Assert.Equal(new[] { TextConfirmationError.TEXT_IS_BIG }, errors);
 
-            Press(KeyCode.Backspace);
-            Press(KeyCode.Backspace);
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.Backspace);
+            Session.Press(KeyCode.Backspace);
+            Session.Press(KeyCode.Return);
             Assert.Equal(string.Empty, box.Text);
             Assert.Equal(new[] { TextConfirmationError.TEXT_IS_BIG, TextConfirmationError.TEXT_IS_SHORT }, errors);
             Assert.True(box.HasFocus);
 
-            Press(KeyCode.X);
-            Press(KeyCode.Return);
+            Session.Press(KeyCode.X);
+            Session.Press(KeyCode.Return);
             Assert.False(box.HasFocus);
             Assert.Equal("x", box.Text);
             Assert.Equal(2, errors.Count);
@@ -121,8 +115,6 @@ namespace Game.Tests
         [Fact]
         public void LabelLocalizesItsTextCodeThroughRosettaStone()
         {
-            EngineLoop.Reset();
-            string previousRoot = Resources.Root;
             string root = Path.Combine(Path.GetTempPath(), "widgets-tests-" + Guid.NewGuid().ToString("N"), "Resources");
             Directory.CreateDirectory(Path.Combine(root, "Localizations"));
             File.WriteAllText(Path.Combine(root, "Localizations", "en.txt"), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<texts>\n  <HELLO>Hello</HELLO>\n</texts>\n");
@@ -149,7 +141,7 @@ namespace Game.Tests
             }
             finally
             {
-                Resources.Root = previousRoot;
+                Resources.Root = null;
                 CRosettaStone.ChangeCulture(null);
                 Directory.Delete(Path.GetDirectoryName(root), true);
             }
