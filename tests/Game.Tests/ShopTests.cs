@@ -11,8 +11,6 @@ namespace Game.Tests
 {
     // The item shop (gold), the real-money store (bundles through the unpaid store stand-in) and achievements, driven
     // from the program's start: the main menu's buttons open the shop, its pages and dialogs sell.
-    // LibrariesTests covers the store's price/discount, an unbought offer never owned, a test-marked offer owned, and an
-    // achievement's unlock/read/reset through Steam stats.
     public class ShopTests
     {
         private readonly List<string> m_log = new List<string>();
