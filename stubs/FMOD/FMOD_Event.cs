@@ -7,7 +7,7 @@
 //   declares the interactive-music cue NAME (cues are numbered in load order).
 // - An event keeps its state: start makes it PLAYING with its channels active, stop ends both. Nothing plays, so an
 //   event has no known length (EVENT_INFO.lengthms is -1, "realtime") and never finishes by itself: its callback is
-//   kept and never called.
+//   never called.
 // - There is one event category, "master"; the music cues are those the loaded projects declare; there are no reverb
 //   presets (getReverbPreset answers ERR_EVENT_NOTFOUND). Everything else answers RESULT.OK.
 using System;
@@ -84,7 +84,7 @@ namespace FMOD
         private readonly System m_system = new System();
         private readonly List<EventProject> m_projects = new List<EventProject>();
         private readonly List<EventCategory> m_categories = new List<EventCategory>();
-        private readonly Dictionary<string, Sound> m_banks = new Dictionary<string, Sound>();
+        private readonly HashSet<string> m_banks = new HashSet<string>();
         private readonly MusicSystem m_musicSystem = new MusicSystem();
 
         internal EventSystem()
@@ -187,7 +187,7 @@ namespace FMOD
 
         public RESULT preloadFSB(string filename, int streaminstance, Sound sound)
         {
-            m_banks[filename + "#" + streaminstance] = sound;
+            m_banks.Add(filename + "#" + streaminstance);
             return RESULT.OK;
         }
 
@@ -253,8 +253,6 @@ namespace FMOD
     {
         private readonly int m_index;
         private EVENT_STATE m_state;
-        private EVENT_CALLBACK m_callback;
-        private IntPtr m_raw;
 
         public Event()
         {
@@ -315,13 +313,11 @@ namespace FMOD
 
         public RESULT setCallback(EVENT_CALLBACK callback, IntPtr userdata)
         {
-            m_callback = callback;
             return RESULT.OK;
         }
 
         public void setRaw(IntPtr eventraw)
         {
-            m_raw = eventraw;
         }
     }
 

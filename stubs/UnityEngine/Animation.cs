@@ -3,13 +3,12 @@
 // speed, weights fade linearly); a state that does not loop stops (and rewinds) once its length has passed. Each frame
 // the playing states' curves set the members they are bound to, lowest layer first.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine
 {
-    public class Animation : Behaviour, IEnumerable
+    public class Animation : Behaviour
     {
         private readonly List<AnimationState> m_states = new List<AnimationState>();
 
@@ -30,11 +29,6 @@ namespace UnityEngine
             }
         }
 
-        public IEnumerator GetEnumerator()
-        {
-            return m_states.ToArray().GetEnumerator();
-        }
-
         private AnimationState Find(string name)
         {
             foreach (AnimationState s in m_states) if (s.name == name) return s;
@@ -45,7 +39,7 @@ namespace UnityEngine
         {
             if (clip == null) return;
             RemoveClip(newName);
-            m_states.Add(new AnimationState(this, clip, newName));
+            m_states.Add(new AnimationState(clip, newName));
         }
 
         public void RemoveClip(string clipName)
@@ -63,12 +57,6 @@ namespace UnityEngine
         {
             AnimationState s = Find(name);
             return s != null && s.enabled;
-        }
-
-        // Plays the default clip.
-        public bool Play()
-        {
-            return clip != null && Play(clip.name, PlayMode.StopSameLayer);
         }
 
         public bool Play(string animation)
@@ -91,16 +79,6 @@ namespace UnityEngine
             return true;
         }
 
-        public void CrossFade(string animation)
-        {
-            CrossFade(animation, 0.3f, PlayMode.StopSameLayer);
-        }
-
-        public void CrossFade(string animation, float fadeLength)
-        {
-            CrossFade(animation, fadeLength, PlayMode.StopSameLayer);
-        }
-
         // Fades the state in to full weight over fadeLength while the others of its layer (or all) fade out and stop.
         public void CrossFade(string animation, float fadeLength, PlayMode mode)
         {
@@ -114,16 +92,6 @@ namespace UnityEngine
                 state.weight = 0f;
             }
             FadeTo(state, 1f, fadeLength, false);
-        }
-
-        public void Blend(string animation)
-        {
-            Blend(animation, 1f, 0.3f);
-        }
-
-        public void Blend(string animation, float targetWeight)
-        {
-            Blend(animation, targetWeight, 0.3f);
         }
 
         // Fades the state's weight towards targetWeight over fadeLength; other states are not affected.
@@ -237,7 +205,7 @@ namespace UnityEngine
 
         private static float Repeat(float t, float length)
         {
-            float r = t - (float)Math.Floor(t / length) * length;
+            float r = Mathf.Repeat(t, length);
             return r < 0f ? 0f : r;
         }
 

@@ -40,10 +40,11 @@ namespace UnityEngine
         // Sets (or, with a null curve, removes) the curve that drives one member.
         public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
         {
+            relativePath = relativePath ?? "";
             m_bindings.RemoveAll(b => b.m_path == relativePath && b.m_type == type && b.m_property == propertyName);
             if (curve == null) return;
             Binding nb = new Binding();
-            nb.m_path = relativePath ?? "";
+            nb.m_path = relativePath;
             nb.m_type = type;
             nb.m_property = propertyName;
             nb.m_curve = curve;

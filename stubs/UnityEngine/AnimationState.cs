@@ -6,7 +6,6 @@ namespace UnityEngine
 {
     public class AnimationState
     {
-        internal Animation m_owner;
         internal float m_fadeTarget;
         internal float m_fadeSpeed;
         internal bool m_fading;
@@ -23,9 +22,8 @@ namespace UnityEngine
         public int layer;
         public AnimationBlendMode blendMode;
 
-        internal AnimationState(Animation owner, AnimationClip clip, string name)
+        internal AnimationState(AnimationClip clip, string name)
         {
-            m_owner = owner;
             this.clip = clip;
             this.name = name;
             wrapMode = clip != null ? clip.wrapMode : WrapMode.Default;

@@ -32,8 +32,6 @@ namespace UnityEngine
 
         public static string loadedLevelName { get; private set; }
 
-        public static int loadedLevel { get; private set; }
-
         public static void LoadLevel(string name)
         {
             EngineLoop.RequestLevel(name, false, null);
@@ -74,10 +72,9 @@ namespace UnityEngine
             return i;
         }
 
-        internal static void SetLoadedLevel(string name, int index)
+        internal static void SetLoadedLevel(string name)
         {
             loadedLevelName = name;
-            loadedLevel = index;
         }
 
         internal static void Reset()
@@ -85,7 +82,6 @@ namespace UnityEngine
             s_logCallback = null;
             s_levelNames.Clear();
             loadedLevelName = "";
-            loadedLevel = 0;
         }
 
         internal static void Log(string condition, string stackTrace, LogType type)

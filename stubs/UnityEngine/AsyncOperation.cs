@@ -6,11 +6,6 @@ namespace UnityEngine
     {
         public bool isDone { get; internal set; }
 
-        public float progress
-        {
-            get { return isDone ? 1f : 0f; }
-        }
-
         bool IYieldWait.KeepWaiting
         {
             get { return !isDone; }

@@ -14,8 +14,6 @@ namespace UnityEngine
         public float orthographicSize = 5f;
         public float nearClipPlane = 0.3f;
         public float farClipPlane = 1000f;
-        public float depth;
-        public int cullingMask = -1;
         public Color backgroundColor = new Color(49f / 255f, 77f / 255f, 121f / 255f, 5f / 255f);
         // The normalized viewport rectangle on the screen.
         public Rect rect = new Rect(0f, 0f, 1f, 1f);
@@ -46,7 +44,6 @@ namespace UnityEngine
             set { rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
         }
 
-        public float pixelWidth { get { return pixelRect.width; } }
         public float pixelHeight { get { return pixelRect.height; } }
 
         // Width over height of the viewport unless set.
@@ -106,11 +103,6 @@ namespace UnityEngine
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             return ViewportToScreenPoint(WorldToViewportPoint(position));
-        }
-
-        public Vector3 ScreenToWorldPoint(Vector3 position)
-        {
-            return ViewportToWorldPoint(ScreenToViewportPoint(position));
         }
 
         // A ray from the near plane through the viewport point (along the view direction when orthographic).

@@ -16,17 +16,7 @@ namespace UnityEngine
             Write(LogType.Log, message);
         }
 
-        public static void Log(object message, Object context)
-        {
-            Write(LogType.Log, message);
-        }
-
         public static void LogWarning(object message)
-        {
-            Write(LogType.Warning, message);
-        }
-
-        public static void LogWarning(object message, Object context)
         {
             Write(LogType.Warning, message);
         }

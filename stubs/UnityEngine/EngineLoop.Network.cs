@@ -1,4 +1,4 @@
-// Stand-in for the Unity player's networking update (UnityEngine): the networking part of the engine loop.
+// Stand-in for the Unity player's networking update (not a Unity API): the networking part of the engine loop.
 namespace UnityEngine
 {
     public static partial class EngineLoop

@@ -347,18 +347,6 @@ namespace UnityEngine
             return received;
         }
 
-        // Sends a message to every enabled behaviour on an active scene object.
-        internal static void BroadcastAll(string name, object[] args)
-        {
-            foreach (MonoBehaviour mb in Snapshot())
-            {
-                if (mb.m_live && !mb.m_destroyed)
-                {
-                    CallMessage(mb, name, args);
-                }
-            }
-        }
-
         private static void RunStarts()
         {
             bool again = true;
@@ -730,7 +718,7 @@ namespace UnityEngine
                     }
                 }
                 int index = Application.LevelIndex(r.m_name);
-                Application.SetLoadedLevel(r.m_name, index);
+                Application.SetLoadedLevel(r.m_name);
                 s_levels.RemoveAt(0);
                 if (r.m_op != null)
                 {

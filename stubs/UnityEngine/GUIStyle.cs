@@ -9,7 +9,6 @@ namespace UnityEngine
     public class GUIStyleState
     {
         public Color textColor = Color.black;
-        public Texture2D background;
     }
 
     [Serializable]

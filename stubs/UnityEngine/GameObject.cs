@@ -259,11 +259,6 @@ namespace UnityEngine
         }
 
         // Calls the method of that name (private or public) on every behaviour of this active object.
-        public void SendMessage(string methodName)
-        {
-            Send(methodName, null, SendMessageOptions.RequireReceiver);
-        }
-
         public void SendMessage(string methodName, object value)
         {
             Send(methodName, new object[] { value }, SendMessageOptions.RequireReceiver);

@@ -112,7 +112,7 @@ namespace UnityEngine
                         continue;
                     }
                     object value;
-                    if (TryMap(f.GetValue(src), f.FieldType, map, depth, out value))
+                    if (TryMap(f.GetValue(src), map, depth, out value))
                     {
                         f.SetValue(dst, value);
                     }
@@ -157,7 +157,7 @@ namespace UnityEngine
         }
 
         // The copy's value for a field value; false where Unity would not copy it (the copy keeps its own).
-        private static bool TryMap(object value, Type declared, Dictionary<object, object> map, int depth, out object result)
+        private static bool TryMap(object value, Dictionary<object, object> map, int depth, out object result)
         {
             result = value;
             if (value == null || value is string || value.GetType().IsValueType)
@@ -186,7 +186,7 @@ namespace UnityEngine
                 for (int i = 0; i < array.Length; i++)
                 {
                     object e;
-                    if (TryMap(array.GetValue(i), et, map, depth + 1, out e))
+                    if (TryMap(array.GetValue(i), map, depth + 1, out e))
                     {
                         copy.SetValue(e, i);
                     }
@@ -197,12 +197,11 @@ namespace UnityEngine
             Type vt = value.GetType();
             if (vt.IsGenericType && vt.GetGenericTypeDefinition() == typeof(List<>))
             {
-                Type et = vt.GetGenericArguments()[0];
                 IList copy = (IList)Activator.CreateInstance(vt);
                 foreach (object item in (IList)value)
                 {
                     object e;
-                    copy.Add(TryMap(item, et, map, depth + 1, out e) ? e : null);
+                    copy.Add(TryMap(item, map, depth + 1, out e) ? e : null);
                 }
                 result = copy;
                 return true;

@@ -100,12 +100,7 @@ namespace UnityEngine
         // Shortest way round: the difference is taken in (-180, 180].
         public static float LerpAngle(float a, float b, float t)
         {
-            float delta = Repeat(b - a, 360f);
-            if (delta > 180f)
-            {
-                delta -= 360f;
-            }
-            return a + delta * Clamp01(t);
+            return a + DeltaAngle(a, b) * Clamp01(t);
         }
 
         // Shortest difference between two angles in degrees, in [-180, 180].
@@ -139,7 +134,7 @@ namespace UnityEngine
             return value + 1;
         }
 
-        static float Repeat(float t, float length)
+        internal static float Repeat(float t, float length)
         {
             return t - Floor(t / length) * length;
         }

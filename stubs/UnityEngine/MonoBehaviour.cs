@@ -75,10 +75,5 @@ namespace UnityEngine
         {
             return EngineLoop.IsInvoking(this, null);
         }
-
-        public bool IsInvoking(string methodName)
-        {
-            return EngineLoop.IsInvoking(this, methodName);
-        }
     }
 }

@@ -269,6 +269,8 @@ namespace UnityEngine
             isMessageQueueRunning = true;
             MasterServer.ipAddress = "127.0.0.1";
             MasterServer.port = 23466;
+            MasterServer.ClearHostList();
+            MasterServer.UnregisterHost();
         }
 
         // Called once a frame by EngineLoop.Step: a pending connection attempt fails, queued messages go out.

@@ -1,12 +1,9 @@
 // Stand-in for the Unity engine's ParticleSystem (UnityEngine): only the members the game calls.
-// Holds its settings and play state; no particles are simulated.
+// Holds its settings; no particles are simulated, so playing and pausing change nothing.
 namespace UnityEngine
 {
     public class ParticleSystem : Component
     {
-        private bool m_playing;
-        private bool m_paused;
-
         public float duration = 5f;
         public bool loop = true;
         public bool enableEmission = true;
@@ -14,27 +11,18 @@ namespace UnityEngine
         public Color startColor = Color.white;
         public float time;
 
-        public bool isPlaying { get { return m_playing; } }
-        public bool isPaused { get { return m_paused; } }
-
         public void Play() { Play(true); }
 
-        public void Play(bool withChildren)
-        {
-            foreach (ParticleSystem ps in Systems(withChildren)) { ps.m_playing = true; ps.m_paused = false; }
-        }
+        public void Play(bool withChildren) { }
 
         public void Stop() { Stop(true); }
 
         public void Stop(bool withChildren)
         {
-            foreach (ParticleSystem ps in Systems(withChildren)) { ps.m_playing = false; ps.m_paused = false; ps.time = 0f; }
+            foreach (ParticleSystem ps in Systems(withChildren)) ps.time = 0f;
         }
 
-        public void Pause(bool withChildren)
-        {
-            foreach (ParticleSystem ps in Systems(withChildren)) { ps.m_playing = false; ps.m_paused = true; }
-        }
+        public void Pause(bool withChildren) { }
 
         // No particles exist, so there is nothing to remove.
         public void Clear() { }

@@ -77,11 +77,6 @@ namespace UnityEngine
             return SweepFirst(origin, origin, 0f, direction, distance, layerMask, out hitInfo);
         }
 
-        public static bool Raycast(Ray ray, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            return Raycast(ray.origin, ray.direction, distance, layerMask);
-        }
-
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
         {
             return Raycast(ray.origin, ray.direction, out hitInfo, distance, layerMask);
@@ -90,11 +85,6 @@ namespace UnityEngine
         public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
         {
             return SweepAll(origin, origin, 0f, direction, distance, layerMask).ToArray();
-        }
-
-        public static RaycastHit[] RaycastAll(Ray ray, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            return RaycastAll(ray.origin, ray.direction, distance, layerMask);
         }
 
         public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
@@ -108,20 +98,10 @@ namespace UnityEngine
             return SweepFirst(ray.origin, ray.origin, radius, ray.direction, distance, layerMask, out hit);
         }
 
-        public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            return SweepFirst(ray.origin, ray.origin, radius, ray.direction, distance, layerMask, out hitInfo);
-        }
-
         public static bool CapsuleCast(Vector3 point1, Vector3 point2, float radius, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
         {
             RaycastHit hit;
             return SweepFirst(point1, point2, radius, direction, distance, layerMask, out hit);
-        }
-
-        public static bool CapsuleCast(Vector3 point1, Vector3 point2, float radius, Vector3 direction, out RaycastHit hitInfo, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            return SweepFirst(point1, point2, radius, direction, distance, layerMask, out hitInfo);
         }
 
         public static bool CheckCapsule(Vector3 start, Vector3 end, float radius, int layermask = DefaultRaycastLayers)

@@ -41,7 +41,7 @@ namespace UnityEngine
         public Quaternion rotation
         {
             get { return m_parent == null ? m_localRotation : m_parent.rotation * m_localRotation; }
-            set { m_localRotation = m_parent == null ? value : Inverse(m_parent.rotation) * value; }
+            set { m_localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value; }
         }
 
         // The world scale, ignoring skew from rotated parents.
@@ -177,7 +177,7 @@ namespace UnityEngine
         public Vector3 InverseTransformPoint(Vector3 position)
         {
             Vector3 p = m_parent == null ? position : m_parent.InverseTransformPoint(position);
-            Vector3 local = Inverse(m_localRotation) * (p - m_localPosition);
+            Vector3 local = Quaternion.Inverse(m_localRotation) * (p - m_localPosition);
             return new Vector3(Div(local.x, m_localScale.x), Div(local.y, m_localScale.y), Div(local.z, m_localScale.z));
         }
 
@@ -188,7 +188,7 @@ namespace UnityEngine
 
         public Vector3 InverseTransformDirection(Vector3 direction)
         {
-            return Inverse(rotation) * direction;
+            return Quaternion.Inverse(rotation) * direction;
         }
 
         public void LookAt(Transform target)
@@ -256,20 +256,6 @@ namespace UnityEngine
         private static float Div(float a, float b)
         {
             return b == 0f ? 0f : a / b;
-        }
-
-        private static Quaternion Inverse(Quaternion q)
-        {
-            float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
-            Quaternion r = new Quaternion();
-            if (n > 0f)
-            {
-                r.x = -q.x / n;
-                r.y = -q.y / n;
-                r.z = -q.z / n;
-                r.w = q.w / n;
-            }
-            return r;
         }
     }
 }

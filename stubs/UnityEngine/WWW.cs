@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public sealed class WWW : IDisposable, IYieldWait
+    public sealed class WWW : IYieldWait
     {
         private static readonly HttpClient s_client = new HttpClient();
 
@@ -44,11 +44,6 @@ namespace UnityEngine
         bool IYieldWait.KeepWaiting
         {
             get { return !m_done; }
-        }
-
-        public byte[] bytes
-        {
-            get { return m_done ? m_bytes : new byte[0]; }
         }
 
         public string text
@@ -95,7 +90,5 @@ namespace UnityEngine
                 m_done = true;
             }
         }
-
-        public void Dispose() { }
     }
 }
