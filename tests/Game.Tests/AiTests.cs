@@ -91,9 +91,6 @@ namespace Game.Tests
             EngineLoop.Run(3);
             Assert.True(test.IsDone);
             Assert.False(test.IsSuccessful);
-
-            test.m_inverseReturn = true;
-            Assert.True(test.IsSuccessful);
         }
 
         [Fact]

@@ -25,16 +25,13 @@ namespace Game.Tests
         // wakes (Unity holds one), so the faults are listened to after it.
         private CGameSeat EnterLevel(int difficulty)
         {
-            Program.BuildFirstScene();
-            EngineLoop.Run(600);
+            Session.StartToMainMenu();
             CNetworkController.GetInstance();
             Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception || type == LogType.Error) m_faults.Add(text + "\n" + stack); });
 
             IProfile profile = CProfileController.GetInstance().GetAllProfiles().Count == 0 ? CProfileController.GetInstance().CreateProfile("Ann") : CProfileController.GetInstance().GetAllProfiles()[0];
-            CGameSeat seat = CGameController.GetInstance().GetFreeGameSeat();
+            CGameSeat seat = Session.Seat(profile);
             IInput input = CInputController.GetInstance().GetKeyboardInput(false);
-            seat.State = ESeatState.LOCAL_ALLOCATED;
-            seat.Profile = profile;
             profile.SetRelatedInput(input);
             CInputController.GetInstance().TakeInput(input);
             BackEndEvents.LocalPlayerActivated.Trigger(seat);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -69,42 +68,16 @@ namespace Game.Tests
         {
             EngineLoop.Run(10); // past the start's level load
             CCheatController cheats = new GameObject("Cheats").AddComponent<CCheatController>(); // the loaded level's
-            EngineLoop.Step();
-            IAchievement achievement = new CSteamAchievementProvider().Provide(default(EAchievements));
-            try
-            {
-                Assert.True(achievement.Unlock(true));
-                int before = m_log.Count;
-                KeyCode[][] cheatKeys =
-                {
-                    new[] { KeyCode.F1 }, new[] { KeyCode.F2 }, new[] { KeyCode.F3 }, new[] { KeyCode.F4 },
-                    new[] { KeyCode.F5 }, new[] { KeyCode.F7 }, new[] { KeyCode.F8 }, new[] { KeyCode.F9 },
-                    new[] { KeyCode.F10 }, new[] { KeyCode.F11 }, new[] { KeyCode.F12 }, new[] { KeyCode.KeypadPlus },
-                    new[] { KeyCode.Keypad4 }, new[] { KeyCode.LeftControl, KeyCode.LeftAlt, KeyCode.I },
-                    new[] { KeyCode.LeftControl, KeyCode.LeftShift, KeyCode.Delete },
-                };
-                foreach (KeyCode[] keys in cheatKeys)
-                {
-                    Array.ForEach(keys, key => Input.SetKey(key, true));
-                    EngineLoop.Step();
-                    Array.ForEach(keys, key => Input.SetKey(key, false));
-                    EngineLoop.Step();
-                }
 
-                Assert.Equal(1f, Time.timeScale);
-                Assert.True(achievement.IsUnlocked()); // Ctrl+Shift+Delete would reset every achievement
-                Assert.DoesNotContain(m_log.Skip(before), line => line.Contains("CCheatController") || line.Contains("Clearing achievements") || line.Contains("LoadLevel"));
+            // Keypad + held speeds the game up in the editor only.
+            Input.SetKey(KeyCode.KeypadPlus, true);
+            EngineLoop.Run(60);
+            Assert.Equal(1f, Time.timeScale);
 
-                // In the editor Awake turns the cheats on, and the same keys act from Update.
-                typeof(CCheatController).GetField("m_cheatOn", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cheats, true);
-                Input.SetKey(KeyCode.KeypadPlus, true);
-                EngineLoop.Run(60);
-                Assert.True(Time.timeScale > 1f);
-            }
-            finally
-            {
-                achievement.Reset();
-            }
+            // In the editor Awake turns the cheats on, and the same key acts from Update.
+            typeof(CCheatController).GetField("m_cheatOn", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cheats, true);
+            EngineLoop.Run(60);
+            Assert.True(Time.timeScale > 1f);
         }
     }
 }

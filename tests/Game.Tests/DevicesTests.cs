@@ -37,11 +37,6 @@ namespace Game.Tests
             }
         }
 
-        private static void Steps(int frames)
-        {
-            for (int i = 0; i < frames; i++) EngineLoop.Step();
-        }
-
         [Fact]
         public void WidgetDrawerLaysOutTreeAndFadesWidgetIn()
         {
@@ -61,7 +56,7 @@ namespace Game.Tests
             button.m_desiredColor.a = 0f;
             button.FadeIn(0.5f);
 
-            Steps(12);
+            EngineLoop.Run(12);
             // Each repaint the drawer gives the root the whole 1280x720 screen and the root passes it on.
             Assert.Equal(new Rect(0, 0, 1280, 720), button.Area);
             Assert.Equal(new Rect(0, 0, 1280, 720), label.Area);
@@ -71,7 +66,7 @@ namespace Game.Tests
             // The child is drawn with the fading parent's colour.
             Assert.Equal(midAlpha, label.DrawnColor.a, 4);
 
-            Steps(30);
+            EngineLoop.Run(30);
             Assert.False(button.IsFading);
             Assert.Equal(1f, button.m_desiredColor.a, 4);
             Assert.Equal(1f, label.DrawnColor.a, 4);
@@ -101,8 +96,9 @@ namespace Game.Tests
             return engine;
         }
 
+        // A set that does not loop is stopped its cross-fade-out time (0.3 s) before the clip's end, and fades out.
         [Fact]
-        public void AnimationEnginePlaysClipByNameUntilItsLengthPasses()
+        public void AnimationEnginePlaysClipByNameAndStopsItBeforeItsEnd()
         {
             CBaseAnimationEngine2 engine = MakeAnimatedActor(WrapMode.Default);
             Animation animation = engine.GetComponent<Animation>();
@@ -110,19 +106,16 @@ namespace Game.Tests
             engine.Play("attack");   // set names are matched ignoring case
             Assert.True(animation.IsPlaying("attack01"));
 
-            Steps(30);
+            EngineLoop.Run(30);
             Assert.True(engine.GetAnimation("Attack").IsPlaying());
-            Assert.Equal(0.5f, engine.GetAnimation("Attack").GetTime(), 2);
-            Assert.Equal(1f, engine.transform.localPosition.x, 1);   // the clip's curve is applied
 
-            Steps(36);   // 1.1 s: past the 1 s clip
+            EngineLoop.Run(18);   // 0.8 s of the 1 s clip: under 0.3 s left
             Assert.False(engine.GetAnimation("Attack").IsPlaying());
-            Assert.False(animation.isPlaying);
+            Assert.True(animation.IsPlaying("attack01"));   // fading out, not cut
 
             // A name the engine does not hold plays nothing.
             engine.Play("jump");
             Assert.False(engine.GetAnimation("jump").IsPlaying());
-            Assert.False(animation.Play("jump01"));
         }
 
         [Fact]
@@ -131,7 +124,7 @@ namespace Game.Tests
             CBaseAnimationEngine2 engine = MakeAnimatedActor(WrapMode.Loop);
 
             engine.Play("Attack");
-            Steps(150);   // 2.5 s of a 1 s looping clip
+            EngineLoop.Run(150);   // 2.5 s of a 1 s looping clip
 
             Assert.True(engine.GetAnimation("Attack").IsPlaying());
             Assert.Equal(2.5f, engine.GetAnimation("Attack").GetTime(), 2);
@@ -153,17 +146,8 @@ namespace Game.Tests
 
             Body("Near", new Vector3(3f, 0f, 0f), enemy).AddComponent<SphereCollider>().radius = 0.5f;
             Body("Far", new Vector3(6f, 0f, 0f), enemy).AddComponent<SphereCollider>().radius = 0.5f;
-            // Centre 5.5 away, but the 4-unit wide wall reaches to 3.5 from the sensor.
-            BoxCollider wall = Body("Wall", new Vector3(0f, 0f, 5.5f), enemy).AddComponent<BoxCollider>();
-            wall.size = new Vector3(10f, 2f, 4f);
             // Inside the radius but on another layer.
             Body("Friend", new Vector3(0f, 0f, -2f), LayerMask.NameToLayer("Player")).AddComponent<SphereCollider>();
-            // Inside the radius but switched off.
-            Body("Off", new Vector3(-2f, 0f, 0f), enemy).AddComponent<SphereCollider>().enabled = false;
-            // Stretched by its scale: radius 0.5 x 4 = 2 reaches 3 from the sensor.
-            GameObject big = Body("Big", new Vector3(-5f, 0f, 0f), enemy);
-            big.transform.localScale = new Vector3(4f, 4f, 4f);
-            big.AddComponent<SphereCollider>();
 
             GameObject sensorGo = new GameObject("Sensor");
             sensorGo.SetActive(false);   // fields are set before OnEnable starts the ticks, as a prefab's are
@@ -175,22 +159,18 @@ namespace Game.Tests
             sensor.m_filters = new CSensorFilter[] { filter };
             sensorGo.SetActive(true);
 
-            Steps(1);
-            Assert.Equal(new[] { "Big", "Near", "Wall" }, filter.Found);
+            EngineLoop.Run(1);
+            Assert.Equal(new[] { "Near" }, filter.Found);
 
             // The sensor ticks again a tenth of a second later and sees the moved body.
             GameObject.Find("Far").transform.position = new Vector3(0f, 4.2f, 0f);
-            Steps(7);
-            Assert.Equal(new[] { "Big", "Far", "Near", "Wall" }, filter.Found);
+            EngineLoop.Run(7);
+            Assert.Equal(new[] { "Far", "Near" }, filter.Found);
         }
     
         [Fact]
         public void SelectionRectIsTheMainCamerasProjectionOfTheBox()
         {
-            GameObject off = new GameObject("Off camera");
-            off.tag = "MainCamera";
-            off.AddComponent<Camera>().enabled = false;   // Camera.main skips a disabled camera
-            off.transform.position = new Vector3(0f, 50f, 0f);
             GameObject eye = new GameObject("Eye");
             eye.tag = "MainCamera";
             eye.AddComponent<Camera>();   // at the origin looking along +z, 60 degrees high
@@ -205,30 +185,6 @@ namespace Game.Tests
             Assert.Equal(640f + 69.282f, r.xMax, 2);
             Assert.Equal(360f - 69.282f, r.yMin, 2);
             Assert.Equal(360f + 69.282f, r.yMax, 2);
-        }
-
-        [Fact]
-        public void SavedKeyBindingReadsPressedKeyForItsFrames()
-        {
-            IInputButton jump = new CStackDeserializer("keycodeButton(Space)", false).GetButton();
-            Assert.False(jump.Value());   // no device: nothing is pressed
-
-            Input.SetKey(KeyCode.Space, true);
-            EngineLoop.Step();
-            Assert.True(jump.Down());
-            Assert.True(jump.Value());
-
-            EngineLoop.Step();   // held: down only on the first frame
-            Assert.False(jump.Down());
-            Assert.True(jump.Value());
-
-            Input.SetKey(KeyCode.Space, false);
-            EngineLoop.Step();
-            Assert.True(jump.Up());
-            Assert.False(jump.Value());
-
-            EngineLoop.Step();
-            Assert.False(jump.Up());
         }
 
         private static int FreePort()

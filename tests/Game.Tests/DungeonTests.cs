@@ -258,7 +258,6 @@ namespace Game.Tests
             finally
             {
                 CFMODManager.Shutdown();
-                Resources.Root = null;
                 Directory.Delete(root, true);
             }
         }
@@ -409,18 +408,11 @@ namespace Game.Tests
         [Fact]
         public void DungeonMasterBuildsADeckPlaysCardsTheManaAllowsAndVotesOnTheScoreboard()
         {
-            // The program from its start to the main menu (the first scene also holds the achievements and the game
-            // state's announce box), with one profile seated as the party toolbar seats it.
-            GameObject firstScene = Program.BuildFirstScene();
-            firstScene.AddComponent<CAchievement>();
-            firstScene.GetComponent<CNetworkedGameState>().m_gameAnnounceBox = Prefab("GameAnnounceBox");
-            EngineLoop.Step();
-            RunUntil<CMainMenuState>(600);
+            // The program from its start to the main menu, with one profile seated as the party toolbar seats it.
+            Session.StartToMainMenu();
             CNetworkController.GetInstance();
             ListenToLog();
-            CGameSeat seat = CGameController.GetInstance().GetFreeGameSeat();
-            seat.State = ESeatState.LOCAL_ALLOCATED;
-            seat.Profile = CProfileController.GetInstance().CreateProfile("Master " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            CGameSeat seat = Session.Seat(CProfileController.GetInstance().CreateProfile("Master " + Guid.NewGuid().ToString("N").Substring(0, 6)));
             EngineLoop.Run(5);
 
             // Play, Dungeon Master: the DM builds the deck in the card popups (three monsters, two specials, seven

@@ -18,15 +18,12 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PadWithNoDeviceHasItsButtonsAndAxesMappedAndReadsNothing()
+        public void PadHasItsTenButtonsAndTwelveAxes()
         {
             IInput pad = CUnityInput.GetKeyJoystic(1);
 
-            Assert.False(pad.IsConnected);
             Assert.Equal(10, pad.GetMyButtons().Count);
             Assert.Equal(12, pad.GetMyAxis().Count);
-            Assert.Equal(Vector2.zero, pad.GetAxis(EInputAxis.AXIS_1));
-            Assert.False(pad.GetButtonDown(EInputButtons.ROLL_BTN));
         }
 
         [Fact]

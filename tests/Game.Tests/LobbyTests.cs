@@ -40,16 +40,12 @@ namespace Game.Tests
         // on to the lobby as the main menu's match confirmation enters it.
         private static CGameSeat SeatedInTheLobby()
         {
-            GameObject scene = Program.BuildFirstScene();
-            scene.GetComponent<CNetworkedGameState>().m_gameAnnounceBox = (GameObject)Resources.Load("GameAnnounceBox"); // the scene's value
-            EngineLoop.Run(600);
+            Session.StartToMainMenu();
             if (CProfileController.GetInstance().GetAllProfiles().Count == 0)
             {
                 CProfileController.GetInstance().CreateProfile("Ann");
             }
-            Session.Press(KeyCode.J);
-            Session.Press(KeyCode.Return); // Ann's ticket
-            Session.Press(KeyCode.Return); // the keyboard
+            Session.JoinWithTheKeyboard();
             CGameState.ChangeState<CNetworkedLobbyState>();
             EngineLoop.Run(5);
             return CGameController.GetInstance().GetAllGameSeats()[0];

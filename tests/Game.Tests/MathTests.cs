@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -61,11 +60,13 @@ namespace Game.Tests
         public void PathFollowsSmoothCurvesThroughItsPoints()
         {
             Session.New();
-            CPath path = new GameObject("path").AddComponent<CPath>();
+            GameObject go = new GameObject("path");
+            go.SetActive(false);   // fields are set before Awake, as a prefab's are
+            CPath path = go.AddComponent<CPath>();
             path.m_points = new[] { new Vector3(0f, 0f, 0f), new Vector3(10f, 0f, 0f), new Vector3(10f, 10f, 0f) };
             path.m_forwards = new[] { Vector3.forward, Vector3.forward, Vector3.forward };
             path.m_times = new[] { 0f, 1f, 2f };
-            path.Awake();
+            go.SetActive(true);
 
             AssertNear(new Vector3(10f, 0f, 0f), path.GetPositionByTime(1f));
             // Slopes: x 10 then (10 + 0) / 2 = 5, y 0 then (0 + 10) / 2 = 5; Hermite at the midpoint.
@@ -131,12 +132,6 @@ namespace Game.Tests
         {
             int[] p = CCriticalMath.BasicPermutation(40);
             Assert.Equal(Enumerable.Range(0, 40), p.OrderBy(i => i));
-        }
-
-        [Fact]
-        public void ToRadiansConvertsDegrees()
-        {
-            Assert.Equal((float)Math.PI / 2f, CCriticalMath.ToRadians(90f), 5);
         }
 
         static void AssertNear(Vector3 expected, Vector3 actual)

@@ -23,20 +23,9 @@ namespace Game.Tests
         // The program from its start to the main menu's wallpaper, with one stored profile.
         private static CGameSeat[] StartProgram()
         {
-            Program.BuildFirstScene();
-            EngineLoop.Run(600);
+            Session.StartToMainMenu();
             CProfileController.GetInstance().CreateProfile("Ann");
             return CGameController.GetInstance().GetAllGameSeats();
-        }
-
-        // Any key joins: Return picks Ann's ticket on the profile screen and then the keyboard on the input dialog.
-        private static void JoinWithTheKeyboard()
-        {
-            Session.Press(KeyCode.J);
-            Assert.True(CProfileSelectionController.IsOpen);
-            Session.Press(KeyCode.Return);
-            Assert.True(Shown("selectInputDialog"));
-            Session.Press(KeyCode.Return);
         }
 
         private static bool Within(GameObject go, Transform ancestor)
@@ -62,10 +51,9 @@ namespace Game.Tests
         public void AKeyTakesASeatForAProfileAndShowsTheMenuAndLeavingBringsTheWallpaperBack()
         {
             CGameSeat[] seats = StartProgram();
-            Assert.IsType<CMainMenuState>(CGameState.ActualState);
             Assert.True(Shown("DungeonLandPresentation"));
 
-            JoinWithTheKeyboard();
+            Session.JoinWithTheKeyboard();
 
             Assert.Equal(ESeatState.LOCAL_ALLOCATED, seats[0].State);
             Assert.Equal("Ann", seats[0].Profile.ProfileName());
@@ -89,7 +77,7 @@ namespace Game.Tests
         public void WithEverySeatTakenAnotherJoinIsRefused()
         {
             CGameSeat[] seats = StartProgram();
-            JoinWithTheKeyboard();
+            Session.JoinWithTheKeyboard();
 
             // The keyboard is seated, so a second press of it joins no one.
             Session.Press(KeyCode.K);
@@ -111,7 +99,7 @@ namespace Game.Tests
         public void AGatedCampaignOpensThePassportShopAndDmtStartsAMatchInTheLobby()
         {
             StartProgram();
-            JoinWithTheKeyboard();
+            Session.JoinWithTheKeyboard();
 
             Session.Press(KeyCode.Return); // play
             Session.Press(KeyCode.Return); // play local
@@ -150,7 +138,7 @@ namespace Game.Tests
         public void DungeonMasterModePromotesTheKeyboardSeatAndStartsTheDmLobby()
         {
             CGameSeat[] seats = StartProgram();
-            JoinWithTheKeyboard();
+            Session.JoinWithTheKeyboard();
 
             Session.Press(KeyCode.Return); // play
             for (int i = 0; i < 4; i++)
@@ -171,7 +159,7 @@ namespace Game.Tests
         public void StartPausesTheMatchResumeGoesOnAndTakeABreakBenchesTheHero()
         {
             CGameSeat[] seats = StartProgram();
-            JoinWithTheKeyboard();
+            Session.JoinWithTheKeyboard();
             CGameState.ChangeState<CNetworkedGameState>(); // as the lobby does once every seat is ready
             // What the level holds: its event engine, and the seat's hero built as the game director builds it.
             new GameObject("GameDirector").AddComponent<CGameEventEngine>();
@@ -202,7 +190,7 @@ namespace Game.Tests
         public void AChatMessageReachesTheAnnounceBoxStrippedAndAnEmptyOneSendsNothing()
         {
             StartProgram();
-            JoinWithTheKeyboard();
+            Session.JoinWithTheKeyboard();
             CGameState.ChangeState<CNetworkedGameState>(); // as the lobby does once every seat is ready
             EngineLoop.Run(5);
 

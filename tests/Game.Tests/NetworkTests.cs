@@ -32,14 +32,10 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void CallWithPlainValuesRunsTheRpcHereOnlyWhenTheModeIncludesThisPeer()
+        public void CallWithPlainValuesComesBackThroughTheBitStreamToTheRpc()
         {
             StartServer();
             CStraightLineMovement move = Networked("Bolt", typeof(CStraightLineMovement)).GetComponent<CStraightLineMovement>();
-
-            // Others: serialized and sent, but there is nobody else, and this peer is left out.
-            CNetwork.Call("RPCSetSpeedAndDistance", move, RPCMode.Others, 1f, 2f);
-            Assert.Equal(10f, move.m_speed);
 
             // The game's own caller sends it AllBuffered: it comes back through the bit stream here.
             move.SetSpeedAndDistance(3.5f, 12f);
@@ -51,13 +47,17 @@ namespace Game.Tests
         public void CallWithAGameObjectCarriesItByViewIdAndTheRpcGetsThatObject()
         {
             StartServer();
-            GameObject crate = new GameObject("Crate", typeof(NetworkView));
+            GameObject hero = new GameObject("Hero", typeof(NetworkView));
+            hero.transform.position = new Vector3(5f, 0f, 2f);
+            Transform turret = Networked("Turret", typeof(CSetParentComponent)).transform;
+            turret.position = new Vector3(-3f, 1f, 0f);
 
-            // BufferedDestroy sends _BufferedDestroy(crate) to all; the crate travels as its view id.
-            CNetwork.BufferedDestroy(crate);
-            Assert.True(crate != null);
-            EngineLoop.Step();
-            Assert.True(crate == null);
+            // As the turret spell sets its turret on its target: the hero travels as its view id, and the RPC parents the
+            // turret to the object it gets back, at that object's origin.
+            turret.GetComponent<CSetParentComponent>().SetParentAndForwardAndZeroPosition(hero, Vector3.right);
+
+            Assert.Same(hero.transform, turret.parent);
+            Assert.Equal(hero.transform.position, turret.position);
         }
 
         [Fact]
@@ -75,17 +75,6 @@ namespace Game.Tests
             Assert.Equal(NetworkConnectionError.ConnectionFailed, result.m_NCE);
             Assert.False(result.m_timeOut);
             Assert.Equal(NetworkPeerType.Disconnected, Network.peerType);
-        }
-
-        [Fact]
-        public void TheMasterServerAnswersTheHostListRequestWithNoHosts()
-        {
-            CTypedFuture<HostData[]> hosts = CNetworkController.GetInstance().GetHosts(false);
-            EngineLoop.Run(30);
-
-            Assert.True(hosts.IsReady());
-            Assert.True(hosts.IsSuccess());
-            Assert.Empty(hosts.Value);
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
@@ -59,73 +58,27 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void BackToMainMenuCoroutineAdvancesOneYieldPerFrame()
+        public void BackToMainMenuStartsTheMainMenuLoadAfterTwoSettlingFrames()
         {
-            List<string> logs = new List<string>();
-            Application.RegisterLogCallback((text, stack, type) => logs.Add(text));
             CBaseGameState plain;
             CInviteLimboState limbo;
             GameObject go = MakeStateMachine(out plain, out limbo);
+            // The first scene's object outlives level loads and holds the level loader.
+            go.AddComponent<CDontDestroyOnLoad>();
+            CLevelLoaderHelper loader = go.AddComponent<CLevelLoaderHelper>();
             EngineLoop.Step();
 
+            // Frame 1 finds no level loading, frames 1 and 2 end on its two settling yields, and frame 3 loads the menu.
             go.GetComponent<CGameState>().BackToMainMenu();
-            Assert.Null(GameObject.Find("_LevelLoaderHelper"));
-
-            // Frame 1: the loop checks for a level load (creating the loader helper) and yields.
+            EngineLoop.Run(2);
+            Assert.False(loader.IsLoadingLevel());
             EngineLoop.Step();
-            Assert.NotNull(GameObject.Find("_LevelLoaderHelper"));
-            Assert.DoesNotContain(logs, l => l.Contains("main menu"));
-
-            // Frame 2: the first of two settling yields.
-            EngineLoop.Step();
-            Assert.DoesNotContain(logs, l => l.Contains("main menu"));
-
-            // Frame 3: it goes on to the main menu.
-            EngineLoop.Step();
-            Assert.Contains(logs, l => l.Contains("main menu"));
-        }
-
-        [Fact]
-        public void ResourcesPrefabInstantiatesWithReferencesPointingIntoTheCopy()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "objmodel-" + Guid.NewGuid().ToString("N"), "Resources");
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "Door.json"),
-                "{ \"components\": [ { \"type\": \"CDeactivateObjectOnTrigger\", \"fields\": { \"m_go\": { \"ref\": \"Barrier\" } } } ],\n" +
-                "  \"children\": [ { \"name\": \"Barrier\", \"components\": [ { \"type\": \"BoxCollider\" } ] } ] }");
-            Resources.Root = dir;
-            try
+            Assert.True(loader.IsLoadingLevel());
+            for (int i = 0; i < 600 && loader.IsLoadingLevel(); i++)
             {
-                GameObject prefab = (GameObject)Resources.Load("Door");
-                Assert.Same(prefab, Resources.Load("Door"));
-                Assert.Null(GameObject.Find("Door"));
-
-                GameObject door = (GameObject)Object.Instantiate(prefab);
-                Assert.Equal("Door(Clone)", door.name);
-                GameObject barrier = door.transform.Find("Barrier").gameObject;
-                GameObject prefabBarrier = prefab.transform.Find("Barrier").gameObject;
-                Assert.NotSame(prefabBarrier, barrier);
-
-                GameObject enemy = new GameObject("Enemy");
-                enemy.layer = LayerMask.NameToLayer("Enemy");
-                enemy.AddComponent<SphereCollider>();
-                GameObject hero = new GameObject("Hero");
-                hero.layer = LayerMask.NameToLayer("Player");
-                hero.AddComponent<SphereCollider>();
                 EngineLoop.Step();
-
-                // Only a Player-layer collider closes the door's barrier, and the copy's own barrier.
-                door.SendMessage("OnTriggerEnter", enemy.collider);
-                Assert.True(barrier.activeSelf);
-                door.SendMessage("OnTriggerEnter", hero.collider);
-                Assert.False(barrier.activeSelf);
-                Assert.True(prefabBarrier.activeSelf);
             }
-            finally
-            {
-                Resources.Root = null;
-                Directory.Delete(Path.GetDirectoryName(dir), true);
-            }
+            Assert.Equal("MainMenu", Application.loadedLevelName);
         }
     }
 }

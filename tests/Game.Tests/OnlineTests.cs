@@ -51,9 +51,7 @@ namespace Game.Tests
         [Fact]
         public void AHostedMatchIsRegisteredWithItsRoomAsTheComment()
         {
-            Program.BuildFirstScene();
-            EngineLoop.Run(600);
-            Assert.IsType<CMainMenuState>(CGameState.ActualState);
+            Session.StartToMainMenu();
 
             // What the main menu's create buttons end in (RegisterAndStartMatch): the room goes to the provider.
             CRoomInfo room = new CRoomInfo();

@@ -41,14 +41,6 @@ namespace Game.Tests
             }
         }
 
-        // The program from its start to the main menu's wallpaper.
-        private static void StartProgram()
-        {
-            Program.BuildFirstScene();
-            EngineLoop.Run(600);
-            Assert.IsType<CMainMenuState>(CGameState.ActualState);
-        }
-
         private static void TypeText(string text)
         {
             foreach (char c in text)
@@ -78,7 +70,7 @@ namespace Game.Tests
         [Fact]
         public void CreatePopupRefusesEmptyOrTakenNamesAndItsProfileIsSavedWithGoldAndItemsForTheNextStart()
         {
-            StartProgram();
+            Session.StartToMainMenu();
             Session.Press(KeyCode.Return); // a player drops in: the profile selection opens
             EngineLoop.Run(3);
             Session.Click("btnCreateNewProfile");
@@ -108,7 +100,7 @@ namespace Game.Tests
             CItemController.GetInstance().BuyItem(bob, armour);
             Session.Restart();
 
-            StartProgram();
+            Session.StartToMainMenu();
             Session.Press(KeyCode.Return);
             EngineLoop.Run(3);
             Assert.NotNull(GameObject.Find("ProfileTicket_of_Bob"));
@@ -132,7 +124,7 @@ namespace Game.Tests
         [Fact]
         public void OptionsChosenOnTheOptionsScreenAreWrittenWhenTheProgramEndsAndReadAtTheNextStart()
         {
-            StartProgram();
+            Session.StartToMainMenu();
             Assert.Equal("en", CRosettaStone.CurrentCulture.Name);
             JoinWithNewProfile("Bob");
             Session.Click("gameOptions");
@@ -164,7 +156,7 @@ namespace Game.Tests
         [Fact]
         public void RemappedKeyIsSavedLoadedAtTheNextStartAndRestoringDefaultsWritesTheDefaults()
         {
-            StartProgram();
+            Session.StartToMainMenu();
             JoinWithNewProfile("Bob");
             Session.Click("gameOptions");
             Session.Click("btnControls");
@@ -185,7 +177,7 @@ namespace Game.Tests
             Assert.Contains("ACTION_BTN=keycodeButton(K)\n", File.ReadAllText("Input-0-gameplay_.cfg"));
             Session.Restart();
 
-            StartProgram();
+            Session.StartToMainMenu();
             IInput keyboard = CInputController.GetInstance().GetAllInputs()[0];
             Assert.Equal("keycodeButton(K)", keyboard.GetGameplayMapping().GetButton(EInputButtons.ACTION_BTN).Serialize());
 

@@ -85,6 +85,34 @@ namespace Game.Tests
             }
         }
 
+        // The program from its start to the main menu's wallpaper.
+        public static void StartToMainMenu()
+        {
+            Program.BuildFirstScene();
+            EngineLoop.Run(600);
+            Assert.IsType<CMainMenuState>(CGameState.ActualState);
+        }
+
+        // The profile takes the first free seat as the party toolbar seats it.
+        public static CGameSeat Seat(IProfile profile)
+        {
+            CGameSeat seat = CGameController.GetInstance().GetFreeGameSeat();
+            seat.State = ESeatState.LOCAL_ALLOCATED;
+            seat.Profile = profile;
+            return seat;
+        }
+
+        // Any key joins on the main menu: Return picks the first profile's ticket on the profile screen and then the
+        // keyboard on the input dialog.
+        public static void JoinWithTheKeyboard()
+        {
+            Press(KeyCode.J);
+            Assert.True(CProfileSelectionController.IsOpen);
+            Press(KeyCode.Return);
+            Assert.NotNull(GameObject.Find("selectInputDialog(Clone)"));
+            Press(KeyCode.Return);
+        }
+
         // A key held for that many frames and released, then a few frames for what it opens.
         public static void Press(KeyCode key, int frames = 1)
         {

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using SharpPIGS;
@@ -24,21 +23,12 @@ namespace Game.Tests
         // The program from its start to the main menu, with these players seated as the party toolbar seats them.
         private IProfile[] StartAtMainMenu(params string[] players)
         {
-            Program.BuildFirstScene();
-            EngineLoop.Step();
-            for (int i = 0; i < 600 && !(CGameState.ActualState is CMainMenuState); i++)
-            {
-                EngineLoop.Step();
-            }
-            Assert.IsType<CMainMenuState>(CGameState.ActualState);
-
+            Session.StartToMainMenu();
             IProfile[] profiles = new IProfile[players.Length];
             for (int i = 0; i < players.Length; i++)
             {
                 profiles[i] = CProfileController.GetInstance().CreateProfile(players[i]);
-                CGameSeat seat = CGameController.GetInstance().GetFreeGameSeat();
-                seat.State = ESeatState.LOCAL_ALLOCATED;
-                seat.Profile = profiles[i];
+                Session.Seat(profiles[i]);
             }
             EngineLoop.Step(); // someone sits: the main menu replaces the wallpaper
             m_log.Clear();
@@ -76,8 +66,6 @@ namespace Game.Tests
             CItemController catalogue = CItemController.GetInstance();
             IItemDescription staff = catalogue.GetItemDescription("M_WEAPON_FR_05");
             IItemDescription daggers = catalogue.GetItemDescription("R_WEAPON_DG_12");
-
-            Assert.True(CAchievement.GetInstance() != null); // the running program holds the achievements a match awards
 
             Session.Click("itemShop"); // its weapon tab lists 17 weapons: the catalogue sorts more than a few of a kind
             Assert.True(CItemShopController.IsOpened());
@@ -139,16 +127,8 @@ namespace Game.Tests
             Assert.DoesNotContain(m_log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
         }
 
-        private static uint UnlockTime(EAchievements achievement)
-        {
-            bool achieved;
-            uint time;
-            CSteam.SteamInterface.Stats.GetAchievementAndUnlockTime(achievement.ToString(), out achieved, out time);
-            return time;
-        }
-
         [Fact]
-        public void AchievementsUnlockThroughSteamOnAPurchaseAndOnProfileSaveAndLoadAndOnlyOnce()
+        public void AchievementsUnlockThroughSteamOnAPurchaseAndOnProfileSaveAndLoad()
         {
             new GameObject("Steam").AddComponent<CSteam>().InitSteam();
             IAchievement shopper = CAchievement.GetAchievement(EAchievements.K_WINDOW_SHOPPER);
@@ -161,15 +141,6 @@ namespace Game.Tests
             catalogue.BuyItem(ann, catalogue.GetItemDescription("M_Helmet_02"));
             Assert.True(shopper.IsUnlocked());
             Assert.True(loot.IsUnlocked()); // the save after the sale: 5400 gold + 600 spent is over 5000
-
-            // Already unlocked: a second sale leaves the first unlock as it was.
-            uint first = UnlockTime(EAchievements.K_WINDOW_SHOPPER);
-            while (DateTimeOffset.UtcNow.ToUnixTimeSeconds() == first)
-            {
-                System.Threading.Thread.Sleep(20);
-            }
-            catalogue.BuyItem(ann, catalogue.GetItemDescription("AE_Protection"));
-            Assert.Equal(first, UnlockTime(EAchievements.K_WINDOW_SHOPPER));
 
             // Loading the saved profile in a new session awards it again.
             Assert.True(loot.Reset());

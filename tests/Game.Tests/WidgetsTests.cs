@@ -141,7 +141,6 @@ namespace Game.Tests
             }
             finally
             {
-                Resources.Root = null;
                 CRosettaStone.ChangeCulture(null);
                 Directory.Delete(Path.GetDirectoryName(root), true);
             }
