@@ -103,23 +103,29 @@ namespace UnityEngine
             return (T)AddComponent(typeof(T));
         }
 
-        // The [RequireComponent] types missing here are added first, as Unity does.
+        // The [RequireComponent] types missing here are attached first, as Unity does; then all those attached are woken,
+        // the required ones first, so a required component's Awake already sees the component that required it.
         public Component AddComponent(Type componentType)
+        {
+            int first = m_components.Count;
+            Component c = Attach(componentType);
+            foreach (Component attached in m_components.GetRange(first, m_components.Count - first))
+            {
+                EngineLoop.ComponentAdded(attached);
+            }
+            return c;
+        }
+
+        private Component Attach(Type componentType)
         {
             foreach (Type required in RequiredTypes(componentType))
             {
                 if (GetComponent(required) == null)
                 {
-                    AddComponent(required);
+                    Attach(required);
                 }
             }
-            Component c = CreateComponent(componentType);
-            if (c == null)
-            {
-                return null;
-            }
-            EngineLoop.ComponentAdded(c);
-            return c;
+            return CreateComponent(componentType);
         }
 
         internal static List<Type> RequiredTypes(Type componentType)

@@ -49,32 +49,72 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AHostedMatchIsRegisteredWithItsRoomAsTheComment()
+        public void AHostedMatchIsRegisteredWithItsRoomAsTheCommentAndStartsItsFirstLevel()
         {
-            Session.StartToMainMenu();
+            TextWriter oldOut = Console.Out;
+            StringWriter log = new StringWriter();
+            bool started = false, synced = false;
+            Action onStarted = () => started = true, onSynced = () => synced = true;
+            Action<string> placeLevel = lvl => UnityEngine.Object.Instantiate(Resources.Load("Level/Arena"));
+            Console.SetOut(log);
+            BackEndEvents.MatchStartedOnServer.Register(onStarted);
+            BackEndEvents.BlockSyncReady.Register(onSynced);
+            try
+            {
+                Session.StartToMainMenu();
+                CProfileController.GetInstance().CreateProfile("Ann");
+                Session.JoinWithTheKeyboard();
 
-            // What the main menu's create buttons end in (RegisterAndStartMatch): the room goes to the provider.
-            CRoomInfo room = new CRoomInfo();
-            room.HostName = "Hostess";
-            room.MaxSlots = 3;
-            room.FullSlots = 1;
-            room.IsPrivate = true;
-            CMainMenuState.s_roomProvider.RegisterMatch(room);
-            EngineLoop.Run(5);
-            Assert.True(Network.isServer);
+                // Play, create networked, DMT, then the difficulty's confirm.
+                Session.Press(KeyCode.Return);
+                Session.Press(KeyCode.S);
+                Session.Press(KeyCode.Return);
+                Session.Press(KeyCode.S);
+                Session.Press(KeyCode.S);
+                Session.Press(KeyCode.Return);
+                for (int i = 0; i < 4; i++)
+                {
+                    Session.Press(KeyCode.S);
+                }
+                Session.Press(KeyCode.Return);
+                Assert.IsType<CNetworkedLobbyState>(CGameState.ActualState);
+                Assert.True(Network.isServer);
 
-            // An invited player's fetch (public and private rooms) finds it, its details read back from the comment.
-            bool fetched = false;
-            CMainMenuState.s_roomProvider.StartFetchWithPrivate(() => fetched = true);
-            EngineLoop.Run(30);
+                // An invited player's fetch (public and private rooms) finds it, its details read back from the comment.
+                bool fetched = false;
+                CMainMenuState.s_roomProvider.StartFetchWithPrivate(() => fetched = true);
+                EngineLoop.Run(30);
 
-            Assert.True(fetched);
-            IRoomWrap listed = Assert.Single(CMainMenuState.s_roomProvider.GetRooms());
-            Assert.Equal("Hostess", listed.GetRoomInfo().HostName);
-            Assert.True(listed.GetRoomInfo().IsPrivate);
-            Assert.Equal(1, listed.GetRoomInfo().FullSlots);
-            Assert.Equal(Network.player.guid, listed.GetHostGUID());
-            Assert.Equal("127.0.0.1", listed.GetHostIP());
+                Assert.True(fetched);
+                IRoomWrap listed = Assert.Single(CMainMenuState.s_roomProvider.GetRooms());
+                Assert.Equal("Ann", listed.GetRoomInfo().HostName);
+                Assert.Equal(EPlayThru.DMT, listed.GetRoomInfo().PlayThru);
+                Assert.False(listed.GetRoomInfo().IsPrivate);
+                Assert.Equal(1, listed.GetRoomInfo().FullSlots);
+                Assert.Equal(Network.player.guid, listed.GetHostGUID());
+                Assert.Equal("127.0.0.1", listed.GetHostIP());
+
+                // Ready with the default hero: the match starts on the server and its first block syncs.
+                BackEndEvents.OnBackEndLevelLoaded.Register(placeLevel);
+                CWidget frame = GameObject.Find("frame0").GetComponent<CWidget>();
+                Session.Click(frame.FindTagged("btnHotKeyA"));
+                Session.Click(frame.FindTagged("Ready1"));
+                EngineLoop.Run(300);
+            }
+            finally
+            {
+                Console.SetOut(oldOut);
+                BackEndEvents.MatchStartedOnServer.Unregister(onStarted);
+                BackEndEvents.BlockSyncReady.Unregister(onSynced);
+                BackEndEvents.OnBackEndLevelLoaded.Unregister(placeLevel);
+            }
+
+            Assert.IsType<CNetworkedGameState>(CGameState.ActualState);
+            Assert.Equal(CMatchController.GetInstance().GetCurrentLevel(), Application.loadedLevelName);
+            Assert.Contains("Recebi o match started", log.ToString());
+            Assert.True(started);
+            Assert.True(synced);
+            Assert.DoesNotContain("Exception", log.ToString());
         }
 
         [Fact]
