@@ -1,7 +1,7 @@
 // Stand-in for the Unity player's device and media update (not a Unity API): the GUI/input/animation/audio/physics
 // part of the engine loop. At the start of each frame the input edges of the last frame end and pending key presses
 // begin, a fresh GUI event is made for OnGUI, the physics step sends its trigger messages, and playing animations and
-// audio advance by the frame's time.
+// audio advance by the frame's time. The reset also disconnects the pads.
 namespace UnityEngine
 {
     public static partial class EngineLoop
@@ -9,6 +9,7 @@ namespace UnityEngine
         static partial void ResetDevices()
         {
             Input.Reset();
+            CriticalInput.NativeMethods.Reset();
             GUI.Reset();
             Event.BeginFrame();
             Physics.Reset();

@@ -1,13 +1,16 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using CriticalInput;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
 
 namespace Game.Tests
 {
-    // Seats and menus from the start of the program: keys are pressed through the engine stand-in's Input (no pad is
-    // connected) and the widget toolkit's cursors turn them into the views' button events.
+    // Seats and menus from the start of the program: keys are pressed through the engine stand-in's Input and pads
+    // through the pad plugin's stand-in (none is connected unless a test connects it), and the widget toolkit's cursors
+    // turn them into the views' button events.
     public class MenusTests
     {
         public MenusTests()
@@ -77,22 +80,58 @@ namespace Game.Tests
         public void WithEverySeatTakenAnotherJoinIsRefused()
         {
             CGameSeat[] seats = StartProgram();
+            CProfileController.GetInstance().CreateProfile("Bob");
+            CProfileController.GetInstance().CreateProfile("Cid");
             Session.JoinWithTheKeyboard();
 
             // The keyboard is seated, so a second press of it joins no one.
             Session.Press(KeyCode.K);
             Assert.False(CProfileSelectionController.IsOpen);
 
-            // The other seats go to two players reserving them on this server.
-            MethodInfo reserve = typeof(CGameController).GetMethod("__ReserveGameSeatOnServer", BindingFlags.NonPublic | BindingFlags.Instance);
-            Assert.Equal(1, reserve.Invoke(CGameController.GetInstance(), new object[] { Network.player }));
-            Assert.Equal(2, reserve.Invoke(CGameController.GetInstance(), new object[] { Network.player }));
-            Assert.Equal(-1, reserve.Invoke(CGameController.GetInstance(), new object[] { Network.player }));
+            // Two pads join beside it: A opens the profile screen and picks the first free profile's ticket, then the
+            // stick goes down the input dialog to the pad's own line and A picks it.
+            for (uint pad = 0; pad < 3; pad++)
+            {
+                NativeMethods.ConnectPad(pad, true);
+            }
+            for (uint pad = 0; pad < 2; pad++)
+            {
+                PressPad(pad, 0);
+                Assert.True(CProfileSelectionController.IsOpen);
+                PressPad(pad, 0);
+                Assert.NotNull(GameObject.Find("selectInputDialog(Clone)"));
+                for (uint line = 0; line <= pad; line++)
+                {
+                    PushPadDown(pad);
+                }
+                PressPad(pad, 0);
+            }
+            Assert.All(seats, s => Assert.Equal(ESeatState.LOCAL_ALLOCATED, s.State));
+            Assert.Equal(new[] { "Ann", "Bob", "Cid" }, seats.Select(s => s.Profile.ProfileName()));
+            Assert.Equal(CInputController.GetInstance().GetAllInputs().Take(3), seats.Select(s => s.Profile.GetRelatedInput()));
 
-            CGameController.GetInstance().PlayerJoined();
-            EngineLoop.Run(5);
+            // A third pad's press opens nothing.
+            PressPad(2, 0);
             Assert.False(CProfileSelectionController.IsOpen);
             Assert.Throws<CNoFreeSeatException>(() => CGameController.GetInstance().ReserveLocalGameSeat(seats[0].Profile));
+        }
+
+        // A pad's button held for a frame and released, then a few frames for what it opens.
+        private static void PressPad(uint pad, uint button)
+        {
+            NativeMethods.SetButton(pad, button, true);
+            EngineLoop.Run(1);
+            NativeMethods.SetButton(pad, button, false);
+            EngineLoop.Run(5);
+        }
+
+        // A pad's left stick pushed down for a frame and let go.
+        private static void PushPadDown(uint pad)
+        {
+            NativeMethods.SetAxis(pad, CriticalInput_Axis.Axis_LY, 1f);
+            EngineLoop.Run(1);
+            NativeMethods.SetAxis(pad, CriticalInput_Axis.Axis_LY, 0f);
+            EngineLoop.Run(5);
         }
 
         [Fact]
