@@ -396,6 +396,12 @@ namespace Game.Tests
             }
         }
 
+        // The models of that kind on the open popup's pages.
+        private static List<T> Listed<T>()
+        {
+            return Object.FindObjectsOfType(typeof(CImageModelBoxOrganizer)).Cast<CImageModelBoxOrganizer>().SelectMany(box => box.Model).OfType<T>().ToList();
+        }
+
         private static void RunUntil<T>(int frames) where T : CBaseGameState
         {
             for (int i = 0; i < frames && !(CGameState.ActualState is T); i++)
@@ -426,6 +432,14 @@ namespace Game.Tests
             PickCards("Stalker", "Alchemist");
             OpenDeckSlots("spellList");
             PickCards("BlockWall", "TrappingWalls", "HealingTower", "FireTower", "SlowArea", "FalseDrop", "Freeze");
+            // The trait and possession popups list every trait (NONE is no trait) and every possess ability; a new
+            // profile owns Blink alone, so it has not got them all.
+            OpenDeckSlots("traitList");
+            Assert.Equal(Enum.GetValues(typeof(EDMTrait)).Cast<EDMTrait>().Skip(1), Listed<CDMTraitsModel>().Select(m => m.Trait).OrderBy(t => t));
+            OpenDeckSlots("possessionList");
+            Assert.Equal(Enum.GetValues(typeof(EDMPossessionAbilities)).Cast<EDMPossessionAbilities>(), Listed<CDMPossessionAbilityModel>().Select(m => m.PossessionAbility).OrderBy(a => a));
+            Assert.False(CAchievement.GetAchievement(EAchievements.K_VERSED_IN_EVIL).IsUnlocked());
+            Assert.False(CAchievement.GetAchievement(EAchievements.K_WITH_MY_OWN_HANDS).IsUnlocked());
             OpenDeckSlots("commanderList");
             PickCards("MINO_COW");
             Session.Click("ReadyDM");
