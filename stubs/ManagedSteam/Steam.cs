@@ -5,8 +5,8 @@
 // - Cloud keeps its files in the folder ./SteamCloud under the current working folder (a file name's "." segments are
 //   dropped and "\" is read as "/"; ".." is refused).
 // - Stats keep achievements in memory while the interface lives. No DLC is installed. No microtransaction is ever
-//   authorized (MicroTxnAuthorization is never raised), no friend invites (GameLobbyJoinRequested is never raised) and
-//   the overlays show nothing.
+//   authorized: a purchase the store starts for this user is declined (MicroTxnAuthorization, not authorized, on a
+//   later frame). No friend invites (GameLobbyJoinRequested is never raised) and the overlays show nothing.
 // - Matchmaking lobbies exist only in this process: CreateLobby makes a new local lobby; lobby data is kept in memory.
 // - Callbacks are queued and raised from Steam.Update(), as the wrapper raises Steamworks callbacks when the game pumps
 //   it each frame; an exception thrown by a handler is reported through ExceptionThrown.
@@ -33,7 +33,7 @@ namespace ManagedSteam
             Stats = new Stats();
             Friends = new Friends();
             Matchmaking = new Matchmaking(this);
-            User = new User();
+            User = new User(this);
         }
 
         public static Steam Initialize()
@@ -98,6 +98,15 @@ namespace ManagedSteam
         internal void Post(Action callback)
         {
             m_callbacks.Enqueue(callback);
+        }
+
+        /// <summary>The store started a purchase for the live user (none if Steam isn't running): the user declines it.</summary>
+        internal static void MicroTxnStarted()
+        {
+            if (s_live != null)
+            {
+                s_live.User.Decline();
+            }
         }
 
         private void End()
@@ -402,15 +411,34 @@ namespace ManagedSteam
         /// <summary>The one local user: the first individual account id of the public universe.</summary>
         private static readonly SteamID s_localUser = new SteamID(0x0110000100000001ul);
 
-        internal User()
+        private static ulong s_lastOrder;
+
+        private readonly Steam m_steam;
+
+        internal User(Steam steam)
         {
+            m_steam = steam;
         }
 
-        /// <summary>Never raised: no microtransaction is started at Steam here, so none is ever authorized.</summary>
-        public event Action<MicroTxnAuthorizationResponse> MicroTxnAuthorization
+        /// <summary>The user's answer to a purchase the store started: never authorized here.</summary>
+        public event Action<MicroTxnAuthorizationResponse> MicroTxnAuthorization;
+
+        /// <summary>The user declines the purchase; the answer comes on the second Update from now, a later frame.</summary>
+        internal void Decline()
         {
-            add { }
-            remove { }
+            MicroTxnAuthorizationResponse response = new MicroTxnAuthorizationResponse();
+            response.Authorized = false;
+            response.OrderID = new OrderID(++s_lastOrder);
+            m_steam.Post(delegate
+            {
+                m_steam.Post(delegate
+                {
+                    if (MicroTxnAuthorization != null)
+                    {
+                        MicroTxnAuthorization(response);
+                    }
+                });
+            });
         }
 
         public SteamID GetSteamID()

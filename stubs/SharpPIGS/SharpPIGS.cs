@@ -3,8 +3,8 @@
 // - GetOffers answers at once with the stand-in's own small list of offers (ids and presentation keys of bundles the
 //   game names in CIGSOffersRepository);
 // - GetOwnedItems answers at once with no owned items;
-// - StartSteamPurchase starts nothing at Steam, so no purchase ever completes, and FinalizeSteamPurchase has no order
-//   to finalize and throws.
+// - StartSteamPurchase hands the purchase to the Steam stand-in, whose user declines it, so no purchase ever
+//   completes, and FinalizeSteamPurchase has no order to finalize and throws.
 // Stand-in only: PIGSContext.MarkOwnedForTest(itemtype) / ClearOwnedForTest() let a test's own call mark an item owned;
 // nothing in the game or the host may call them.
 using System;
@@ -71,12 +71,13 @@ namespace SharpPIGS
             callback(new List<OwnedItem>(s_ownedForTest), userData);
         }
 
-        /// <summary>Starts nothing at Steam: no authorization follows and the purchase never completes.</summary>
+        /// <summary>Starts the purchase at Steam for this user, who declines it: it never completes.</summary>
         public void StartSteamPurchase(List<Offer> offers)
         {
+            ManagedSteam.Steam.MicroTxnStarted();
         }
 
-        /// <summary>No purchase was started, so there is no order to finalize.</summary>
+        /// <summary>No purchase is ever authorized, so there is no order to finalize.</summary>
         public void FinalizeSteamPurchase(string orderId, object userData, Action<List<OwnedItem>, object> callback)
         {
             throw new InvalidOperationException("PIGS: no purchase with order " + orderId + ".");

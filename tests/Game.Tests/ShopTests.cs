@@ -102,7 +102,10 @@ namespace Game.Tests
         [Fact]
         public void UnpaidStoreRefusesABundleAndOneTheTestMarksOwnedGivesItsItemsToEveryProfile()
         {
-            IProfile[] players = StartAtMainMenu("Ann", "Bob");
+            Session.StartToMainMenu();
+            IProfile[] players = { CProfileController.GetInstance().CreateProfile("Ann"), CProfileController.GetInstance().CreateProfile("Bob") };
+            Session.JoinWithTheKeyboard(); // Ann takes the keyboard
+            m_log.Clear();
             IItemDescription bundled = CItemController.GetInstance().GetItemDescription("M_WEAPON_FR_03");
             Assert.True(CGameController.GetInstance().IsFreeToPlay());
             Assert.Equal(new[] { EPlayThru.DMT, EPlayThru.DM_MODE }, CPlayThru.GetAllPlayablePlaythrus().Select(p => p.GetPlayThruType()));
@@ -111,10 +114,16 @@ namespace Game.Tests
             Pick("BUNDLE_MAGE_WEAPON_01");
             CBuyBundleDialogInfoSetter dialog = (CBuyBundleDialogInfoSetter)Object.FindObjectsOfType(typeof(CBuyBundleDialogInfoSetter)).Single();
             Assert.Equal("<1.99 USD", dialog.Widget.FindTagged<CLabel>("lblBundlePrice").TextCode);
-            Session.Click("btnBuy");
+            CWidget buy = Session.Shown<CWidget>("btnBuy"); // pressed as Session.Click does, without its frames
+            buy.DefaultIteract(CInterfaceCursorProvider.GetRelatedCursor(buy));
 
-            // The purchase was handed to Steam and the shop waits under the Steam overlay's cover; nothing completes it.
-            Assert.NotNull(Object.FindObjectsOfType(typeof(CWidget)).Cast<CWidget>().FirstOrDefault(w => w.name == "lblWaiting" && w.IsRealActive));
+            // The purchase was handed to Steam and the shop waits under the Steam overlay's cover. On a later frame Steam
+            // answers that the user declined: the cover lifts and the shop takes the keyboard again. Nothing completes it.
+            Assert.NotNull(Session.Shown<CLabel>("lblWaiting"));
+            EngineLoop.Run(5);
+            Assert.Null(Session.Shown<CLabel>("lblWaiting"));
+            Session.Press(KeyCode.Return); // the bundle under the cursor
+            Assert.Single(Object.FindObjectsOfType(typeof(CBuyBundleDialogInfoSetter)));
             CIGSOffersRepository.GetInstance().RefreshPigsData();
             CProfileController.GetInstance().ResolveBundledItems();
             Assert.False(bundled.Bundle.IsOwned);
