@@ -4,8 +4,9 @@
 // A frame (Step):
 //   DevicesFrame, NetworkFrame (the hooks) -> Start (behaviours not yet started) -> FixedUpdate ->
 //   Update -> Invoke/InvokeRepeating timers -> coroutines (null, WaitForSeconds, Coroutine, AsyncOperation) ->
-//   LateUpdate -> OnGUI -> coroutines waiting for WaitForEndOfFrame -> Destroy (OnDisable, OnDestroy) ->
-//   pending level load (OnLevelWasLoaded) -> the clock advances (Time.time += Time.deltaTime).
+//   Start (behaviours made since: Unity starts them before the frame ends) -> LateUpdate -> OnGUI ->
+//   coroutines waiting for WaitForEndOfFrame -> Destroy (OnDisable, OnDestroy) -> pending level load
+//   (OnLevelWasLoaded) -> the clock advances (Time.time += Time.deltaTime).
 // Awake (and OnEnable) is sent when a behaviour is added to an active scene object, or when its object
 // becomes active; OnEnable/OnDisable follow Behaviour.enabled and GameObject.SetActive.
 // Messages are found by name among the private and public instance methods of the class and its bases
@@ -121,6 +122,7 @@ namespace UnityEngine
             Broadcast("Update");
             RunInvokes();
             RunCoroutines(false);
+            RunStarts();
             Broadcast("LateUpdate");
             Broadcast("OnGUI");
             RunCoroutines(true);

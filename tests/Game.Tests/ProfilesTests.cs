@@ -68,8 +68,17 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void CreatePopupRefusesEmptyOrTakenNamesAndItsProfileIsSavedWithGoldAndItemsForTheNextStart()
+        public void CreatePopupRefusesEmptyOrTakenNamesAndItsProfileIsSavedForTheNextStartUntilDeletedOnTheProfileScreen()
         {
+            List<string> errors = new List<string>();
+            Application.LogCallback keep = (text, stack, type) =>
+            {
+                if (type == LogType.Error || type == LogType.Exception)
+                {
+                    errors.Add(text);
+                }
+            };
+            Application.RegisterLogCallback(keep);
             Session.StartToMainMenu();
             Session.Press(KeyCode.Return); // a player drops in: the profile selection opens
             EngineLoop.Run(3);
@@ -100,6 +109,7 @@ namespace Game.Tests
             CItemController.GetInstance().BuyItem(bob, armour);
             Session.Restart();
 
+            Application.RegisterLogCallback(keep);
             Session.StartToMainMenu();
             Session.Press(KeyCode.Return);
             EngineLoop.Run(3);
@@ -116,8 +126,21 @@ namespace Game.Tests
             Assert.Equal(250, saved.Gold);
             Assert.True(saved.HasItem(armour));
 
-            CProfileController.GetInstance().DeleteProfile(saved);
-            Session.Forget(typeof(CProfileController));
+            // X on the profile screen deletes the selected profile once the player confirms; it is gone at the next start.
+            Session.Click("dialogConfirm");
+            Session.Click("btnBackCreateNewProfile");
+            Session.Press(KeyCode.W); // from "Create new profile" up to the tickets
+            Session.Press(KeyCode.Space);
+            Assert.Equal("Delete profile Bob ?", GameObject.Find("confirmationDialog(Clone)/msg").GetComponent<CLabel>().Text);
+            Session.Click("dialogCancel");
+            Assert.NotNull(GameObject.Find("ProfileTicket_of_Bob"));
+            Session.Press(KeyCode.Space);
+            Session.Click("dialogConfirm");
+            Assert.Null(GameObject.Find("ProfileTicket_of_Bob"));
+            Assert.Empty(errors); // "Propagate null style" among them: each view is styled before it is first drawn
+            Session.Restart();
+
+            Session.StartToMainMenu();
             Assert.Empty(CProfileController.GetInstance().GetAllProfiles());
         }
 
