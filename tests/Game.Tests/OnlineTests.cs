@@ -118,20 +118,49 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheServerListAsksTheMasterServerAndShowsNoRooms()
+        public void TheServerListAsksTheMasterServerAndAJoinToAClosedMatchReturnsThroughItsDialog()
         {
-            // The view the main menu's playOnline button opens.
-            GameObject view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("ServerList"));
-            CServerListController list = view.GetComponent<CServerListController>();
-            EngineLoop.Run(30);
+            Session.StartToMainMenu();
+            CProfileController.GetInstance().CreateProfile("Ann");
+            Session.JoinWithTheKeyboard();
 
-            // The list was fed by the answer (no rooms), not left waiting or failed into a dialog.
+            // Play, join online: the list was fed by the answer (no rooms), not left waiting or failed into a dialog.
+            Session.Click("playOptions");
+            Session.Click("playOnline");
+            EngineLoop.Run(30);
+            CServerListController list = (CServerListController)UnityEngine.Object.FindObjectsOfType(typeof(CServerListController))[0];
             FieldInfo fetching = typeof(CServerListController).GetField("m_isFetchingServers", BindingFlags.Instance | BindingFlags.NonPublic);
             FieldInfo fed = typeof(CServerListController).GetField("m_currentRooms", BindingFlags.Instance | BindingFlags.NonPublic);
             Assert.False((bool)fetching.GetValue(list));
             Assert.Empty((IRoomWrap[])fed.GetValue(list));
             Assert.Equal(0, list.m_listShower.Length);
             Assert.Null(list.m_listShower.SelectedRoom);
+
+            // A match is hosted and registered; a refresh lists it.
+            CRoomInfo room = new CRoomInfo();
+            room.HostName = "Hostess";
+            room.MaxSlots = 3;
+            room.FullSlots = 1;
+            CMainMenuState.s_roomProvider.RegisterMatch(room);
+            EngineLoop.Run(5);
+            Session.Click("btnRefresh");
+            EngineLoop.Run(30);
+            Assert.Equal("Hostess", list.m_listShower.SelectedRoom.GetRoomInfo().HostName);
+
+            // Its host leaves the master server before the join: the connecting screen shows while the list is
+            // fetched again, then the match is reported closed with its text.
+            MasterServer.UnregisterHost();
+            Session.Click("join");
+            Assert.StartsWith("Connecting", Session.Shown<CLabel>("lblMsg").Text);
+            EngineLoop.Run(60);
+            Assert.Null(Session.Shown<CLabel>("lblMsg"));
+            Assert.Equal("This match is closed.", Session.Shown<CLabel>("msg").Text);
+
+            // Confirming the dialog leaves the player on the emptied list.
+            Session.Click("dialogConfirm");
+            Assert.Null(Session.Shown<CLabel>("msg"));
+            Assert.Equal(0, list.m_listShower.Length);
+            Assert.IsType<CMainMenuState>(CGameState.ActualState);
         }
 
         [Fact]
