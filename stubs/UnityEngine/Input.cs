@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's Input (UnityEngine): only the members the game calls.
 // No device is connected, so every query answers "nothing". Stand-in only: Input.SetKey lets a test press and release
 // keys (mouse buttons are KeyCode.Mouse0..Mouse6): a press shows as GetKeyDown for exactly the next frame the engine
-// loop runs and as GetKey while held; a release shows as GetKeyUp for the next frame.
+// loop runs and as GetKey while held; a release shows as GetKeyUp for the next frame. Input.SetMousePosition moves the
+// mouse (screen pixels, origin bottom left), which stays there until moved again.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,10 +14,11 @@ namespace UnityEngine
         private static readonly HashSet<KeyCode> s_up = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> s_pendingDown = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> s_pendingUp = new HashSet<KeyCode>();
+        private static Vector3 s_mousePosition;
 
         public static Vector3 mousePosition
         {
-            get { return Vector3.zero; }
+            get { return s_mousePosition; }
         }
 
         public static bool GetKey(KeyCode key) { return s_held.Contains(key); }
@@ -49,6 +51,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Stand-in only (not Unity API): moves the mouse to that screen point (z is ignored).</summary>
+        public static void SetMousePosition(Vector3 position)
+        {
+            s_mousePosition = new Vector3(position.x, position.y, 0f);
+        }
+
         // Called by the engine loop at the start of each frame: last frame's edges end, pending presses start.
         internal static void BeginFrame()
         {
@@ -63,6 +71,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             s_held.Clear(); s_down.Clear(); s_up.Clear(); s_pendingDown.Clear(); s_pendingUp.Clear();
+            s_mousePosition = Vector3.zero;
         }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's Physics (UnityEngine): only the members the game calls.
 // Queries test the real shapes (see PhysicsShape) of the scene's colliders that are enabled, on active objects and
 // on a layer in the mask; triggers are hit, as with Unity's default "raycasts hit triggers". Nothing is simulated but
-// the trigger messages (SendTriggers, called once a frame by the engine loop).
+// the trigger messages (SendTriggers, called once a frame by the engine loop) and a character controller's move
+// stopping at another's (SweepCharacter).
 using System;
 using System.Collections.Generic;
 
@@ -64,6 +65,22 @@ namespace UnityEngine
             List<RaycastHit> hits = SweepAll(a0, a1, radius, direction, maxDistance, layerMask);
             hitInfo = hits.Count > 0 ? hits[0] : new RaycastHit();
             return hits.Count > 0;
+        }
+
+        // What a character controller's capsule, moved along the unit direction, runs into first: another character
+        // controller (an actor's body) not ignored with it, that the move goes into.
+        internal static bool SweepCharacter(CharacterController cc, PhysicsShape shape, Vector3 direction, float maxDistance, out RaycastHit hitInfo)
+        {
+            hitInfo = new RaycastHit();
+            foreach (Candidate c in Colliders(AllLayers))
+            {
+                float d; Vector3 p, n;
+                if (!(c.Collider is CharacterController) || c.Collider == cc || s_ignored.Contains(Key(cc, c.Collider))) continue;
+                if (!c.Shape.Sweep(shape.P0, shape.P1, shape.Radius, direction, maxDistance, out d, out p, out n)) continue;
+                if (Vector3.Dot(n, direction) >= 0f || (hitInfo.collider != null && hitInfo.distance <= d)) continue;
+                hitInfo.point = p; hitInfo.normal = n; hitInfo.distance = d; hitInfo.collider = c.Collider;
+            }
+            return hitInfo.collider != null;
         }
 
         public static bool Raycast(Vector3 origin, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
