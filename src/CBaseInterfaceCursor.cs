@@ -453,13 +453,17 @@ public abstract class CBaseInterfaceCursor : IInterfaceCursor
         else
         {
             // With no profile inputs only mouse and keyboard are read; otherwise each input is
-            // paired with mouse and keyboard and read only if no higher cursor claims it.
+            // read only if no higher cursor claims it. Mouse and keyboard are read once a frame, so
+            // one key press is one interaction: as an input of the cursor if one is, else paired
+            // with the first input read.
+            IInput keys = Inputs.Any(k => k != null && k.isMouseKeyboard()) ? null : m_keyinput;
             for (int i = Inputs.Length - 1; i >= 0; i--)
             {
                 IInput input = Inputs[i];
                 if (!CInterfaceCursorProvider.ICanUpdateInput(this, input))
                     continue;
-                IInput mine = new CUnityInputPair(input, m_keyinput);
+                IInput mine = new CUnityInputPair(input, keys);
+                keys = null;
 
                 CheckInteraction(mine);
             }

@@ -138,13 +138,18 @@ namespace Game.Tests
         public void AGatedCampaignOpensThePassportShopAndDmtStartsAMatchInTheLobby()
         {
             StartProgram();
+            // The game's network controller takes the log callback when it wakes (Unity holds one).
+            CNetworkController.GetInstance();
+            List<string> exceptions = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception) exceptions.Add(text); });
             Session.JoinWithTheKeyboard();
 
             Session.Press(KeyCode.Return); // play
             Session.Press(KeyCode.Return); // play local
             Assert.True(Shown("BlockOptions"));
-            Session.Press(KeyCode.Return); // the stars tutorial, shown once to a new profile
+            Session.Press(KeyCode.Return); // the stars tutorial, shown once to a new profile, is closed once
             Assert.False(Shown("StarsTutorial"));
+            Assert.Empty(exceptions);
 
             Session.Press(KeyCode.Return); // the first campaign: its passport is not owned
             Assert.True(CItemShopController.IsOpened());
@@ -171,6 +176,7 @@ namespace Game.Tests
             Assert.Equal(EPlayThru.DMT, CMatchController.GetInstance().PlayThru);
             Assert.Equal(1, CMatchController.GetInstance().Challenges);
             Assert.False(Shown("DifficultyOptions"));
+            Assert.Empty(exceptions);
         }
 
         [Fact]
