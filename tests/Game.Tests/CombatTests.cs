@@ -39,17 +39,21 @@ namespace Game.Tests
             CGameState.ChangeState<CNetworkedLobbyState>();
             EngineLoop.Run(10);
             CMatchController.GetInstance().DifficultyObject = CDifficultySettings.GetInstance().GetAllDifficulties(EPlayMode.ADVENTURE_MODE)[difficulty];
-            seat.BuildDefinition = new CCharacterBuildDefinition(ECharacterClass.WARRIOR, "W_WEAPON_WS_01", "WARRIOR_TAUNT", "W_ARMOR_01", "W_Helmet_01");
+            // On the lobby's class page the player turns to the warrior and confirms: a new profile's warrior is the
+            // free two-handed one.
+            CWidget frame = GameObject.Find("frame0").GetComponent<CWidget>();
+            Session.Click(frame.FindTagged<CGenericList>("buildList").m_leftButton);
+            Session.Click(frame.FindTagged("btnHotKeyA"));
 
             Action<string> placeLevel = level => Object.Instantiate(Resources.Load("Level/Arena"));
             BackEndEvents.OnBackEndLevelLoaded.Register(placeLevel);
-            seat.Ready = true;
+            Session.Click(frame.FindTagged("Ready1"));
             for (int i = 0; i < 1200 && seat.GameplayInfo.Hero == null; i++)
             {
                 EngineLoop.Step();
             }
             BackEndEvents.OnBackEndLevelLoaded.Unregister(placeLevel);
-            Assert.True(seat.GameplayInfo.Hero is CSwordAndShieldWarriorActor, "no hero built in " + Application.loadedLevelName);
+            Assert.True(seat.GameplayInfo.Hero is CHammerWarriorActor, "no hero built in " + Application.loadedLevelName);
             // The party (the player and two bots) stands still; the camera settles on it.
             EngineLoop.Run(120);
             return seat;
@@ -64,25 +68,29 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void HeroAttackAndPushHitAnEnemyAndItsDeathDropsGoldForTheSeat()
+        public void HeroAttackAndSlamHitAnEnemyAimedWithTheMouseAndItsDeathDropsGoldForTheSeat()
         {
             CGameSeat seat = EnterLevel(0);
             CHeroActor hero = seat.GameplayInfo.Hero;
             m_faults.Clear();
-            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), InFrontOf(hero, 2f), Quaternion.identity);
+            // A brawler two steps to the hero's left; the player points the mouse at it.
+            Vector3 left = hero.transform.position + Vector3.left * 2f;
+            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), left, Quaternion.identity);
             CEnemyActor brawler = enemy.GetComponent<CEnemyActor>();
             CGPLife life = enemy.GetComponent<CGPLife>();
             EngineLoop.Run(2);
             int full = life.GetLife();
             Assert.Equal(0, seat.GameplayInfo.Coins);
+            Input.SetMousePosition(Camera.main.WorldToScreenPoint(left));
 
-            // A sword swing (the attack button): a light hit, or a critical one.
+            // A hammer swing (the attack button): the hero turns to the cursor, steps up to the brawler (its body
+            // stops the step) and hits it: a light hit, or a critical one.
             Session.Press(KeyCode.Mouse0, 3);
             EngineLoop.Run(30);
-            Assert.Contains(full - life.GetLife(), new[] { 10, 20 });
+            Assert.True(Vector3.Angle(hero.transform.forward, Vector3.left) < 1f, "facing " + hero.transform.forward);
+            Assert.Contains(full - life.GetLife(), new[] { 14, 28 });
 
-            // The shield push (the skill button) damages, stuns and pushes; the stun wears off.
-            enemy.transform.position = InFrontOf(hero, 2f);
+            // The ground slam (the skill button) damages, stuns and pushes all around; the stun wears off.
             int before = life.GetLife();
             Session.Press(KeyCode.Q, 3);
             EngineLoop.Run(20);
@@ -93,7 +101,7 @@ namespace Game.Tests
 
             for (int i = 0; i < 10 && !brawler.IsDead(); i++)
             {
-                enemy.transform.position = InFrontOf(hero, 2f);
+                Input.SetMousePosition(Camera.main.WorldToScreenPoint(enemy.transform.position));
                 Session.Press(KeyCode.Mouse0, 3);
                 EngineLoop.Run(30);
             }
@@ -178,9 +186,10 @@ namespace Game.Tests
             // At the level's start the brain kept two of the three chests (its chest weights: 2), and no room has
             // spawned yet.
             int chests = 0;
+            CChestActor kept = null;
             foreach (CChestActor chest in Object.FindObjectsOfType(typeof(CChestActor)))
             {
-                if (chest.gameObject.activeInHierarchy) chests++;
+                if (chest.gameObject.activeInHierarchy) { chests++; kept = chest; }
             }
             Assert.Equal(2, chests);
             Assert.Empty(Object.FindObjectsOfType(typeof(CEnemyActor)));
@@ -205,6 +214,14 @@ namespace Game.Tests
             Assert.Equal(4, idle);
             Assert.InRange(horde, 1, 6);
             Assert.True(CDMMain.GetDMModule<CDMBrain>().IsHolyShitOn());
+            Assert.Empty(m_faults);
+
+            // Standing by a kept chest, the player sees its interact sign with the key to press.
+            seat.GameplayInfo.Hero.transform.position = kept.transform.position + Vector3.forward * -2f;
+            EngineLoop.Run(10);
+            CWidget sign = kept.GetComponentInChildren<CWidget>();
+            Assert.True(sign != null && sign.IsActive);
+            Assert.Equal("F_KEY", sign.FindTagged<CIcon>("icnWarning").IconCode.ToString());
             Assert.Empty(m_faults);
         }
     }
