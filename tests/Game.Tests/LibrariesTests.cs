@@ -2,28 +2,18 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
-using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
 
 namespace Game.Tests
 {
-    // The game's code through the library stand-ins that no job's test reaches: the native pad plugin and the HTTP
-    // client. (Steam, the store, the console's compiler and FMOD are in the profile, shop, console and sound tests.)
+    // The game's code through the library stand-in that no job's test reaches: the HTTP client. (Steam, the store, the
+    // console's compiler, FMOD and the pad plugin are in the profile, shop, console, sound and menu tests.)
     public class LibrariesTests
     {
         public LibrariesTests()
         {
             Session.New();
-        }
-
-        [Fact]
-        public void PadHasItsTenButtonsAndTwelveAxes()
-        {
-            IInput pad = CUnityInput.GetKeyJoystic(1);
-
-            Assert.Equal(10, pad.GetMyButtons().Count);
-            Assert.Equal(12, pad.GetMyAxis().Count);
         }
 
         [Fact]

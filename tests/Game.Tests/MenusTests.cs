@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using CriticalInput;
 using UnityEngine;
 using Xunit;
@@ -50,10 +49,21 @@ namespace Game.Tests
             return lines;
         }
 
+        // The errors and exceptions logged from now on. The game's network controller takes the log callback when it
+        // wakes (Unity holds one), so they are listened to after it.
+        private static List<string> Faults()
+        {
+            CNetworkController.GetInstance();
+            List<string> faults = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception || type == LogType.Error) faults.Add(text); });
+            return faults;
+        }
+
         [Fact]
         public void AKeyTakesASeatForAProfileAndShowsTheMenuAndLeavingBringsTheWallpaperBack()
         {
             CGameSeat[] seats = StartProgram();
+            List<string> faults = Faults();
             Assert.True(Shown("DungeonLandPresentation"));
 
             Session.JoinWithTheKeyboard();
@@ -74,6 +84,7 @@ namespace Game.Tests
             Assert.False(seats[0].Full);
             Assert.True(Shown("DungeonLandPresentation"));
             Assert.False(Shown("MainMenu"));
+            Assert.Empty(faults);
         }
 
         [Fact]
@@ -138,10 +149,7 @@ namespace Game.Tests
         public void AGatedCampaignOpensThePassportShopAndDmtStartsAMatchInTheLobby()
         {
             StartProgram();
-            // The game's network controller takes the log callback when it wakes (Unity holds one).
-            CNetworkController.GetInstance();
-            List<string> exceptions = new List<string>();
-            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception) exceptions.Add(text); });
+            List<string> faults = Faults();
             Session.JoinWithTheKeyboard();
 
             Session.Press(KeyCode.Return); // play
@@ -149,7 +157,7 @@ namespace Game.Tests
             Assert.True(Shown("BlockOptions"));
             Session.Press(KeyCode.Return); // the stars tutorial, shown once to a new profile, is closed once
             Assert.False(Shown("StarsTutorial"));
-            Assert.Empty(exceptions);
+            Assert.Empty(faults);
 
             Session.Press(KeyCode.Return); // the first campaign: its passport is not owned
             Assert.True(CItemShopController.IsOpened());
@@ -176,7 +184,7 @@ namespace Game.Tests
             Assert.Equal(EPlayThru.DMT, CMatchController.GetInstance().PlayThru);
             Assert.Equal(1, CMatchController.GetInstance().Challenges);
             Assert.False(Shown("DifficultyOptions"));
-            Assert.Empty(exceptions);
+            Assert.Empty(faults);
         }
 
         [Fact]

@@ -135,7 +135,7 @@ namespace Game.Tests
             Session.Click("dialogCancel");
             Assert.NotNull(GameObject.Find("ProfileTicket_of_Bob"));
             Session.Press(KeyCode.Space);
-            Session.Click("dialogConfirm");
+            Session.Press(KeyCode.Return);
             Assert.Null(GameObject.Find("ProfileTicket_of_Bob"));
             Assert.Empty(errors); // "Propagate null style" among them: each view is styled before it is first drawn
             Session.Restart();
