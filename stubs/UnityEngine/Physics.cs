@@ -71,16 +71,16 @@ namespace UnityEngine
         // controller (an actor's body) not ignored with it, that the move goes into.
         internal static bool SweepCharacter(CharacterController cc, PhysicsShape shape, Vector3 direction, float maxDistance, out RaycastHit hitInfo)
         {
-            hitInfo = new RaycastHit();
-            foreach (Candidate c in Colliders(AllLayers))
+            foreach (RaycastHit hit in SweepAll(shape.P0, shape.P1, shape.Radius, direction, maxDistance, AllLayers))
             {
-                float d; Vector3 p, n;
-                if (!(c.Collider is CharacterController) || c.Collider == cc || s_ignored.Contains(Key(cc, c.Collider))) continue;
-                if (!c.Shape.Sweep(shape.P0, shape.P1, shape.Radius, direction, maxDistance, out d, out p, out n)) continue;
-                if (Vector3.Dot(n, direction) >= 0f || (hitInfo.collider != null && hitInfo.distance <= d)) continue;
-                hitInfo.point = p; hitInfo.normal = n; hitInfo.distance = d; hitInfo.collider = c.Collider;
+                if (hit.collider is CharacterController && hit.collider != cc && !s_ignored.Contains(Key(cc, hit.collider)) && Vector3.Dot(hit.normal, direction) < 0f)
+                {
+                    hitInfo = hit;
+                    return true;
+                }
             }
-            return hitInfo.collider != null;
+            hitInfo = new RaycastHit();
+            return false;
         }
 
         public static bool Raycast(Vector3 origin, Vector3 direction, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
