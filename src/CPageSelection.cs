@@ -462,7 +462,7 @@ public class CPageSelection : CWidget
 
 	public void CInputInteractEvent(CInputInteractEvent ev)
 	{
-		if (ev.m_button == m_defaultInteractBtn)
+		if (ev.m_button == m_defaultInteractBtn && this.SelectionIsValid)
 			this.SendEvent(new CWidgetSelectedEvent(this, this.GetChild(this.CurrentSelection)));
 	}
 

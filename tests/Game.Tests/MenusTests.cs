@@ -107,42 +107,24 @@ namespace Game.Tests
             }
             for (uint pad = 0; pad < 2; pad++)
             {
-                PressPad(pad, 0);
+                Session.PressPad(pad, 0);
                 Assert.True(CProfileSelectionController.IsOpen);
-                PressPad(pad, 0);
+                Session.PressPad(pad, 0);
                 Assert.NotNull(GameObject.Find("selectInputDialog(Clone)"));
                 for (uint line = 0; line <= pad; line++)
                 {
-                    PushPadDown(pad);
+                    Session.PushPadDown(pad);
                 }
-                PressPad(pad, 0);
+                Session.PressPad(pad, 0);
             }
             Assert.All(seats, s => Assert.Equal(ESeatState.LOCAL_ALLOCATED, s.State));
             Assert.Equal(new[] { "Ann", "Bob", "Cid" }, seats.Select(s => s.Profile.ProfileName()));
             Assert.Equal(CInputController.GetInstance().GetAllInputs().Take(3), seats.Select(s => s.Profile.GetRelatedInput()));
 
             // A third pad's press opens nothing.
-            PressPad(2, 0);
+            Session.PressPad(2, 0);
             Assert.False(CProfileSelectionController.IsOpen);
             Assert.Throws<CNoFreeSeatException>(() => CGameController.GetInstance().ReserveLocalGameSeat(seats[0].Profile));
-        }
-
-        // A pad's button held for a frame and released, then a few frames for what it opens.
-        private static void PressPad(uint pad, uint button)
-        {
-            NativeMethods.SetButton(pad, button, true);
-            EngineLoop.Run(1);
-            NativeMethods.SetButton(pad, button, false);
-            EngineLoop.Run(5);
-        }
-
-        // A pad's left stick pushed down for a frame and let go.
-        private static void PushPadDown(uint pad)
-        {
-            NativeMethods.SetAxis(pad, CriticalInput_Axis.Axis_LY, 1f);
-            EngineLoop.Run(1);
-            NativeMethods.SetAxis(pad, CriticalInput_Axis.Axis_LY, 0f);
-            EngineLoop.Run(5);
         }
 
         [Fact]

@@ -58,10 +58,13 @@ namespace Game.Tests
         {
             Session.Press(KeyCode.Return);
             EngineLoop.Run(3);
-            Session.Click("btnCreateNewProfile");
+            Session.Press(KeyCode.S); // from the empty ticket page to "Create new profile"
             Session.Press(KeyCode.Return);
+            Session.Press(KeyCode.Return); // the name box takes the keys
             TypeText(name);
-            Session.Click("btnComfirmCreateNewProfile");
+            Session.Press(KeyCode.Return);
+            Session.Press(KeyCode.S); // to "Confirm"
+            Session.Press(KeyCode.Return);
             Session.Press(KeyCode.Return);
             EngineLoop.Run(3);
             Assert.NotNull(GameObject.Find("MainMenu(Clone)"));
@@ -80,9 +83,14 @@ namespace Game.Tests
             };
             Application.RegisterLogCallback(keep);
             Session.StartToMainMenu();
-            Session.Press(KeyCode.Return); // a player drops in: the profile selection opens
+            // A player drops in with a pad: the profile selection opens on the empty ticket page, where A selects nothing,
+            // and the stick goes down to "Create new profile".
+            CriticalInput.NativeMethods.ConnectPad(0, true);
+            Session.PressPad(0, 0);
             EngineLoop.Run(3);
-            Session.Click("btnCreateNewProfile");
+            Session.PressPad(0, 0);
+            Session.PushPadDown(0);
+            Session.PressPad(0, 0);
             GameObject popup = GameObject.Find("CreateNewProfile(Clone)");
             Assert.Equal("Maximum name size: 16", popup.GetComponentsInChildren<CLabel>().Single(l => l.m_tag == "lblLimit").Text);
 
@@ -116,7 +124,8 @@ namespace Game.Tests
             Assert.NotNull(GameObject.Find("ProfileTicket_of_Bob"));
 
             // A name already taken is refused with its message.
-            Session.Click("btnCreateNewProfile");
+            Session.Press(KeyCode.S); // from Bob's ticket to "Create new profile"
+            Session.Press(KeyCode.Return);
             Session.Press(KeyCode.Return);
             TypeText("Bob");
             Session.Click("btnComfirmCreateNewProfile");

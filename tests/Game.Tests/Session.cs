@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using CriticalInput;
 using SharpPIGS;
 using UnityEngine;
 using Assert = Xunit.Assert;
@@ -119,6 +120,24 @@ namespace Game.Tests
             Input.SetKey(key, true);
             EngineLoop.Run(frames);
             Input.SetKey(key, false);
+            EngineLoop.Run(5);
+        }
+
+        // A pad's button held for a frame and released, then a few frames for what it opens.
+        public static void PressPad(uint pad, uint button)
+        {
+            NativeMethods.SetButton(pad, button, true);
+            EngineLoop.Run(1);
+            NativeMethods.SetButton(pad, button, false);
+            EngineLoop.Run(5);
+        }
+
+        // A pad's left stick pushed down for a frame and let go.
+        public static void PushPadDown(uint pad)
+        {
+            NativeMethods.SetAxis(pad, CriticalInput_Axis.Axis_LY, 1f);
+            EngineLoop.Run(1);
+            NativeMethods.SetAxis(pad, CriticalInput_Axis.Axis_LY, 0f);
             EngineLoop.Run(5);
         }
 
