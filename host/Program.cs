@@ -20,8 +20,8 @@ public static class Program
     }
 
     /// <summary>
-    /// One "GameState" object with the state machine, every game state, and the scene components the start reads.
-    /// The objects are all added before any wakes, as when a scene loads.
+    /// One "GameState" object with the state machine, every game state, and the scene components the start reads,
+    /// and the music director (the view BGMDirector). The GameState's components are all added before any wakes.
     /// </summary>
     public static GameObject BuildFirstScene()
     {
@@ -46,6 +46,10 @@ public static class Program
         scene.AddComponent<CFMODManager>();
         scene.AddComponent<CAchievement>();
         scene.GetComponent<CNetworkedGameState>().m_gameAnnounceBox = (GameObject)Resources.Load("GameAnnounceBox");
+
+        // The music director and its themes, the scene's other object; its view holds an id, as a scene's views do.
+        GameObject music = (GameObject)GameObject.Instantiate(Resources.Load("BGMDirector"));
+        music.networkView.viewID = Network.AllocateViewID();
 
         // The master server, NAT facilitator and connection tester are settings: a run points them at this machine.
         scene.GetComponent<CBootstrapState>().m_usePrilalioMasterServer = false;

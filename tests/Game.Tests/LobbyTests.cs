@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
@@ -204,6 +207,57 @@ namespace Game.Tests
             Assert.Equal(0, CMatchController.GetInstance().GetCurrentBlock());
             Assert.False(CMatchController.GetInstance().PlayThruEnded());
             Assert.NotNull(GameObject.Find("Lobby(Clone)"));
+        }
+
+        // The cue the music director last began, and the one cue the FMOD stand-in's music system has active.
+        private static void Playing(string cue)
+        {
+            Assert.Equal(cue, CBGMDirector2.m_instance.GetCurrentCue());
+            Dictionary<string, FMOD.MusicPrompt> prompts = (Dictionary<string, FMOD.MusicPrompt>)typeof(CFMODManager).GetField("m_musicPrompts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.Equal(new[] { cue.ToUpper() }, prompts.Where(p => { bool active = false; p.Value.isActive(ref active); return active; }).Select(p => p.Key));
+        }
+
+        // Through a DMT match from the program's start, each theme the first scene's music director reaches begins its
+        // cue and the one before ends; the main menu level's theme then plays the lobby's and the main menu's cues, and in
+        // a hosted match's lobby the cue goes out through RPC_BeginCue.
+        [Fact]
+        public void TheMusicDirectorBeginsTheBlocksBossScoreboardAndMainMenuCues()
+        {
+            CGameSeat seat = SeatedInTheLobby();
+            CNetworkController.GetInstance();
+            List<string> errors = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => { if (type != LogType.Log && type != LogType.Warning) errors.Add(text); });
+            CMatchController.GetInstance().PlayThru = EPlayThru.DMT; // the host's match settings
+            ReadyIntoTheLevel("Level/Arena");
+            Playing("Music/DT_Block1");
+            CWidget scoreboard = WinTheBlock();
+            Playing("Music/Scoreboard_Heroes");
+            Session.Click(scoreboard.FindTagged("continue0"));
+            EngineLoop.Run(300);
+            Playing("Music/DT_Block2");
+            Session.Click(WinTheBlock().FindTagged("continue0"));
+            EngineLoop.Run(300);
+            Assert.Equal("DMTBossLevel", Application.loadedLevelName);
+            Playing("Music/DT_Boss");
+            Session.Click(WinTheBlock().FindTagged("backToLobby0"));
+            EngineLoop.Run(300);
+            Assert.Equal("MainMenu", Application.loadedLevelName);
+            Playing("Music/Lobby");
+
+            // The player leaves the lobby for the main menu, takes a seat again and hosts a DMT match.
+            IProfile ann = seat.Profile;
+            CGameController.GetInstance().DeactivateSeat(seat, EDeactivationReason.PLAYER_CHOICE);
+            EngineLoop.Run(5);
+            Playing("Music/MainMenu");
+            Session.Seat(ann);
+            EngineLoop.Run(5);
+            foreach (string button in new[] { "playOptions", "createNetworked", "playdmt", "btnConfirmGameSettings" })
+            {
+                Session.Click(button);
+            }
+            Assert.True(Network.isServer);
+            Playing("Music/Lobby");
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     }
 }
