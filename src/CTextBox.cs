@@ -5,7 +5,8 @@ using UnityEngine;
 /// Text entry. While it has focus, each printable key pressed adds its character (Shift gives upper
 /// case letters), Backspace removes the last one and Return confirms. A character typed past
 /// m_maxCharacters is refused and reported as TEXT_IS_BIG; confirming an empty text reports
-/// TEXT_IS_SHORT, and any other confirmation ends the editing.
+/// TEXT_IS_SHORT, and any other confirmation ends the editing. A key typed while it has focus is
+/// text, not a move of the cursor (W, A, S and D also move it).
 /// </summary>
 public class CTextBox : CBasicLabel, IAcceptChar
 {
@@ -37,6 +38,23 @@ public class CTextBox : CBasicLabel, IAcceptChar
     {
         HasFocus = true;
         return true;
+    }
+
+    public override bool Direction(EWidgetDirections direction)
+    {
+        return (HasFocus && IsTyping()) || base.Direction(direction);
+    }
+
+    private static bool IsTyping()
+    {
+        for (KeyCode key = KeyCode.Space; key <= KeyCode.Z; key++)
+        {
+            if (Input.GetKey(key))
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     public override void InnerUpdate()

@@ -158,7 +158,7 @@ namespace Game.Tests
         {
             Session.StartToMainMenu();
             Assert.Equal("en", CRosettaStone.CurrentCulture.Name);
-            JoinWithNewProfile("Bob");
+            JoinWithNewProfile("Jess"); // S typed into the name box is text, not a move
             Session.Click("gameOptions");
             CLabel title = GameObject.Find("GameOptions(Clone)/1_language/0_title").GetComponent<CLabel>();
             Assert.Equal("Language", title.Text);
