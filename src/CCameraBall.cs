@@ -325,8 +325,8 @@ public class CCameraBall : MonoBehaviour, ICameraBall
 	    }
 	}
 
-	// cp is null only when the table is empty; then mincp is never read.
-	if (cp == null 
+	// mincp is null when the table is empty or no contact distance is a number (parallel planes give NaN corners).
+	if (mincp == null 
 	    || (mindist > bradius
 	    && Vector2.Dot(mincp.normal, ball - mincp.contactPoint) > 0))
 	{

@@ -63,7 +63,8 @@ public class CInteractionMode : CActorComponent
 			}
 			else
 			{
-				l_hasHit = l_hasHit || actor.ExternalExecute(l_cmd);
+				bool l_executed = actor.ExternalExecute(l_cmd);
+				l_hasHit = l_hasHit || l_executed;
 			}
 		}
 		return l_hasHit;

@@ -46,8 +46,8 @@ public class CNewBaseAiBrain : CActorComponent
 
 	void Start() {
 
-		// Only the network owner of the object builds and runs the tree.
-		if (CNetwork.IsMine(this)) {
+		// Only the network owner of the object builds and runs the tree, unless Running already did.
+		if (CNetwork.IsMine(this) && m_behaviour == null) {
 			Init();
 
 			if (Running) {

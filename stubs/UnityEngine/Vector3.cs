@@ -229,7 +229,7 @@ namespace UnityEngine
             }
             else
             {
-                ortho = ortho.normalized;
+                ortho = ortho / ortho.magnitude;
             }
             return from * (float)Math.Cos(angle) + ortho * (float)Math.Sin(angle);
         }

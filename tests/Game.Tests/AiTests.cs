@@ -1,11 +1,14 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Xunit;
 using Assert = Xunit.Assert;
 
 namespace Game.Tests
 {
-    // Enemy brains and bots act through Behave trees and walk A* paths (stubs/Behave, stubs/Pathfinding).
+    // Enemy brains and bots act through Behave trees (their designs under Resources/Behave) and walk A* paths
+    // (stubs/Behave, stubs/Pathfinding).
     public class AiTests
     {
         public AiTests()
@@ -94,35 +97,32 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void BrawlerBrainTicksItsTreeAtItsFrequency()
+        public void ADesignActionTheAgentHasNoHandlerForHandsItsTickToTheAgent()
         {
-            List<string> ticks = new List<string>(), faults = new List<string>();
-            Application.RegisterLogCallback((text, stack, type) =>
-            {
-                if (text.StartsWith("Wrong Name!")) ticks.Add(text);
-                if (type == LogType.Exception) faults.Add(text);
-            });
-            GameObject go = new GameObject("Brawler");
-            go.SetActive(false);
-            go.AddComponent<CNetworkComponent>();
-            CBasicBrawlerBrain brain = go.AddComponent<CBasicBrawlerBrain>();
-            brain.m_behaviourName = "BrawlerTree";
-            brain.m_sensors = new CBaseSensor[0];
-            go.SetActive(true);
-            EngineLoop.Step();
-            Assert.Empty(ticks);
+            // A design (as the game's under Resources/Behave) whose first action no handler answers.
+            string root = Path.Combine(Path.GetTempPath(), "behave-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "Behave"));
+            File.WriteAllText(Path.Combine(root, "Behave", "Dance.json"),
+                "{ \"frequency\": 2, \"root\": { \"sequence\": [ { \"action\": \"Dance\" }, { \"action\": \"BotMoveToAttackTarget\" } ] } }");
+            Resources.Root = root;
+            List<string> warnings = new List<string>();
+            Application.RegisterLogCallback((text, stack, type) => { if (type != LogType.Log) warnings.Add(text); });
+            GameObject bot = new GameObject("Bot");
+            bot.AddComponent<CNetworkComponent>();
+            CBlackBoard blackBoard = bot.AddComponent<CBlackBoard>();
+            blackBoard.Write(EBlackboardVar.BOT_GO_TO_POSITION, new Vector3(5f, 0f, 5f));
+            CBehaviour behaviour = new CBehaviour(blackBoard, null, "Dance");
 
-            brain.running = true;
-            EngineLoop.Run(60);
+            behaviour.Update();
 
-            // The brain waits half a period between ticks: 2 x 4 ticks in the second, the first at once.
-            Assert.InRange(ticks.Count, 8, 9);
-            Assert.Equal("Wrong Name! BrawlerTree", ticks[0]);
-
-            brain.running = false;
-            EngineLoop.Run(30);
-            Assert.InRange(ticks.Count, 8, 9);
-            Assert.Empty(faults);
+            // The agent's own Tick answers the unknown action (and succeeds), so the sequence goes on to the handler
+            // that clears the go-to point when there is nothing to attack.
+            Assert.Equal(new[] { "Wrong Name! Dance" }, warnings);
+            Vector3 goTo;
+            blackBoard.Read(EBlackboardVar.BOT_GO_TO_POSITION, out goTo);
+            Assert.Equal(Vector3.zero, goTo);
+            Assert.Equal(2f, behaviour.GetFrequency());
+            Directory.Delete(root, true);
         }
 
         [Fact]

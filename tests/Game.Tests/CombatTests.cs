@@ -27,7 +27,14 @@ namespace Game.Tests
         {
             Session.StartToMainMenu();
             CNetworkController.GetInstance();
-            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception || type == LogType.Error) m_faults.Add(text + "\n" + stack); });
+            // A brain's tree that reaches no handler, or a bot's input brain that runs, is a fault too.
+            Application.RegisterLogCallback((text, stack, type) =>
+            {
+                if (type == LogType.Exception || type == LogType.Error || text.StartsWith("Wrong Name!") || text == "Input brain ligado sem profile.")
+                {
+                    m_faults.Add(text + "\n" + stack);
+                }
+            });
 
             IProfile profile = CProfileController.GetInstance().GetAllProfiles().Count == 0 ? CProfileController.GetInstance().CreateProfile("Ann") : CProfileController.GetInstance().GetAllProfiles()[0];
             CGameSeat seat = Session.Seat(profile);
@@ -54,9 +61,28 @@ namespace Game.Tests
             }
             BackEndEvents.OnBackEndLevelLoaded.Unregister(placeLevel);
             Assert.True(seat.GameplayInfo.Hero is CHammerWarriorActor, "no hero built in " + Application.loadedLevelName);
-            // The party (the player and two bots) stands still; the camera settles on it.
+            // The party (the player and two bots, whose brains keep them by the player) gathers; the camera settles on it.
             EngineLoop.Run(120);
             return seat;
+        }
+
+        // The bot seats' heroes stand aside (their brains stop), so that only the player's blows count and nobody but
+        // the life tickets revives the player.
+        private static void StopTheBots()
+        {
+            foreach (CGameSeat seat in CGameController.GetInstance().GetAllGameSeats())
+            {
+                if (seat.IsBot)
+                {
+                    seat.GameplayInfo.Hero.GetComponent<CBaseBotBrain>().Running = false;
+                }
+            }
+        }
+
+        // A brawler as the AI director spawns one, from a horde (awake once its summoning ends).
+        private static GameObject SpawnBrawler(Vector3 at)
+        {
+            return CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.HORDE, (GameObject)Resources.Load("Enemies/Brawler"), at, Quaternion.identity);
         }
 
         // Where the player's hero turns when it attacks: towards the cursor on the floor.
@@ -72,6 +98,7 @@ namespace Game.Tests
         {
             CGameSeat seat = EnterLevel(0);
             CHeroActor hero = seat.GameplayInfo.Hero;
+            StopTheBots();
             m_faults.Clear();
             // A brawler two steps to the hero's left; the player points the mouse at it.
             Vector3 left = hero.transform.position + Vector3.left * 2f;
@@ -119,6 +146,7 @@ namespace Game.Tests
         {
             CGameSeat seat = EnterLevel(3);
             CHeroActor hero = seat.GameplayInfo.Hero;
+            StopTheBots();
             CGPLife life = hero.GetComponent<CGPLife>();
             CPartySystem party = CGameDirector.GetInstance().GetPartySystem();
             GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), InFrontOf(hero, 2f), Quaternion.identity);
@@ -222,6 +250,88 @@ namespace Game.Tests
             CWidget sign = kept.GetComponentInChildren<CWidget>();
             Assert.True(sign != null && sign.IsActive);
             Assert.Equal("F_KEY", sign.FindTagged<CIcon>("icnWarning").IconCode.ToString());
+            Assert.Empty(m_faults);
+        }
+
+        [Fact]
+        public void ABrawlerWalksUpToTheHeroAndHitsItThroughItsTree()
+        {
+            CGameSeat seat = EnterLevel(0);
+            CHeroActor hero = seat.GameplayInfo.Hero;
+            StopTheBots();
+            CGPLife life = hero.GetComponent<CGPLife>();
+            m_faults.Clear();
+
+            // A horde's brawler 10 units in front of the hero: its tree walks it over and swings its melee attack.
+            GameObject enemy = SpawnBrawler(InFrontOf(hero, 10f));
+            for (int i = 0; i < 60 * 10 && life.GetLife() == life.GetMaxLife(); i++)
+            {
+                EngineLoop.Step();
+            }
+            Assert.True(life.GetLife() < life.GetMaxLife());
+            Assert.True(Vector3.Distance(enemy.transform.position, hero.transform.position) < 3f, "brawler at " + enemy.transform.position);
+            Assert.Empty(m_faults);
+        }
+
+        [Fact]
+        public void TheBotSeatsHeroesKeepUpWithThePlayerAndKillABrawler()
+        {
+            CGameSeat seat = EnterLevel(0);
+            CHeroActor hero = seat.GameplayInfo.Hero;
+            CGameSeat[] bots = Array.FindAll(CGameController.GetInstance().GetAllGameSeats(), s => s.IsBot);
+            Assert.Equal(2, bots.Length);
+            m_faults.Clear();
+
+            // The player walks away to the left; the bots follow and gather by it again.
+            Input.SetKey(KeyCode.A, true);
+            EngineLoop.Run(150);
+            Input.SetKey(KeyCode.A, false);
+            EngineLoop.Run(60 * 4);
+            foreach (CGameSeat bot in bots)
+            {
+                Assert.True(Vector3.Distance(bot.GameplayInfo.Hero.transform.position, hero.transform.position) < 12f, bot.GameplayInfo.Hero.name + " at " + bot.GameplayInfo.Hero.transform.position);
+            }
+
+            // A brawler comes up behind the party; no key is pressed, so the bots alone kill it.
+            Vector3 behind = hero.transform.position + Vector3.right * 8f;
+            CEnemyActor brawler = SpawnBrawler(behind).GetComponent<CEnemyActor>();
+            for (int i = 0; i < 60 * 20 && !brawler.IsDead(); i++)
+            {
+                EngineLoop.Step();
+            }
+            Assert.True(brawler.IsDead());
+            Assert.Empty(m_faults);
+        }
+
+        [Fact]
+        public void TakingABreakHandsTheHeroToItsBotBrainWhichFightsUntilAKeyTakesItBack()
+        {
+            CGameSeat seat = EnterLevel(0);
+            CHeroActor hero = seat.GameplayInfo.Hero;
+            CHeroInputBrain input = hero.GetComponent<CHeroInputBrain>();
+            CBaseBotBrain bot = hero.GetComponent<CBaseBotBrain>();
+            StopTheBots();
+            m_faults.Clear();
+
+            // START, down to "Take a break", confirm.
+            Session.Press(KeyCode.Escape);
+            Session.Press(KeyCode.S);
+            Session.Press(KeyCode.Return);
+            Assert.True(input.isOnBreak);
+            Assert.True(bot.Running);
+
+            // A brawler 8 units away: the hero's bot brain turns it there and hits it with no key pressed.
+            CGPLife life = SpawnBrawler(hero.transform.position + Vector3.left * 8f).GetComponent<CGPLife>();
+            for (int i = 0; i < 60 * 10 && life.GetLife() == life.GetMaxLife(); i++)
+            {
+                EngineLoop.Step();
+            }
+            Assert.True(life.GetLife() < life.GetMaxLife());
+
+            // Any button gives the hero back to the keys.
+            Session.Press(KeyCode.Space);
+            Assert.False(input.isOnBreak);
+            Assert.False(bot.Running);
             Assert.Empty(m_faults);
         }
     }
