@@ -123,14 +123,19 @@ public class CAchievement : CCriticalComponent
             CNetwork.Call("RPC_UnlockAchievement", this, RPCMode.All, EAchievements.K_FRIEND_SHEEP);
         }
 
-        // Every peer runs the never-attacked check, but attacker tracking only happens on the
-        // server, so only there is the list filled in.
+        // Every peer gets the never-attacked check, but only the server, where attackers are
+        // tracked, runs it; unlocks for other players' heroes are sent to their owners.
         CNetwork.Call("CheckNeverAttack", this, RPCMode.All);
     }
 
     [CriticalRPC]
     protected void CheckNeverAttack()
     {
+        if (!CNetwork.IsServer())
+        {
+            return;
+        }
+
         // Counts down so RemoveAt keeps the remaining indices valid; destroyed actors compare
         // equal to null.
         for ( int i = m_attackingPlayers.Count - 1; i >= 0; i-- )
