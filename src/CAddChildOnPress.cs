@@ -12,8 +12,8 @@ public class CAddChildOnPress : CEventListener {
 	}
 
 	/// <summary>
-	/// Reacts only to events from m_button. It instantiates m_obj, then adds a new label to this
-	/// object as a child widget.
+	/// Reacts only to events from m_button. It instantiates m_obj, puts a new label on the copy,
+	/// then adds that label to this object as a child widget.
 	/// </summary>
 	public override void HandleEvent(IEvent e)
 	{
@@ -24,7 +24,7 @@ public class CAddChildOnPress : CEventListener {
 			if (widget)
 			{
 				GameObject obj = (GameObject) GameObject.Instantiate(m_obj);
-				CLabel label = gameObject.AddComponent<CLabel>();
+				CLabel label = obj.AddComponent<CLabel>();
 				widget.AddChild(label);
 			}
 		}
