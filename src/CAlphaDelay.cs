@@ -14,6 +14,7 @@ public class CAlphaDelay : MonoBehaviour {
     public float m_waitTime;
     public float m_fadeTime;
     float m_accTime;
+    bool m_fadeStarted;
 
     
     
@@ -34,10 +35,11 @@ public class CAlphaDelay : MonoBehaviour {
                 m_accTime += CCriticalTime.RealDeltaTime;
             else
             {
-				// After this, m_accTime equals m_waitTime, so the fade is started only on the
-				// first frame the wait is exceeded.
-				if (m_accTime > m_waitTime)
+				// After this, m_accTime equals m_waitTime; the fade is started only on the
+				// first frame the wait is reached.
+				if (!m_fadeStarted)
 				{
+					m_fadeStarted = true;
 					for (int i = 0; i < m_widgets.Count; i++)
 					{
 						m_widgets[i].FadeIn(m_fadeTime);
