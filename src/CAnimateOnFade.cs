@@ -13,6 +13,7 @@ public class CAnimateOnFade : CBaseWidgetComponent<CWidget> {
 	private float m_totalFadeInTime = 0;
 	private float m_totalFadeOutTime = 0;
 	private bool m_showing = false;
+	private bool m_lastDebugFade = false;
 	#endregion
 
 	#region Atributos/Propiedades (públicas/internas)
@@ -41,6 +42,7 @@ public class CAnimateOnFade : CBaseWidgetComponent<CWidget> {
     /// </summary>
     protected void Awake() {
 		m_showing = this.Widget.m_isActive;
+		m_lastDebugFade = m_debugFade;
 		// Each fade restarts its own timer and stores the duration passed to FadeIn or FadeOut.
 		this.Widget.OnFadeIn += (float totalTime) => {
 			m_fadeInAnim = true;
@@ -74,15 +76,15 @@ public class CAnimateOnFade : CBaseWidgetComponent<CWidget> {
 	private void Update() {
 		#region Debug
 		// Debug toggle: changing m_debugFade in the inspector fires a fade of m_debugfadeTime.
-		// Because m_showing follows real fades, a fade started elsewhere that disagrees with
-		// m_debugFade is undone on the next frame.
-		if(m_showing != m_debugFade) {
+		// Only a change of the flag fires a fade, so fades started elsewhere are left as they are.
+		if(m_lastDebugFade != m_debugFade) {
 			if(m_debugFade) {
 				this.Widget.FadeIn(m_debugfadeTime);
 			} else {
 				this.Widget.FadeOut(m_debugfadeTime);
 			}
 			m_showing = m_debugFade;
+			m_lastDebugFade = m_debugFade;
 		}
 		#endregion
 
