@@ -518,11 +518,15 @@ public class CAnimationData2 {
         }
         
         /// <summary>
-        /// Does not pick a clip; it replays the last one picked, which is null until a frame-based
-        /// Play has happened.
+        /// Does not pick a clip; it replays the last one picked, so nothing plays until a
+        /// frame-based Play has picked one.
         /// </summary>
         public override void Play(float startTime)
         {
+            if (m_actualState == null)
+            {
+                return;
+            }
             IncreasePlayCallCount();
             Play(m_actualState, startTime);
         }
@@ -617,10 +621,12 @@ public class CAnimationData2 {
 
         public override void Play(int startFrame)
         {
+            // Stops the clip that was playing before the index moves on; the index is kept.
+            if (m_actualCount >= 0)
+            {
+                Stop(m_animationStates[m_actualCount], m_parent.m_crossFadeOutTime);
+            }
             IncreasePlayCallCount();
-            // Stops the clip that was playing before the index moves on; with a non-continuous
-            // sequence this also resets the index first.
-            Stop();
             
             // Wraps around, for example with 3 clips index 2 goes back to 0. Throws when no clips
             // were collected.
@@ -630,12 +636,16 @@ public class CAnimationData2 {
         }
         
         /// <summary>
-        /// Unlike the frame-based overload, this does not bump the play counter, so a pending
-        /// fade-out stop can still fire.
+        /// Like the frame-based overload, stops the playing clip without resetting the index and
+        /// bumps the play counter, so a pending fade-out stop leaves the new clip running.
         /// </summary>
         public override void Play(float startTime)
         {
-            Stop();
+            if (m_actualCount >= 0)
+            {
+                Stop(m_animationStates[m_actualCount], m_parent.m_crossFadeOutTime);
+            }
+            IncreasePlayCallCount();
             
             m_actualCount = (m_actualCount+1)%m_animationStates.Count;
             Play(m_animationStates[m_actualCount], startTime);
