@@ -47,7 +47,7 @@ public class CAnimationFrame : MonoBehaviour
             // A negative UV width mirrors the frame horizontally. The x start moves one frame
             // right to compensate.
             rect.width = -1f / m_XFrames;
-            rect.x = (frame + 1) * rect.width;
+            rect.x = (frame + 1) * -rect.width;
         }
         Vector2 pos = (Vector2)Camera.mainCamera.WorldToScreenPoint(transform.position);
         // GUI space has y growing downward, unlike screen space.
