@@ -40,7 +40,7 @@ public class CFixedAnimation : CAnimation {
 		int[] framesLst = new int[frames];
 		for(int i=0; i<frames; i++)
 		{
-			framesLst[i] = i;
+			framesLst[i] = initialFrame + i;
 		}
 		this.frames = framesLst;
 		this.fixedDelta = fixedDelta;
