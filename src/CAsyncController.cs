@@ -82,9 +82,11 @@ public class CAsyncController : CBackEndComponent
     private IEnumerator __TimeOut(CAsyncRegister register)
     {
         yield return new WaitForSeconds(register.m_timeOut);
-        // Remove succeeding means no response has arrived yet, so the timeout fires exactly once
-        // and never after a real reply.
-        if (m_opTable.Remove(register.m_future.GetAsyncTicket()))
+        // Finding this same register still in the table means no response has arrived yet, so the
+        // timeout fires exactly once and never after a real reply.
+        CAsyncRegister current;
+        if (m_opTable.TryGetValue(register.m_future.GetAsyncTicket(), out current) && current == register
+            && m_opTable.Remove(register.m_future.GetAsyncTicket()))
         {
             register.m_future.Trigger(new CTimeOutError());          
         }
