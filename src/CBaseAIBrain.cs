@@ -210,13 +210,13 @@ public abstract class CBaseAIBrain : CBaseBrain, Behave.Runtime.IAgent
             {
                 if (!oldVal)
                 {
-                    StopCoroutine("StartTicks");
+                    StopCoroutine("TickBehave");
                     StartTicks();
                 }
             }
             else
             {
-                StopCoroutine("StartTicks");
+                StopCoroutine("TickBehave");
                 if (m_behavior != null)
                 {
                     m_behavior.Reset();
@@ -233,7 +233,7 @@ public abstract class CBaseAIBrain : CBaseBrain, Behave.Runtime.IAgent
 
     void StartTicks()
     {
-        StartCoroutine(TickBehave());
+        StartCoroutine("TickBehave");
     }
 
     IEnumerator TickBehave()
