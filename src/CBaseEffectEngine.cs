@@ -522,8 +522,11 @@ public class CBaseEffectEngine : CActorComponent
   {
     ForEachRenderer(K_IGNORE_NO_HIGHLIGHT, renderer =>
     {
-      // Assumes the aura is still the last material. Anything appended since then would be dropped
-      // instead.
+      // Assumes the aura is still the last material. Renderers whose last material is not the aura
+      // are left untouched.
+      var shared = renderer.sharedMaterials;
+      if (shared.Length == 0 || shared[shared.Length - 1] == null
+        || shared[shared.Length - 1].shader != m_auraMaterial.shader) return;
       var materials = new Material[renderer.materials.Length - 1];
       System.Array.Copy(renderer.materials, materials, materials.Length);
       renderer.materials = materials;

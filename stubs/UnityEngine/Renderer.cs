@@ -48,6 +48,11 @@ namespace UnityEngine
             }
         }
 
+        public Material[] sharedMaterials
+        {
+            get { return (Material[])Shared.Clone(); }
+        }
+
         public Material[] materials
         {
             get
