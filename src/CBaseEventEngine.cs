@@ -81,6 +81,9 @@ public class CBaseEventEngine : CActorComponent
 			for(int i = lCallback.Count - 1; i >= 0 ; --i )
 			{
 				
+				if(i >= lCallback.Count)
+					continue;
+				
 				DActorSystemEvent lEvent = lCallback[i];
 				
 				// One failing listener is logged and the loop continues, so the remaining
