@@ -60,7 +60,7 @@ public class CBaseRegulator : MonoBehaviour, IRegulator
 		if (m_combineParentVolume)
 			m_effectiveVolume = m_volume * m_parent.m_effectiveVolume;
 		else
-			m_effectiveVolume = m_parent.m_effectiveVolume;
+			m_effectiveVolume = m_volume;
 
 		// FadeTime
 		if (m_copyParentFadeTime)
