@@ -9,11 +9,11 @@ public abstract class CBaseSensor : CActorComponent
 
     void Start()
     {
-        // m_started keeps Start and OnEnable from running two tick loops. It is never cleared, so
-        // the loop is not restarted after the coroutine stops on disable.
+        // m_started keeps Start and OnEnable from running two tick loops. It is cleared on disable,
+        // when the loop is stopped, so the loop restarts on enable.
         if (!m_started)
         {
-            StartCoroutine(_Tick());
+            StartCoroutine("_Tick");
         }
     }
 
@@ -32,8 +32,14 @@ public abstract class CBaseSensor : CActorComponent
     {
         if (!m_started)
         {
-            StartCoroutine(_Tick());
+            StartCoroutine("_Tick");
         }
+    }
+
+    void OnDisable()
+    {
+        StopCoroutine("_Tick");
+        m_started = false;
     }
 
     protected abstract void Tick();
