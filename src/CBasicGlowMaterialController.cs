@@ -16,9 +16,9 @@ public class CBasicGlowMaterialController : MonoBehaviour {
 
    void Update()
    {
-      // Min with the first key's time makes t never exceed it. With a random start the value read
-      // shifts by a whole number from 0 to 9.
-      float t = Mathf.Min(Time.time + m_bonus, m_glowRamp.keys[0].time);
+      // Repeat over the last key's time makes t loop through the curve. With a random start the
+      // value read shifts by a whole number from 0 to 9.
+      float t = Mathf.Repeat(Time.time + m_bonus, m_glowRamp.keys[m_glowRamp.length - 1].time);
       renderer.material.SetFloat("_GlowStrength", m_glowRamp.Evaluate(t) );
    }
 }

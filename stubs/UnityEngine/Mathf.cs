@@ -134,7 +134,7 @@ namespace UnityEngine
             return value + 1;
         }
 
-        internal static float Repeat(float t, float length)
+        public static float Repeat(float t, float length)
         {
             return t - Floor(t / length) * length;
         }
