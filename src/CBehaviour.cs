@@ -616,6 +616,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     private Transform GetRandomTarget()
     {
         IList<Component> enemies = MyEnemies(float.PositiveInfinity);
+        if (enemies.Count == 0)
+        {
+            return null;
+        }
         return enemies[UnityEngine.Random.Range(0, enemies.Count)].transform;
     }
 
@@ -650,7 +654,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         Transform target = GetHippoMoveTarget();
         // A combo still cooling down with the target in range returns ERROR, which holds the tree
         // until the combo can go.
-        if (!combo.CanUse() && HippoComboCondition(combo, target))
+        if (!combo.CanUse() && target != null && HippoComboCondition(combo, target))
         {
             // has a combo waiting to do, do not do anything else
             return Behave.Runtime.BehaveResult.ERROR;
@@ -717,7 +721,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 float flyBegin;
                 m_blackBoard.Read(EBlackboardVar.HIPPO_POO_SECONDS_AFTER_FLY_BEGIN, out flyBegin);
                 // check if we can poo
-                if (Time.time - lastFly > flyBegin && HippoPooCondition(poo, GetHippoMoveTarget()))
+                if (Time.time - lastFly > flyBegin && target != null && HippoPooCondition(poo, GetHippoMoveTarget()))
                 {
                     poo.Use();
                 }
@@ -757,7 +761,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Write(EBlackboardVar.HIPPO_LAST_LAND_TIME, Time.time);
 
             // check if we can land
-            if (smash.CanUse() && Time.time - lastPoo > beginTimeAfterPoo && HippoLandCondition(smash, target))
+            if (smash.CanUse() && Time.time - lastPoo > beginTimeAfterPoo && target != null && HippoLandCondition(smash, target))
             {
                 smash.Use();
                 return Behave.Runtime.BehaveResult.SUCCESS;
@@ -886,7 +890,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (currentRandomTarget == null || currentRandomTarget == movingTo || currentRandomTarget.GetComponent<CActor>().IsDead())
         {
             for (int i = 0;
-                (currentRandomTarget == null || currentRandomTarget == movingTo)
+                (currentRandomTarget == null || currentRandomTarget == movingTo || currentRandomTarget.GetComponent<CActor>().IsDead())
                 && i < 5;
                 currentRandomTarget = GetRandomTarget(), i++)
             {
@@ -920,7 +924,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             currentTarget = GetRandomTarget();
             // The new move target also becomes the forced target, so GetBestTarget returns it
             // while it lives.
-            m_forced = currentTarget.GetComponent<CActor>();
+            m_forced = currentTarget != null ? currentTarget.GetComponent<CActor>() : null;
             m_blackBoard.Write(EBlackboardVar.HIPPO_MOVING_TARGET, currentTarget);
             float durationMin;
             float durationMax;
@@ -1425,7 +1429,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
             if (jumpToHasBeholder)
             {
-                m_blackBoard.Actor.InstantTurnTo(jumpTo);
+                m_blackBoard.Actor.InstantTurnTo((jumpTo - this.transform.position).normalized);
                 skill.Use();
             }
             return Behave.Runtime.BehaveResult.SUCCESS;
@@ -2308,6 +2312,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             }
         }
 
+        if (aliveActors.Count == 0)
+        {
+            return Behave.Runtime.BehaveResult.FAILURE;
+        }
         Vector3 pos = aliveActors[Random.Range(0, aliveActors.Count)].transform.position;
 
         Vector3 to = pos - this.transform.position;
@@ -4925,7 +4933,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         CharacterController cc = actor.GetComponent<CharacterController>();
         Vector3 capsuleTop = actor.transform.position + actor.transform.up * cc.height;
         Vector3 capsuleBottom = actor.transform.position;
-        return Physics.CapsuleCast(capsuleTop, capsuleBottom, cc.radius, actor.transform.forward, distance, CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue());
+        return Physics.CapsuleCast(capsuleTop, capsuleBottom, cc.radius, dir, distance, CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue());
     }
 
 }
