@@ -33,8 +33,8 @@ public class CBeholderRayOfCurse : CBaseBrainTool
 
     public void Update()
     {
-        // The countdown runs only where this component is not owned locally.
-        if (CNetwork.IsMine(this))
+        // The countdown runs only where this component is owned locally.
+        if (!CNetwork.IsMine(this))
         {
             return;
         }
@@ -47,6 +47,7 @@ public class CBeholderRayOfCurse : CBaseBrainTool
             {
                 m_isOnCourse = false;
                 StartCooldown();
+                ReleaseRay();
             }
         }
     }
