@@ -74,11 +74,15 @@ public class CBeholderSwapPosition : CCooldownSkill2
             if (CUnityUtils.WallsBetween(transform.position, enemies[i].transform.position))
                 continue;
 
-            if (bestActor == Actor)
+            if (bestActor == Actor || bestDis > m_range)
             {
+                float firstDis = Vector3.Distance(transform.position, enemies[i].transform.position);
+                if (firstDis > m_range)
+                    continue;
+
                 bestActor = enemies[i].GetComponent<CActor>();
                 bestAngle = CLinearAlgebra.PlanifiedAngle(dir, (enemies[i].transform.position - transform.position).normalized);
-                bestDis = Vector3.Distance(transform.position, enemies[i].transform.position);
+                bestDis = firstDis;
             }
             else
             {
@@ -86,8 +90,7 @@ public class CBeholderSwapPosition : CCooldownSkill2
                 if (angle < bestAngle)
                 {
                     float dis = Vector3.Distance(transform.position, enemies[i].transform.position);
-                    // The range check applies only to improving candidates; the first replacement
-                    // skips it.
+                    // Candidates beyond range are never taken.
                     if (dis > m_range)
                         continue;
 
@@ -125,7 +128,7 @@ public class CBeholderSwapPosition : CCooldownSkill2
         if (CUnityUtils.WallsBetween(transform.position, bestActor.transform.position))
             return null;
 
-        if (bestActor == Actor)
+        if (bestActor == Actor || bestDis > m_range)
             return null;
 
         return bestActor.gameObject;
