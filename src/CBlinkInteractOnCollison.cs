@@ -74,7 +74,7 @@ public class CBlinkInteractOnCollison : CInteractionMode
         }
         // Runs even when the limit check skipped the interaction, so a spent object is destroyed
         // on the next contact.
-        if (m_totalHits >= m_maxHits && m_destroyOnFinish)
+        if (m_maxHits > -1 && m_totalHits >= m_maxHits && m_destroyOnFinish)
         {
 				if(EventEngine)EventEngine.TriggerEvent(EEvents.INTERACTION_LAST_HIT,col);
                 if (m_isGrabArea)
