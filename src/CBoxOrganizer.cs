@@ -165,7 +165,7 @@ public class CBoxOrganizer : CWidget, ISelectionName
 
 		// Items per row is at least one and at most m_maxItemsByRow; a 0 spacing with no children
 		// divides by zero here.
-		m_itensByLine = Mathf.Min((int)Mathf.Max(1, (m_area.width - m_margin.x * 2 * ScaleX) / (m_minimumSpacing * ScaleX + m_MaxSize.x)), m_maxItemsByRow);
+		m_itensByLine = Mathf.Min((int)Mathf.Max(1, (m_area.width - m_margin.x * 2 * ScaleX - m_scrollRect.width) / (m_minimumSpacing * ScaleX + m_MaxSize.x)), m_maxItemsByRow);
 
 		// Calculate spacing
 		if(m_itensByLine > 1)
@@ -269,6 +269,7 @@ public class CBoxOrganizer : CWidget, ISelectionName
 		{
 			// Offset applied to every stored area, which then keeps the shifted positions.
 			float dist = m_desiredScrollDist + m_scrollDist;
+			m_desiredScrollDist = 0;
 			ForeachChild(true, false, true, delegate(CWidget w, int i)
 			{
 				tempRect = m_realAreas[i];
