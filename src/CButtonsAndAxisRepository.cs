@@ -8,9 +8,9 @@ public class CButtonsAndAxisRepository
     }
 
     /// <summary>
-    /// Instance method, so a caller needs an object before it can reach the shared one.
+    /// Static accessor that returns the shared instance, creating it on first use.
     /// </summary>
-    public CButtonsAndAxisRepository GetInstance()
+    public static CButtonsAndAxisRepository GetInstance()
     {
         if (m_instance == null)
             m_instance = new CButtonsAndAxisRepository();
