@@ -477,7 +477,19 @@ public class CCameraBall : MonoBehaviour, ICameraBall
 	    {
 		Debug.Log("Dropped camera block " + p_other.gameObject.name);
 	    }
-	    // Cylinders held by neighbours keep their references to the removed plane.
+	    // Corner cylinders shared with the removed plane are dropped from its neighbours.
+	    PlaneInfo removed = m_coll2info[p_other] as PlaneInfo;
+	    foreach (PlaneInfo pl in m_coll2info.Values)
+	    {
+		for (int i = 0; i < 2; ++i)
+		{
+		    CylinderInfo ci = pl.children[i];
+		    if (ci != null && (ci.parents[0] == removed || ci.parents[1] == removed))
+		    {
+			pl.children[i] = null;
+		    }
+		}
+	    }
 	    m_coll2info.Remove(p_other);
 	}
     }
