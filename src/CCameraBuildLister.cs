@@ -172,6 +172,7 @@ public class CCameraBuildLister : CEventListener
                 // This code is here to make sure that if data changes camera is updated.
                 Camera camera = m_renderTarget.m_camera;
                 Transform cameraTransform = camera.transform;
+                m_currentDistance = CameraDistance(m_models[currentModel]);
                 cameraTransform.rotation = Quaternion.Euler(CameraRotation(m_models[currentModel]) + m_models[currentModel].transform.rotation.eulerAngles);
                 // The position uses m_selectedModel while the rotation uses currentModel; the two
                 // agree once a transition has finished.
