@@ -652,7 +652,7 @@ public class CCameraFollow : CCriticalComponent
 
     private bool UpdateShakeInfo(CShakeInfo p_info)
     {
-        p_info.m_elapsedTime += Time.fixedDeltaTime;
+        p_info.m_elapsedTime += Time.deltaTime;
         // Advances on every call and reports false once elapsed time reaches total, after which
         // the entry is removed.
         return p_info.m_elapsedTime < p_info.m_totalTime;
