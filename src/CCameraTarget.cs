@@ -50,11 +50,21 @@ public class CCameraTarget : CActorComponent
 
     public void RegisterTarget()
     {
+        if (m_cameraFollow == null)
+        {
+            return;
+        }
+
         m_cameraFollow.RegisterTarget(transform);
     }
 
     public void UnregisterTarget()
     {
+        if (m_cameraFollow == null)
+        {
+            return;
+        }
+
         m_cameraFollow.UnregisterTarget(transform);
     }
 
