@@ -59,7 +59,8 @@ public class CCardTooltipLabels : CWidget
     }
 
     /// <summary>
-    /// Each line is trimmed, and line i uses styler i: header, content, footer.
+    /// Each line is trimmed, and line i uses styler i: header, content, footer; later lines use
+    /// the footer.
     /// </summary>
     private string[] GetStringParts()
     {
@@ -79,7 +80,7 @@ public class CCardTooltipLabels : CWidget
     public override Vector2 MinimumArea()
     {
         string[] lines = GetStringParts();
-        // Only three stylers exist, so text with more than three lines indexes past the array.
+        // Only three stylers exist, so lines past the third reuse the last one.
         CLabelInstance[] stylers = GetBasicLabels();
         float maxX = 0;
         // The line gaps add (lines - 1) scaled spacing on top of the line heights.
@@ -87,8 +88,9 @@ public class CCardTooltipLabels : CWidget
 
         for (int i = 0; i < lines.Length; i++)
         {
-            stylers[i].SetScale(RealScale);
-            Vector2 area = stylers[i].MinimumArea(lines[i]);
+            CLabelInstance styler = stylers[Mathf.Min(i, stylers.Length - 1)];
+            styler.SetScale(RealScale);
+            Vector2 area = styler.MinimumArea(lines[i]);
 
             maxX = Mathf.Max(maxX, area.x);
             dY += area.y;
@@ -124,12 +126,13 @@ public class CCardTooltipLabels : CWidget
 
         for (int i = 0; i < lines.Length; i++)
         {
-            stylers[i].SetParentColor(ref m_color);
-            stylers[i].SetScale(RealScale);
+            CLabelInstance styler = stylers[Mathf.Min(i, stylers.Length - 1)];
+            styler.SetParentColor(ref m_color);
+            styler.SetScale(RealScale);
             // Each line's rect height is its own minimum height, and the next line starts after it
             // plus the gap.
-            r.height = stylers[i].MinimumArea(lines[i]).y;
-            stylers[i].Draw(ref r, lines[i]);
+            r.height = styler.MinimumArea(lines[i]).y;
+            styler.Draw(ref r, lines[i]);
             r.y += r.height + lineDistance * ScaleY;
         }
     }
