@@ -7,9 +7,9 @@ public class CChainDeflectiveActor : CActor
 
     void Start()
     {
-        // Takes the nearest CActor up the hierarchy, this object included, unless one was assigned
+        // Takes the nearest CActor up the hierarchy, starting at the parent, unless one was assigned
         // in the inspector.
-        for (Transform t = transform; m_parentActor == null && t != null; t = t.parent)
+        for (Transform t = transform.parent; m_parentActor == null && t != null; t = t.parent)
         {
             m_parentActor = t.GetComponent<CActor>();
         }
