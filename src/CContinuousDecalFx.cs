@@ -76,7 +76,7 @@ public class CContinuousDecalFx : CFxInstance
         rotation = Quaternion.AngleAxis(Random.Range(0f, 360f), vAxis);
         // Random spin about the up axis, then tilted from up onto the hit normal so the quad lies
         // flat on slopes.
-        m_planeTransform.rotation = rotation * Quaternion.AngleAxis(Vector3.Angle(vAxis, hit.normal), Vector3.Cross(vAxis, hit.normal));
+        m_planeTransform.rotation = Quaternion.AngleAxis(Vector3.Angle(vAxis, hit.normal), Vector3.Cross(vAxis, hit.normal)) * rotation;
 
         // Reparented to the manager so the decal stays where it fell while the emitter moves on.
         m_planeTransform.parent = CFxManager.GetInstance().transform;
