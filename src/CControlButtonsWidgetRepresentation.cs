@@ -77,12 +77,12 @@ public class CControlButtonsWidgetRepresentation : CBaseWidgetComponent<CPageSel
 			CPageSelectionGrid.CColumn column = this.m_grid.GetColumn(i);
 			for (int j = 0; j < allMappedAxis.Count; j++)
 			{
-				this.AddAxisOnColumn(inp, allMappedAxis[j], column, axes.IndexOf(allMappedAxis[j]), false);
+				this.AddAxisOnColumn(inp, allMappedAxis[j], column, axes.IndexOf(allMappedAxis[j]) * 4, false);
 			}
 			allMappedAxis = inp.GetMenuMapping().GetAllMappedAxis();
 			for (int k = 0; k < allMappedAxis.Count; k++)
 			{
-				this.AddAxisOnColumn(inp, allMappedAxis[k], column, axes.IndexOf(allMappedAxis[k]), true);
+				this.AddAxisOnColumn(inp, allMappedAxis[k], column, axes.IndexOf(allMappedAxis[k]) * 4, true);
 			}
 			IList<EInputButtons> allMappedButtons = inp.GetGameplayMapping().GetAllMappedButtons();
 			for (int l = 0; l < allMappedButtons.Count; l++)
