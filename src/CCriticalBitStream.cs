@@ -43,7 +43,8 @@ public class CCriticalBitStream
 			buffer[i] = (byte)temp;	
 		}
 		
-		m_stream = new MemoryStream( buffer );
+		m_isReading = true;
+		m_stream = new MemoryStream( buffer, 0, buffer.Length, true, true );
 	}
 	
 	public virtual byte[] Flush()
