@@ -349,7 +349,11 @@ public class CCriticalComponent : MonoBehaviour {
                     // consistent list.
                     m_asyncOps.RemoveAt(i);
 
-                    temp.Trigger();
+                    try {
+                        temp.Trigger();
+                    } catch (Exception e) {
+                        Debug.LogException(e);
+                    }
                 } else {
                     // Time is only subtracted from ops not yet ready, so an op fires on the pass
                     // after its delay runs out.
@@ -365,6 +369,20 @@ public class CCriticalComponent : MonoBehaviour {
 
 	protected List<CAsyncOp> m_asyncOps = new List<CAsyncOp>();
 	protected bool m_fakeUpdateRunning = false;
+
+    private void OnDisable() {
+        // Coroutines stop when the object is deactivated, not when only this component is disabled.
+        if (!gameObject.active) {
+            m_fakeUpdateRunning = false;
+        }
+    }
+
+    private void OnEnable() {
+        if (!m_fakeUpdateRunning && m_asyncOps.Count > 0) {
+            m_fakeUpdateRunning = true;
+            StartCoroutine(AsyncOpUpdate());
+        }
+    }
 
     public CAsyncOpBundle CallAsync(int frames, AsyncOp callback) {
         // Frames are converted at 24 per second: 48 frames becomes a 2 second delay.

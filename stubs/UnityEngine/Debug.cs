@@ -31,8 +31,8 @@ namespace UnityEngine
             Write(LogType.Error, message);
         }
 
-        // Used by the stand-in for exceptions thrown out of messages and coroutines, as Unity logs them.
-        internal static void LogException(Exception exception)
+        // Logs an exception as Unity does; the stand-in also logs exceptions thrown out of messages and coroutines here.
+        public static void LogException(Exception exception)
         {
             Application.Log(exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "", LogType.Exception);
         }
