@@ -94,13 +94,15 @@ public class CCriticalMath
     {
         List<int> buf = new List<int>();
         buf.AddRange(vec);
-        // The comparer returns a random -1, 0 or 1. The order is therefore random, but it is not a
-        // uniform shuffle.
-        buf.Sort( (a1, a2) =>
+        // Each position swaps with a random position at or below it, so the order is a uniform
+        // shuffle.
+        for(int i = buf.Count - 1; i > 0; --i)
         { 
-            return Random.Range(-1, 2);
+            int j = Random.Range(0, i + 1);
+            int tmp = buf[i];
+            buf[i] = buf[j];
+            buf[j] = tmp;
         }
-        );
 
         return buf.ToArray();
     }
