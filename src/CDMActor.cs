@@ -376,7 +376,7 @@ public class CDMActor : CActor
   {
     // The index must exist in the stack and must not be the creep already possessed. Pressing the
     // key of the current creep does nothing instead of unpossessing and repossessing it.
-    if (m_possessionStack.Count > stackIndex && m_possessionStack[stackIndex] != m_actualRetainedCreep)
+    if (m_canPosses && m_possessionStack.Count > stackIndex && m_possessionStack[stackIndex] != m_actualRetainedCreep)
     {
       // The current creep is released first so its AI, input brain and faction are restored before
       // another creep is taken over.
@@ -559,6 +559,7 @@ public class CDMActor : CActor
         if (brawlerAI)
         {
           brawlerAI.running = true;
+          brawlerAI.enabled = true;
         }
 
         if (eib)
