@@ -360,9 +360,9 @@ public class CDMDropSystem : CDMModule
 
             if (m_dictDropPrefabs.ContainsKey(type))
             {
-                // Final rate = base × difficulty × class rate × state multiplier. For example, 0.2
-                // × 1.5 × 0.5 × 2.0 = 0.3, which is a 30% chance.
-                float rate =  BaseRate(type) * CMatchController.GetInstance().DifficultyObject.GetDificultDropMultiplier(type);
+                // Final rate = base × difficulty × magic find × class rate × state multiplier. For
+                // example, with magic find 1.0, 0.2 × 1.5 × 0.5 × 2.0 = 0.3, which is a 30% chance.
+                float rate =  BaseRate(type) * CMatchController.GetInstance().DifficultyObject.GetDificultDropMultiplier(type) * GetMagicFind(type);
                 int multiplesMin = m_baseMultiplesMin;
                 int multiplesMax = m_baseMultiplesMax;
                 if (m_dictInfos.ContainsKey(dc))
