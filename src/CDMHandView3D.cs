@@ -287,9 +287,9 @@ public class CDMHandView3D : CCriticalComponent
 
     private void PlaceEvilCard(CDMCardView3D card)
     {
-        // Only two locators exist, so a third evil card added before FlushEvilCards would index
-        // past the array.
-        int cardIndex                   = m_evilCards.Count - 1;
+        // Only two locators exist, so any further evil card added before FlushEvilCards shares
+        // the last locator.
+        int cardIndex                   = Mathf.Min(m_evilCards.Count - 1, m_evilCardLocator.Length - 1);
         Transform        cardTransform       = card.transform;
         CCardAnimationEngine cardAnimationEngine = card.m_animationEngine;
         
@@ -310,14 +310,15 @@ public class CDMHandView3D : CCriticalComponent
         }
            
         // The cards are destroyed only after the slide-back animation has had time to play. Evil
-        // cards added before the callback runs are destroyed with the rest.
+        // cards added before the callback runs are kept.
+        List<CDMCardView3D> flushedCards = new List<CDMCardView3D>(m_evilCards);
+        m_evilCards.Clear();
         CallAsync(m_cardMoveAnimationTime, delegate()
                        {
-                           foreach(var card in m_evilCards)
+                           foreach(var card in flushedCards)
                            {
                                Destroy(card.gameObject);
                            }
-                           m_evilCards.Clear();
                        });
     }
     
