@@ -366,8 +366,10 @@ public class CDMMain : CDMModule {
 			// added, even when that overshoots. Example: costs 2 and 5, budget 2 gives one cost-2
 			// unit and stops. With no cheapest unit found (minIndex -1), the group ends as it is.
 			if(currentBudget <= minSpawn){
-				if(minIndex != -1)
+				if(minIndex != -1){
 					finalSpawnList.Add(mons[minIndex].m_prefab);
+					m_globalCreepCount[mons[minIndex].m_prefab.GetComponent<CActor>().GetType()]++;
+				}
 				break;;
 			}
 			availableSpawns.Clear();
@@ -392,6 +394,9 @@ public class CDMMain : CDMModule {
 				totalWeight += availableSpawns[i].GetSpawnWeight();
 			}
 
+			if(totalWeight <= 0)
+				break;
+
 			// Weighted pick over cumulative shares. Example: weights 1 and 3 give steps at 0.25
 			// and 1.0, so a roll of 0.4 picks the second kind.
 			float roll = UnityEngine.Random.value;
@@ -414,8 +419,8 @@ public class CDMMain : CDMModule {
 		}
 
 		// Removes every temporary count taken while building, including the special's; the real
-		// count rises later through ChangeCreepCount. The closing cheapest unit was never counted,
-		// so its kind ends one lower here.
+		// count rises later through ChangeCreepCount. The closing cheapest unit is counted too,
+		// so every kind returns to its earlier count here.
 		for(int i = 0; i < finalSpawnList.Count; i++) {
 			m_globalCreepCount[finalSpawnList[i].GetComponent<CActor>().GetType()] -= 1;
 		}
@@ -503,21 +508,20 @@ public class CDMMain : CDMModule {
 		}
 		else if(type == EMonsterFormations.LINE){
 			int lineVal = 0;
-			// Shrinks the row width until both ends project onto floor. A zero vector from
+			// Shrinks the row width until both ends project onto floor or one unit is left. A zero vector from
 			// ProjectOnFloor counts as no floor. The units taken out (lineVal) go to a last row.
 			while(true){
 				int hCount = count - lineVal;
 				Vector3 hp = CUnityUtils.ProjectOnFloor(center + hCount/2 * formationDistance * Vector3.right);
 				Vector3 hn = CUnityUtils.ProjectOnFloor(center - hCount/2 * formationDistance * Vector3.right);
 
-				if(hp != Vector3.zero && hn != Vector3.zero)
+				if(hCount <= 1 || (hp != Vector3.zero && hn != Vector3.zero))
 					break;
 
 				lineVal++;
 			}
 
 			int subCount = count - lineVal;
-			// With lineVal equal to count, subCount is zero and this division throws.
 			int maxRows = count / subCount;
 
 			for(int i = 0; i < maxRows; i++) {
