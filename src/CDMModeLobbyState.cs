@@ -77,7 +77,11 @@ public class CDMModeLobbyState : CBaseGameState
 		UnityEngine.Object.Destroy(m_lobby);
 		// m_heroesManager is only assigned in Init. If the state is left before the handshake
 		// finishes, it has never been set.
-		m_heroesManager.Finish();
+		if (m_heroesManager != null)
+		{
+			m_heroesManager.Finish();
+			m_heroesManager = null;
+		}
 	}
 
 	private void Init()
