@@ -156,9 +156,9 @@ public class CDMSquadSpawner : CDMModule
 
                 if(availableSpecials.Count > 0)
                 {
-                    // The int Range excludes its max, so the last special is never the starting
-                    // pick, though the loop below still tries it.
-                    int index = UnityEngine.Random.Range(0, availableSpecials.Count - 1);
+                    // The int Range excludes its max, so passing Count lets any special be the
+                    // starting pick.
+                    int index = UnityEngine.Random.Range(0, availableSpecials.Count);
 
                     for (int i = 0; i < availableSpecials.Count; i++)
                     {
