@@ -144,13 +144,13 @@ public abstract class CDesignChanger : CCriticalComponent
             {
                 // Local copy so the lambda captures this wrapper rather than the loop variable.
                 var wrapperCopy = wrapper;
-                // The key is checked once per call, so only the first matching wrapper gets an
-                // undo callback.
-                if (!m_baseValues.ContainsKey("SetEnemySquadSpawnPercentage"))
+                // Each matching wrapper is keyed by its prefab, so every one gets an undo callback.
+                string key = "SetEnemySquadSpawnPercentage" + wrapperCopy.m_prefab.GetInstanceID();
+                if (!m_baseValues.ContainsKey(key))
                 {
                     int old = wrapperCopy.m_spawnCost;
 
-                    m_baseValues.Add("SetEnemySquadSpawnPercentage", () =>
+                    m_baseValues.Add(key, () =>
                         {
                             wrapperCopy.m_spawnCost = old;
                         });
@@ -262,13 +262,21 @@ public abstract class CDesignChanger : CCriticalComponent
         if (!m_baseValues.ContainsKey("EnableSquadSpawning"))
         {
             // Saves both flags because enabling sets both; restore returns each to its own old
-            // value.
+            // value. The spawning flag uses a key shared with DisableSquadSpawning.
             bool oldEnabled = CDMMain.GetDMModule<CDMSquadSpawner>().enabled;
-            bool oldSpawning = CDMMain.GetDMModule<CDMSquadSpawner>().m_spawning;
 
             m_baseValues.Add("EnableSquadSpawning", () =>
                 {
                     CDMMain.GetDMModule<CDMSquadSpawner>().enabled = oldEnabled;
+                });
+        }
+
+        if (!m_baseValues.ContainsKey("SquadSpawning"))
+        {
+            bool oldSpawning = CDMMain.GetDMModule<CDMSquadSpawner>().m_spawning;
+
+            m_baseValues.Add("SquadSpawning", () =>
+                {
                     CDMMain.GetDMModule<CDMSquadSpawner>().m_spawning = oldSpawning;
                 });
         }
@@ -279,13 +287,13 @@ public abstract class CDesignChanger : CCriticalComponent
 
     public void DisableSquadSpawning()
     {
-        if (!m_baseValues.ContainsKey("DisableSquadSpawning"))
+        if (!m_baseValues.ContainsKey("SquadSpawning"))
         {
             // Only the spawning flag is touched here; the component's enabled state stays as it
             // was.
             bool oldSpawning = CDMMain.GetDMModule<CDMSquadSpawner>().m_spawning;
 
-            m_baseValues.Add("DisableSquadSpawning", () =>
+            m_baseValues.Add("SquadSpawning", () =>
                 {
                     CDMMain.GetDMModule<CDMSquadSpawner>().m_spawning = oldSpawning;
                 });
@@ -453,12 +461,13 @@ public abstract class CDesignChanger : CCriticalComponent
     {
         var dm = CDMMain.GetDMModule<CDMMain>();
 
-        if (!m_baseValues.ContainsKey("SetGlobalCreepMax"))
+        string key = "SetGlobalCreepMax" + prefab.GetInstanceID();
+        if (!m_baseValues.ContainsKey(key))
         {
             // The undo callback re-reads the actor from the prefab when it runs.
             int old = dm.GetGlobalMax(prefab.GetComponent<CActor>());
 
-            m_baseValues.Add("SetGlobalCreepMax", () =>
+            m_baseValues.Add(key, () =>
                 {
                     dm.ChangeGlobalMax(prefab.GetComponent<CActor>(), old);
                 });
