@@ -438,11 +438,11 @@ public class CDifficultySettings
                 };
             }
 
-            // The achievement arrays are indexed from Level - 1. Because of the curLevel > 0 test,
-            // only indexes 1 and 2 can ever unlock. When IsCompleted is false for this level, or
+            // The achievement arrays are indexed from Level - 1. Levels whose index falls outside
+            // the array unlock nothing. When IsCompleted is false for this level, or
             // the playthrough has no array, nothing happens.
             int curLevel = this.Level - 1;
-            if (playthruAchievements != null && curLevel > 0 && curLevel < playthruAchievements.Length && statistics.IsCompleted(p_playthru, this.Level)) {
+            if (playthruAchievements != null && curLevel >= 0 && curLevel < playthruAchievements.Length && statistics.IsCompleted(p_playthru, this.Level)) {
                 // achiev unlock
                 CAchievement.GetAchievement(playthruAchievements[curLevel]).Unlock(false);
             }
