@@ -41,6 +41,7 @@ public class CDragonBreathTool : CBaseBrainTool, ICooldownTool
     private bool m_isOnCourse;
     private bool m_fireBreathing;
     private bool m_isCooling;
+    private bool m_turnBonusApplied;
 
     private IRulesSemaphore m_sem;
     private IRulesSemaphore m_semTurn;
@@ -171,8 +172,10 @@ public class CDragonBreathTool : CBaseBrainTool, ICooldownTool
         // Wait for turns
         yield return new WaitForSeconds(m_beforeFirstWind);
 
-        // BeforeBreath may call Interrupt, which stops this coroutine before the next line runs.
+        // BeforeBreath may call Interrupt; the coroutine then ends here.
         BeforeBreath();
+        if (!IsOnCourse())
+            yield break;
 
         m_semTurn.Lock();
 
@@ -185,6 +188,7 @@ public class CDragonBreathTool : CBaseBrainTool, ICooldownTool
         // The turn bonus is added here and removed after the gap, then added again and removed
         // after the breath, so each addition is paired with one removal.
         Actor.m_motorEngine.AffectTurnSpeedByPercentage(m_turnSpeedBonus);
+        m_turnBonusApplied = true;
 
         // m_target is set in BeforeBreath; it is read again here after the wait, so the turn uses
         // the target's current position.
@@ -194,6 +198,7 @@ public class CDragonBreathTool : CBaseBrainTool, ICooldownTool
         yield return new WaitForSeconds(m_betweenFirstSecondWindTime);
 
         Actor.m_motorEngine.AffectTurnSpeedByPercentage(-m_turnSpeedBonus);
+        m_turnBonusApplied = false;
 
         Actor.StopTurning();
 		m_semTurn.Lock ();
@@ -202,6 +207,7 @@ public class CDragonBreathTool : CBaseBrainTool, ICooldownTool
         yield return new WaitForSeconds(m_secondWindDuration);
 
         Actor.m_motorEngine.AffectTurnSpeedByPercentage(m_turnSpeedBonus);
+        m_turnBonusApplied = true;
 
         // Second Turn Completed
         dir = m_target.transform.position - transform.position;
@@ -221,6 +227,7 @@ public class CDragonBreathTool : CBaseBrainTool, ICooldownTool
 
 
         Actor.m_motorEngine.AffectTurnSpeedByPercentage(-m_turnSpeedBonus);
+        m_turnBonusApplied = false;
 
         var dbb = GetComponent<CDragonBossBrain>();
         if(dbb)
@@ -229,6 +236,8 @@ public class CDragonBreathTool : CBaseBrainTool, ICooldownTool
         }
 
         // On normal completion the full m_cooldown applies; Interrupt applies half of it instead.
+        m_isOnCourse = false;
+        m_fireBreathing = false;
         m_sem.Unlock();
         StartCoroutine("Cooling");
         Actor.TriggerEvent(EEvents.DRAGON_BOSS_BREATH_ATTACK_END);
@@ -369,6 +378,12 @@ public class CDragonBreathTool : CBaseBrainTool, ICooldownTool
         m_isOnCourse = false;
         m_fireBreathing = false;
         StopCoroutine("BeginFire");
+
+        if (m_turnBonusApplied)
+        {
+            Actor.m_motorEngine.AffectTurnSpeedByPercentage(-m_turnSpeedBonus);
+            m_turnBonusApplied = false;
+        }
 
         // An interrupted attack cools for half the normal time, for example 5 s when m_cooldown is
         // 10.
