@@ -34,11 +34,12 @@ public class CDragonDMWindTool : CCooldownSkill2
     }
 
     /// <summary>
-    /// The wind zone is not turned off on this path, only on OnEnd.
+    /// The wind zone is turned off on this path as well as on OnEnd.
     /// </summary>
     protected override void OnInterrupt()
     {
         base.OnInterrupt();
+        DeactivateWindForce();
         m_semTurn.Unlock();
     }
 
