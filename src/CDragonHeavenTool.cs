@@ -61,6 +61,8 @@ public class CDragonHeavenTool : CBaseBrainTool {
 	
 	private bool m_isOnCourse;
 
+	private CInsideColliderCheck m_currentHeaven;
+
 	[HideInInspector]
 	public bool m_isDashing;
 	
@@ -213,6 +215,7 @@ public class CDragonHeavenTool : CBaseBrainTool {
 			// Players inside the chosen haven are ignored only during this burn. They are dealt
 			// damage again once it ends.
 			m_damageArea.AddIgnoredChecker( heaven );
+			m_currentHeaven = heaven;
 			
 			m_floorColorTransition = -1;
 			m_count = 0;
@@ -222,6 +225,7 @@ public class CDragonHeavenTool : CBaseBrainTool {
 			yield return new WaitForSeconds(m_burnTime);
 
 			m_damageArea.RemoveIgnoredChecker( heaven );
+			m_currentHeaven = null;
 			
 			i++;
 		}
@@ -310,10 +314,21 @@ public class CDragonHeavenTool : CBaseBrainTool {
 			Actor.m_motorEngine.AffectMoveSpeedByValue(-m_moveSpeedBonus); 
 			m_presem.Unlock();
 			gameObject.layer = LayerMask.NameToLayer("Enemy");
+			m_dashKnockbackArea.active = false;
 		}
 		else
 		{
 			m_sem.Unlock();
+			if(m_damageArea)
+			{
+				if(m_currentHeaven != null)
+					m_damageArea.RemoveIgnoredChecker( m_currentHeaven );
+				m_damageArea.gameObject.SetActiveRecursively( false );
+			}
+			m_currentHeaven = null;
+			m_floorColorTransition = 0;
+			CNetwork.Call("UpdateTiles", this, RPCMode.Others, -1, 1f);
+			HeroesGetClose( false );
 		}
 		
 		GetComponent< CDragonBossBrain >().UpdateLastSkill();
