@@ -29,6 +29,9 @@ public class CDragonJumpTool : CBaseBrainTool, ICooldownTool, INeedTarget
 	private bool m_isOnCourse;
 	private bool m_isCooling;
     private CBaseStatus m_invStatus;
+    private GameObject m_areaInteract;
+    private GameObject m_dragonRay;
+    private CAsyncOpBundle m_turnCheck;
 	
 
 	private void Awake()
@@ -44,7 +47,7 @@ public class CDragonJumpTool : CBaseBrainTool, ICooldownTool, INeedTarget
 
 	override public void Use()
 	{
-		StartCoroutine(Begin());
+		StartCoroutine("Begin");
 	}
 
 	IEnumerator Begin()
@@ -75,10 +78,12 @@ public class CDragonJumpTool : CBaseBrainTool, ICooldownTool, INeedTarget
         areaInteract.transform.parent = transform;
         areaInteract.transform.forward = transform.forward;
         areaInteract.GetComponent<CCommandHolder>().SetCommandSource(Actor);
+        m_areaInteract = areaInteract;
 
         GameObject dragonRay = CNetwork.Instantiate(m_dragonRayPrefab, transform.position, Quaternion.identity) as GameObject;
         var tsi = dragonRay.GetComponent<CTargetScaleInterpolate>();
         tsi.SetTargets(m_dragonMouthGameObject.transform, areaInteract.transform);
+        m_dragonRay = dragonRay;
 
         float dist = Vector3.Distance(transform.position, m_target);
         // Clamped to the jump range, e.g. min 5, max 20, target 30 away gives 20.
@@ -120,7 +125,7 @@ public class CDragonJumpTool : CBaseBrainTool, ICooldownTool, INeedTarget
         bool ctrl = true;
         // After m_testTurnTime, if no player is in front of the dragon, it turns back, drops the
         // ray early, and takes part of the braking now.
-        CallAsync(m_testTurnTime, () =>
+        m_turnCheck = CallAsync(m_testTurnTime, () =>
         {
             plys = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
             foreach (var p in plys)
@@ -213,15 +218,33 @@ public class CDragonJumpTool : CBaseBrainTool, ICooldownTool, INeedTarget
 		{
 			brain.UpdateLastSkill();
 		}
-		// StopCoroutine by name stops only coroutines started by name, while Use starts Begin by
-		// reference.
+		// StopCoroutine by name stops only coroutines started by name, so Use starts Begin by
+		// name.
 		StopCoroutine("Begin");
 		StartCoroutine("Cooling");
         // Adds the negative of the current move vector to cancel all pending motion.
         Actor.m_motorEngine.AddMoveVector(-Actor.m_motorEngine.GetMoveVector());
-        if (m_turnSem.IsFree())
+        if (m_turnCheck != null) m_turnCheck.Cancel();
+        if (!m_turnSem.IsFree())
         {
             m_turnSem.Unlock();
+        }
+        m_mainSem.Unlock();
+        if (m_areaInteract) CNetwork.Destroy(m_areaInteract);
+        if (m_dragonRay) CNetwork.Destroy(m_dragonRay);
+        foreach (var p in CGameDirector.GetInstance().GetPartySystem().GetPlayers())
+        {
+            Physics.IgnoreCollision(p, this.collider, false);
+        }
+        foreach (var e in CDMMain.GetDMModule<CDMMain>().GetInGameEnemyList())
+        {
+            if (!e) continue;
+            foreach (var c in e.GetComponents<Collider>())
+            {
+                if (!c) continue;
+                if (c == this.collider) continue;
+                Physics.IgnoreCollision(c, this.collider, false);
+            }
         }
 
         if (m_invStatus != null)
@@ -263,15 +286,15 @@ public class CDragonJumpTool : CBaseBrainTool, ICooldownTool, INeedTarget
 
     public void SetTarget(Vector3 pos)
     {
-        // Compares the new point with the previous target, not the dragon; the fallback is an
-        // offset from the origin, not from the dragon.
+        // Compares the new point with the previous target, not the dragon; the fallback is a
+        // point at max range from the dragon.
         if (Vector3.Distance(m_target, pos) < m_maxJumpDist)
         {
             m_target = pos;
         }
         else
         {
-            m_target = (pos - transform.position).normalized * m_maxJumpDist;
+            m_target = transform.position + (pos - transform.position).normalized * m_maxJumpDist;
         }
     }
 
