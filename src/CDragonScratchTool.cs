@@ -111,6 +111,9 @@ public class CDragonScratchTool : CBaseBrainTool, ICooldownTool {
 
 		StopCoroutine( "Begin" );
 
+		m_scratchAreaInteract.enabled = false;
+		m_scratchArea.gameObject.SetActiveRecursively( false );
+
 		StartCoroutine( "Cooling" );
 
 		// The lock is released only if it is actually held, so interrupting after Begin has
