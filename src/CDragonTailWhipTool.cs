@@ -113,6 +113,9 @@ public class CDragonTailWhipTool : CBaseBrainTool, ICooldownTool {
         if(dbb) dbb.UpdateLastSkill();
 
         StopCoroutine("Begin");
+        m_sweeping = false;
+        m_tailAreaInteract.enabled = false;
+        m_tailArea.gameObject.SetActiveRecursively(false);
         StartCoroutine("Cooling");
         if(!m_sem.IsFree()) m_sem.Unlock();
         m_isOnCourse = false;
