@@ -189,6 +189,7 @@ public class CElephantComboAttack : CClockedBrainTool, IRangedTool
 			// Turning stays locked during the final attack until CleanUp unlocks it.
 			m_semTurn.Lock();
 			Actor.TriggerEvent(EEvents.HIPPO_END_COMBO);
+			m_lastComboTime = float.PositiveInfinity;
 
 			// The final hit is delayed so the damage can match the animation, and strikes every
 			// actor within m_finalAttackRange of the boss.
