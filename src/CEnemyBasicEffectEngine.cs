@@ -20,6 +20,7 @@ public class CEnemyBasicEffectEngine : CEnemyEffectEngine
 		
 		// mino cow push callbacks
 		Actor.RegisterCallback(EEvents.MINOCOW_PUSH, (id, data) => {
+			StopAndClear(ref m_minoPushFx);
 			m_minoPushFx = CFxManager.GetInstance().PlayLink(this, "OnMinoCowPush", EFxControl.NetworkedWithControl);
 				});
 
