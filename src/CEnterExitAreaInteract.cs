@@ -80,8 +80,8 @@ public class CEnterExitAreaInteract : CInteractionMode
         CActor act = p_col.GetComponent<CActor>();
         if (act == null) return false;
 
-        // Riding heroes are neither entered nor exited.
-        if (act is CHeroActor && ((CHeroActor)act).CanRideComponent.IsRiding()) return false;
+        // Riding heroes are not entered.
+        if (p_commandHolder == m_onEnterHolder && act is CHeroActor && ((CHeroActor)act).CanRideComponent.IsRiding()) return false;
 
         base.Interact(act, p_commandHolder);
         return true;
