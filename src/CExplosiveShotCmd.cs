@@ -59,7 +59,7 @@ public class CExplosiveShotCmd : CBaseCmd
             foreach (Collider collider in colliders)
             {
                 CActor target = collider.GetComponent<CActor>();
-                if (target)
+                if (target && !alreadyTouched.Contains(target.gameObject))
                 {
                     CBaseCmd cmd = new CDamageCmd(Source, m_baseDamage, m_hit, EDamageType.FIRE);
 
