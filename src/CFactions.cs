@@ -169,7 +169,7 @@ public class CFactions
         {
             m_iHit.Remove(f);
             CFaction f2 = (CFaction)f;
-            f2.RemoveHitter(f);
+            f2.RemoveHitter(this);
         }
 
         public IList<CActor> GetAllIAidInRange(Vector3 origin, float range)
