@@ -51,7 +51,7 @@ public class CFloorBasedLineMovement : CActorComponent {
 
 	public void OnTriggerEnter(Collider p_other) {
 
-		if (p_other.gameObject.layer == CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue()) {
+		if (((1 << p_other.gameObject.layer) & CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue()) != 0) {
 
 			Vector3 v = p_other.ClosestPointOnBounds(transform.position);
 			Vector3 dir = v - transform.position;
