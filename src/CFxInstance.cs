@@ -159,6 +159,10 @@ public abstract class CFxInstance : CCriticalComponent
 		
 		m_state = FxStates.Stopped;
 		
+		// An inactive object cannot run the delay, so it stops at once.
+		if(m_stopDelay > 0f && gameObject.active)
+			StartCoroutine(RealStop());
+		else
 			SpecificStop();		
 		
 		if(m_parentPack!=null)
