@@ -9,7 +9,7 @@ public class CFxLink {
 	private string m_pivot = string.Empty;
 	private string m_fxPath = string.Empty;
 	private Vector3 m_offset;
-	private Quaternion m_rotation;
+	private Quaternion m_rotation = Quaternion.identity;
 	
 	private EFxRotationStyle m_rotationStyle;
 	
