@@ -230,6 +230,8 @@ public class CFxOffset : CCriticalComponent
 		}
 
 		m_delayedIsPlaying = false;
+		//何も再生されていなければここで返却
+		ReportStopped(null);
 
 		yield break;
 	}
@@ -282,6 +284,12 @@ public class CFxOffset : CCriticalComponent
 	{
 		//遅延処理をすててしまう
 		StopCoroutine("DelayedPlay");
+		if(m_delayedIsPlaying)
+		{
+			m_delayedIsPlaying = false;
+			//まだ何も再生されていなければここで返却
+			ReportStopped(null);
+		}
 
 		//サロゲートがあったら殺す
 		if(m_surrogate != null)
