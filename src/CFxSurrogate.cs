@@ -171,8 +171,11 @@ public class CFxSurrogate : CCriticalComponent
 	[CriticalRPC]
 	protected void _Stop()
 	{
-		// These RPCs assume m_pack was set by an earlier _SetEffect call that found the effect.
-		m_pack.Stop();
+		// m_pack may be null when the effect could not be played on this machine.
+		if(m_pack != null)
+		{
+			m_pack.Stop();
+		}
 	}
 
 	/// <summary>
