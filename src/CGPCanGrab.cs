@@ -175,6 +175,7 @@ public class CGPCanGrab : CBaseBrainTool
 
         CNetwork.Call("SyncThrow", this, RPCMode.All, m_grabbedObject, m_throwForce);
         m_grabbedObject = null;
+        m_isGrabbing = false;
 
         // Grabbing stays blocked for 0.5 s after a throw. This callback is not stored in m_bundle,
         // so Interrupt never cancels it.
