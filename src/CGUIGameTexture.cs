@@ -56,6 +56,7 @@ public class CGUIGameTexture : MonoBehaviour
     void OnEnable()
     {
         m_text.enabled = true;
+        m_fadeTimer = 0;
         Color c = m_text.color;
         // Alpha is set to 3 rather than 1, so the fade toward 0 shows at full opacity for longer
         // before it becomes visible.
