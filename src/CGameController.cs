@@ -213,7 +213,7 @@ public class CGameController : CBackEndComponent {
     [CriticalRPC]
     protected void SendProfilesToOwnersRPC(int serverPos, string profile) {
             var p = CProfileController.GetInstance().DeserializeProfile(profile);
-            var seat =   GetInstance().GetServerOrderedGameSeats()[serverPos];
+            var seat =   GetInstance().GetSeatOnServerPos(serverPos);
 
             if(CProfileController.GetInstance().IsLocal(p)) {
                 IInput input = seat.Profile.GetRelatedInput();
@@ -780,7 +780,7 @@ public class CGameController : CBackEndComponent {
                 return i;
             }
         }
-        return -1;
+        throw new CNoFreeSeatException();
     }
 
     private CTypedFuture<CGameSeat> ChooseProfileAndInput() {
@@ -865,6 +865,11 @@ public class CGameController : CBackEndComponent {
         IFuture buildF = SyncAllBuilds();
         while(!buildF.IsReady()) {
             yield return new WaitForSeconds(0.1f);
+        }
+
+        if(buildF.AsyncResponseObject is CAsyncErrorObject) {
+            p.Trigger(buildF.AsyncResponseObject);
+            yield break;
         }
 
         IFuture profileF = SyncAllProfiles();
