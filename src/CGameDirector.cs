@@ -885,6 +885,7 @@ public class CGameDirector : CCriticalComponent
                 { 
                     CGameState.ChangeState<CDMScoreboardState>();
                 };
+                return;
             }
         }
         else
@@ -892,8 +893,7 @@ public class CGameDirector : CCriticalComponent
             CGameController.GetInstance().SendProfilesToOwners();
         }
 
-        // In DM mode this load runs even when the playthrough ended, right after the scoreboard
-        // load above.
+        // In DM mode this load runs only while the playthrough has not ended.
         if (matchMgr.PlayMode == EPlayMode.DM_MODE)
         {
             IFuture load = CGameController.GetInstance().LoadLevel(matchMgr.GetCurrentLevel(),false,false);
