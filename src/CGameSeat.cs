@@ -68,6 +68,7 @@ public class CGameSeat
         this.m_profile = other.Profile;
         this.m_player = other.Player;
         this.m_ready = other.Ready;
+        this.m_build = other.m_build;
         // Gameplay info is reset rather than copied, but the reset keeps this seat's own hero and
         // super count.
         this.ResetGameplayInfo();
