@@ -79,6 +79,7 @@ public class CGameState : CCriticalComponent {
                 // CNetworkedGameState instead of the bootstrap state once its Start runs.
                 m_bootstrapState = "CNetworkedGameState";
                 GameObject go = new GameObject("GameState", new Type[] { typeof(CNetworkedGameState), typeof(CGameState) });
+                m_instance = go.GetComponent<CGameState>();
             }
 
             return m_instance.m_actualState;
