@@ -42,6 +42,7 @@ public class CGnollCommanderEnemyActor : CEnemyActor
             delegate(EEvents id, object data)
                              {
                                  m_spawnCooldown = m_commanderSpawnCooldown;
+                                 m_lastCommander = Time.time;
                                  COUNT--;
                              });
     }
