@@ -216,8 +216,11 @@ public class CHelpSystem : CCriticalComponent
         m_shouldHelp = CGameOptionController.HelpHint = false;
         ClosePopUp();
 
-        CWidget.DestroyWidget(m_questListGUI.Parent.FindTagged<CLabel>("lblQuestTitle"), true);
-        CWidget.DestroyWidget(m_questListGUI, true);
+        if (m_questListGUI)
+        {
+            CWidget.DestroyWidget(m_questListGUI.Parent.FindTagged<CLabel>("lblQuestTitle"), true);
+            CWidget.DestroyWidget(m_questListGUI, true);
+        }
 
         CWidget.DestroyWidget(m_popUpInstance, true);
 
