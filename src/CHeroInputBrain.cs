@@ -178,9 +178,8 @@ public class CHeroInputBrain : CBaseInputBrain, IHasGameplayJoystick
             {
                 if (Actor.CanAnd(ERules.ATTACK))
                 {
-                    // Attack is used only when it reports it cannot be used, the reverse of the
-                    // normal branch.
-                    if (m_attackTool && !m_attackTool.CanUse())
+                    // Attack is used only when it reports it can be used, as in the normal branch.
+                    if (m_attackTool && m_attackTool.CanUse())
                     {
                         m_attackTool.Use();
                     }
