@@ -108,7 +108,7 @@ public class CHorizontalOrganizer : CWidget
 			break;
 		case EHorizontalExtendedAlign.Justified:
 			if(ActiveChildsCount > 1)
-				tempSpacing = (m_area.width - m_size.x) / (ActiveChildsCount - 1);
+				tempSpacing = (m_area.width - m_size.x) / (ActiveChildsCount - 1) + ScaledDefaultSpacing;
 			else
 				tempSpacing = 0.0f;
 			break;
