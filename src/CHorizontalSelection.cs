@@ -262,6 +262,23 @@ public class CHorizontalSelection : CWidget, ISelectionName, IEventListener
 					break;
 			}
 			
+			tempRect.height = currentWidget.m_size.y;
+			
+			switch( m_vAlign )
+			{
+				case EVerticalAlign.Center:
+					tempRect.y = m_area.y + ( m_area.height - tempRect.height ) / 2;
+					break;
+
+				case EVerticalAlign.Bottom:
+					tempRect.y = m_area.y + m_area.height - ( tempRect.height + m_margin.y * ScaleY );
+					break;
+
+				case EVerticalAlign.Top:
+					tempRect.y = m_area.y + m_margin.y * ScaleY;
+					break;
+			}
+			
 			currentWidget.SetArea(ref tempRect);
 		}
 	}
