@@ -12,8 +12,8 @@ public class CHotKeyInstanceController : CWidgetGroup
 	public static string s_highlightSuffix = "_ILUMINADO";
 	
 	/// <summary>
-	/// Both lists start non-empty-but-allocated, so the null check in Init returns at once and
-	/// nothing is loaded here unless they are set to null first.
+	/// Both lists start allocated but empty; Init loads them (and the base prefab) while they
+	/// are null or empty.
 	/// </summary>
 	public static List< Texture2D > s_buttonTextures = new List< Texture2D >();
 	public static List< Texture2D > s_buttonHighlightTextures = new List< Texture2D >();
@@ -35,7 +35,7 @@ public class CHotKeyInstanceController : CWidgetGroup
 
 	public void Init()
 	{
-		if( s_buttonTextures != null )
+		if( s_buttonTextures != null && s_buttonTextures.Count > 0 && s_baseGO != null )
 			return;
 		
 		s_buttonTextures = new List< Texture2D >();
@@ -47,9 +47,9 @@ public class CHotKeyInstanceController : CWidgetGroup
 		{
 			
 			s_buttonTextures.Add( tex );
-			// Both textures of each pair go into s_buttonTextures, so index 0 is BUTTON_00, index
-			// 1 its highlight, index 2 BUTTON_01, and so on.
-			s_buttonTextures.Add( texHl );
+			// Each highlight goes into s_buttonHighlightTextures at the same index as its
+			// normal texture in s_buttonTextures.
+			s_buttonHighlightTextures.Add( texHl );
 			pos++;
 			tex = (Texture2D)Resources.Load(s_ButtonPreffix + pos.ToString("D2"));
 			texHl = (Texture2D)Resources.Load(s_ButtonPreffix + pos.ToString("D2") + s_highlightSuffix);
