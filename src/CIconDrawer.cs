@@ -108,6 +108,7 @@ public class CIconDrawer : MonoBehaviour
                   ReadInt(ref upFrame, reader);
                   break;
                 case "DOWN":
+                case "BOTTOM":
                 // "BOTTON" is accepted as a spelling of BOTTOM.
                 case "BOTTON":
                   ReadInt(ref bottomFrame, reader);
@@ -312,7 +313,7 @@ public class CIconDrawer : MonoBehaviour
     // If half the width is clipped, half the atlas width is sampled.
     tempAtlas.width = frame.m_area.width * (tempArea.width / tempRect.width);
     tempAtlas.height = frame.m_area.height * (tempArea.height / tempRect.height);
-    tempAtlas.x = frame.m_area.x + (tempRect.x + tempRect.width - (tempArea.x + tempArea.width)) * (frame.m_area.width / tempRect.width);
+    tempAtlas.x = frame.m_area.x + (tempArea.x - tempRect.x) * (frame.m_area.width / tempRect.width);
     tempAtlas.y = frame.m_area.y + (tempRect.y + tempRect.height - (tempArea.y + tempArea.height)) * (frame.m_area.height / tempRect.height);
     Graphics.DrawTexture(tempArea, texture, tempAtlas, frame.m_left, frame.m_right, frame.m_up, frame.m_bottom, color / 2);
   }
@@ -339,7 +340,7 @@ public class CIconDrawer : MonoBehaviour
     
     CCriticalMath.Intersection(ref absoluteArea, ref mask, ref tempArea);
     
-    tempAtlas.x = frame.m_area.x - (tempArea.xMax - absoluteArea.xMax) * frame.m_area.width/area.width;
+    tempAtlas.x = frame.m_area.x + (tempArea.x - absoluteArea.x) * frame.m_area.width/area.width;
     tempAtlas.y = frame.m_area.y - (tempArea.yMax - absoluteArea.yMax) * frame.m_area.height/area.height;
     tempAtlas.width  = frame.m_area.width * tempArea.width/area.width;
     tempAtlas.height = frame.m_area.height * tempArea.height/area.height;
