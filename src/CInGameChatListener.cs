@@ -17,7 +17,7 @@ public class CInGameChatListener : CBaseWidgetComponent<CVerticalOrganizer> {
 
     #region methods
 
-    void Start()
+    void OnEnable()
     {
         BackEndEvents.NewChatMessage.Register(NewChatMsg);
     }
