@@ -167,9 +167,16 @@ public class CIngameConsole : MonoBehaviour
 		Assembly[] allAssemblies = AppDomain.CurrentDomain.GetAssemblies();
 		foreach (Assembly assembly in allAssemblies)
 		{
-			// Dynamic assemblies or ones loaded from memory give no file path and are skipped by
-			// the File.Exists check.
-			var reference = new Uri(assembly.CodeBase).LocalPath;
+			// Dynamic assemblies or ones loaded from memory give no file path and are skipped.
+			string reference;
+			try
+			{
+				reference = new Uri(assembly.CodeBase).LocalPath;
+			}
+			catch (Exception)
+			{
+				continue;
+			}
 
 			if (File.Exists(reference))
 			{
