@@ -136,7 +136,7 @@ public class CInputController : IUpdatatable
 
         if (m_profilesWithoutInput.Count > 0)
         {
-            IProfile p_lostProfile = m_profilesWithoutInput.Peek();
+            IProfile p_lostProfile = m_profilesWithoutInput.Pop();
             CTypedFuture<IInput> p_future = CDialogsService.GetInstance().ShowSelectInputDialog(p_lostProfile, out m_reconnectDialog);
             // Drop-in stays blocked until the dialog completes, so the chosen input is not taken
             // by a joining player.
@@ -166,7 +166,6 @@ public class CInputController : IUpdatatable
                     }
                 }
 
-                m_profilesWithoutInput.Pop();
                 BlockDropIn(false);
             };
         }
