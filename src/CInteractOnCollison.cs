@@ -50,7 +50,7 @@ public class CInteractOnCollison : CInteractionMode
 				if(EventEngine)EventEngine.TriggerEvent(EEvents.INTERACTION_HIT,col);
             }
         }
-        bool destroy = m_totalHits >= m_maxHits && m_destroyOnFinish;
+        bool destroy = m_maxHits > -1 && m_totalHits >= m_maxHits && m_destroyOnFinish;
         // Also destroys on touching a warrior whose block skill is running.
         if(!destroy && m_breakOnShield && act is CWarriorActor)
         {
