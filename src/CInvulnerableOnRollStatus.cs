@@ -24,7 +24,7 @@ public class CInvulnerableOnRollStatus : CBaseStatus
     private void InvStart(EEvents id, object data)
     {
         // The 10 s cap bounds invincibility if the interrupt event never comes.
-        this.m_status = this.m_actor.AddStatus(new CStatusInvincible(this.m_actor, 10f, true));
+        this.m_status = this.m_actor.AddStatus(new CStatusInvincible(this.m_actor, 10f, false));
     }
 
     private void InvEnd(EEvents id, object data)
