@@ -132,11 +132,12 @@ public class CJezzBallRide : CCriticalComponent
         m_shooter.transform.parent = transform;
         m_shooter.SetInitialPosition();
 
+        CJezzBallShooters shooter = m_shooter;
         CallAsync(dueTime, () =>
         {
             m_snakeCount++;
-            // Uses the field at fire time, so a newer shooter replaces the one created here.
-            m_shooter.SummonSnake(this);
+            // Uses the shooter created here, even if a newer one has been added since.
+            shooter.SummonSnake(this);
             
         });
     }
