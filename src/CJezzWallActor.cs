@@ -61,6 +61,10 @@ public class CJezzWallActor : CActor
                 m_botTarget = false;
         }
 
+		// Damage and stage changes are driven by the wall's owner (or by the single local game).
+		if (!CNetwork.IsMine(this))
+			return;
+
 		m_damageCount += m_damagePerSecond*Time.deltaTime;
 		// Damage is whole points; the fraction is carried over, e.g. 1.6 deals 1 and keeps 0.6.
 		if (m_damageCount > 1.0f)
