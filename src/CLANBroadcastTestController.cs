@@ -28,11 +28,12 @@ public class CLANBroadcastTestController : MonoBehaviour
             }
             else if (m_state == EBroadcastState.Searching)
             {
-                // The callback receives null on timeout, and this one indexes the array without
-                // checking for it.
+                // The callback receives null on timeout, so the address is only logged when one
+                // arrived.
                 m_bcast.StartBroadcasting((byte[] i) =>
                     {
-                        Debug.Log("Bastards IP is " + i[0] + "." + i[1] + "." + i[2] + "." + i[3]);
+                        if (i != null)
+                            Debug.Log("Bastards IP is " + i[0] + "." + i[1] + "." + i[2] + "." + i[3]);
 						m_state = EBroadcastState.NotActive;
 						m_bcast.Stop();
                     }, 5, 10f);
