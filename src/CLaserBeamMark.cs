@@ -71,7 +71,7 @@ public class CLaserBeamMark : MonoBehaviour {
 	void OnDisable ()
    {
       // Runs only once per enable: ForceFinish calls OnDisable and then disabling calls it again,
-      // and the lists are already cleared by then.
+      // and the holder is already cleared by then.
       if(!m_actualMeshHolder) return;
 
       Vector3 pos = m_actualMeshHolder.transform.position;
@@ -92,6 +92,7 @@ public class CLaserBeamMark : MonoBehaviour {
       m_uv.Clear();
       m_uv2.Clear();
       m_triangleList.Clear();
+      m_actualMeshHolder = null;
     }
 
 	void Update () 
