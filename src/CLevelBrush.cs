@@ -97,8 +97,8 @@ public class CLevelBrush : CCriticalComponent
     }
 
     /// <summary>
-    /// Repopulates monsters without the activation guard; the idle list keeps growing because
-    /// CalculateIdles appends to it.
+    /// Repopulates monsters without the activation guard; CalculateIdles rebuilds the idle list
+    /// on each call.
     /// </summary>
     public void RespawnMonsters()
     {
@@ -113,6 +113,7 @@ public class CLevelBrush : CCriticalComponent
             CMatchController.GetInstance().DifficultyObject.MonsterCountIdleMultiplier);
         int total = GetEncounterMin(m_roomType);
 
+        m_idles.Clear();
         m_idles.AddRange(CDMMain.GetDMModule<CDMMain>().GenerateMonsterGroup(count, 0.0f));
 
         GameObject go = CDMMain.GetDMModule<CDMMain>().GetMinimalCreep();
