@@ -81,8 +81,8 @@ public class CLinearAlgebra
     }
 
     /// <summary>
-    /// Solves the 3x3 system whose rows are (x, y, z | w). Rows are only reordered to get a nonzero
-    /// x pivot.
+    /// Solves the 3x3 system whose rows are (x, y, z | w). Rows are only reordered to get nonzero
+    /// x and y pivots.
     /// </summary>
     public static Vector3 ResolveSistema( Vector4 L1, Vector4 L2, Vector4 L3 ) {
         Vector3 _Sol = new Vector3();
@@ -108,6 +108,11 @@ public class CLinearAlgebra
         //eliminação gaussiana
         L2 -= L1 * ( L2.x / L1.x );
         L3 -= L1 * ( L3.x / L1.x );
+        if (L2.y == 0) {
+            Vector4 vtemp = L2;
+            L2 = L3;
+            L3 = vtemp;
+        }
         L3 -= L2 * ( L3.y / L2.y );
         //-----------------------
         //resolve e atualiza
