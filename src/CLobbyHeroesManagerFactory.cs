@@ -912,13 +912,13 @@ public static class CLobbyHeroesManagerFactory
 
         /// <summary>
         /// Finds which frame holds widget w. It returns null and sets pos to -1 when none does, and
-        /// it expects every slot to be initialised.
+        /// it skips slots that are not initialised.
         /// </summary>
         private CFrameInfo GetRespectFrameInfo(CWidget w, out int pos) {
             CFrameInfo fi = null;
             for (pos = 0; pos < m_frames.Length; ++pos)
             {
-                if (m_frames[pos].FrameWidget.ContainWidget(w))
+                if (m_frames[pos] != null && m_frames[pos].FrameWidget.ContainWidget(w))
                 {
                     fi = m_frames[pos];
                     break;
