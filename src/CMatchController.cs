@@ -366,6 +366,8 @@ public class CMatchController : CCriticalComponent
 			if (value)
 				// Levanta a flag de que o match foi iniciado
 				m_matchStarted = true;
+			else
+				m_blockStarted = false;
 			
 			// Network registration is refreshed only on a real change while in a match.
 			if (m_inGamePlay != value && IsInMatch())
@@ -499,8 +501,9 @@ public class CMatchController : CCriticalComponent
 				    m_matchStarted == true)
 					throw new CNeedResetMatch("Difficulty");
 
-				// Lives are recomputed from the old difficulty level, because DifficultyLevel is
-				// assigned only further down.
+				// Lives are recomputed from the new difficulty level, so DifficultyLevel is
+				// assigned first.
+				m_currentMatch.DifficultyLevel = value.Level;
 				m_currentMatch.ResetLifeTickets();
 			}
 
