@@ -208,10 +208,10 @@ public class CMatchSettingController
 					if (r is CAsyncSuccessObject && onConfirmation.Value)
 					{
 						mc.ResetMatch();
-						mc.PlayThru = (EPlayThru) ev.GetIndex();
+						mc.PlayThru = CPlayThru.GetAllPlayablePlaythrus()[ev.GetIndex() >= 1 ? ev.GetIndex() + 1 : ev.GetIndex()].GetPlayThruType();
 					}
 					
-					((CTextList)ev.GetSender()).CurrentSelection = (int) mc.PlayThru;
+					FillPlaythru((CTextList)ev.GetSender());
 				};
 			}
 			UpdateBlockedArea ();
@@ -289,7 +289,7 @@ public class CMatchSettingController
 							.GetDifficultyData(mc.PlayMode, ev.GetIndex());
 					}
 					
-					((CTextList)ev.GetSender()).CurrentSelection = mc.DifficultyObject.Level;
+					((CTextList)ev.GetSender()).CurrentSelection = mc.DifficultyObject.ZeroBasedLevel;
 				};
 			}
 			catch (CCantChangePropertyOutsideGamePlay)
