@@ -121,8 +121,12 @@ public class CMenuBuildController : CCriticalComponent
         
         if( lastScreen != null )
         {
-            // Assumes the old model has an animation engine with a "lobbyIdle" clip.
-            lastTime = lastScreen.GetComponent<CBaseAnimationEngine2>().GetAnimation( "lobbyIdle" ).GetTime();
+            // Uses the old model's "lobbyIdle" clip time when it has an animation engine.
+            var lastEngine = lastScreen.GetComponent<CBaseAnimationEngine2>();
+            if ( lastEngine != null )
+            {
+                lastTime = lastEngine.GetAnimation( "lobbyIdle" ).GetTime();
+            }
         }
 
         var animEngine = newScreen.GetComponent<CBaseAnimationEngine2>();
