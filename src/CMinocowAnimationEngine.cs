@@ -152,13 +152,19 @@ public class CMinocowAnimationEngine : CNetworkedAnimationEngine
 	
 	void OnStopWalkingCallback(EEvents id, object data)
 	{
-		// Only the plain walk is stopped, so a berserk walk keeps running after movement stops
-		// until the enrage ends.
+		// Both walk variants are stopped when movement stops.
 		CAnimationData2 animation = GetAnimation("walk");
 		
 		if (animation.IsPlaying())
 		{
 			animation.Stop();
+		}
+		
+		CAnimationData2 berserkWalk = GetAnimation("berserkWalk");
+		
+		if (berserkWalk.IsPlaying())
+		{
+			berserkWalk.Stop();
 		}
 	}
 	
