@@ -29,8 +29,8 @@ public class CMinocowUltraTool : CClockedBrainTool
 		// The multiplier is stored so that OnEnd and OnInterrupt can undo exactly the amount that
 		// was applied. Repeated deploys add up.
 		m_usedMultiplier += m_moveMultiplier;
-		Actor.m_motorEngine.m_moveSpeed.AffectByPercentage(m_usedMultiplier);
-		Actor.m_motorEngine.AffectTurnSpeedByPercentage(m_usedMultiplier);
+		Actor.m_motorEngine.m_moveSpeed.AffectByPercentage(m_moveMultiplier);
+		Actor.m_motorEngine.AffectTurnSpeedByPercentage(m_moveMultiplier);
 		TurnHitCollider(true);
 		m_semaphore.LockIfFree();
 	}
