@@ -359,7 +359,7 @@ public class CMixDirector : CCriticalComponent
 
     /// <summary>
     /// Mixes stack from the base mix, then the main snapshot, then each sub snapshot in order; a
-    /// zero fade applies at once, otherwise fades from the current mix.
+    /// zero fade, or no current mix yet, applies at once, otherwise fades from the current mix.
     /// </summary>
     private void UpdateMixChain(float p_fadeTime)
     {
@@ -376,7 +376,7 @@ public class CMixDirector : CCriticalComponent
             newMix.Accumulate(snapshot.GetMix(), 1);
         }
 
-        if (p_fadeTime == 0)
+        if (p_fadeTime == 0 || m_currentMix == null)
         {
             m_currentMix = newMix;
             newMix.Apply();
