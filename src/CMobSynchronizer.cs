@@ -74,7 +74,7 @@ public class CMobSynchronizer : CCriticalComponent
 	public void Remote_RegisterSyncedTransform(int counter, NetworkViewID vid)
 	{
 		// Dictionary.Add throws if the same ID arrives twice.
-		m_transformMap.Add(counter, vid);
+		m_transformMap.Add((short)counter, vid);
 		if (CNetwork.IsServer() && !CNetwork.IsMine(this))
 			m_transformList.Add(new CSyncedTransform(NetworkView.Find(vid).transform, vid, counter));
 	}
@@ -82,7 +82,7 @@ public class CMobSynchronizer : CCriticalComponent
     [CriticalRPC]
 	public void Remote_RemoveSyncedTransform(int counter)
 	{
-		m_transformMap.Remove(counter);
+		m_transformMap.Remove((short)counter);
 		if (CNetwork.IsServer() && !CNetwork.IsMine(this))
 			m_transformList.RemoveAll((cs) => { return cs.m_id == (short)counter; } );
 	}
