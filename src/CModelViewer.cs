@@ -47,7 +47,9 @@ public class CModelViewer : CRenderTargetWithOwnLight
 
 	public void SetBuild(CCharacterBuildDefinition build)
 	{
-		// Each call creates a new ModelPlace object.
+		// Each call replaces the previous ModelPlace object with a new one.
+		if (m_slot != null)
+			Destroy(m_slot);
 		m_slot = new GameObject("ModelPlace");
 		m_slot.transform.position = this.transform.position;
 		m_slot.transform.rotation = this.transform.rotation;
