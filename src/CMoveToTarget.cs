@@ -111,6 +111,8 @@ public class CMoveToTarget : CActorComponent {
     protected void _MoveToVector(Vector3 target)
     {
         m_posTarget = target;
+        m_hasTargetToGo = false;
+        m_goTarget = null;
         m_pathEnd = false;
         m_isMoving = true;
     }
