@@ -72,8 +72,8 @@ public class CObfuscationArea : CCriticalComponent
 			return;
 		}
 
-		// The list is not cleared here, so actors still count as inside if the area is enabled
-		// again.
+		// The list is cleared here, so actors still inside are picked up again by stay if the area
+		// is enabled again.
 		foreach(CActor a in m_actorsInside)
 		{
 			if (a == null)
@@ -87,5 +87,6 @@ public class CObfuscationArea : CCriticalComponent
 			}
 			a.ExternalExecute(new CObfuscatedStatusCmd(enviroment, false));
 		}
+		m_actorsInside.Clear();
 	}
 }
