@@ -22,7 +22,10 @@ public class CObjectSynergyObject : CPassiveSynergyObject
             return;
         CStatusPush push = m_actor.GetStatus<CStatusPush>();
         if (push == null)
+        {
+            m_alreadyHited.Clear();
             return;
+        }
         Collider[] others = Physics.OverlapSphere(transform.position, m_pushHitRadius, m_pushHitLayers.value);
         foreach (Collider c in others)
         {
