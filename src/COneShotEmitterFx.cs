@@ -27,8 +27,8 @@ public class COneShotEmitterFx : CFxInstance
         float lMaxDur = 0;
         bool lLoop = true;
 
-        // Reference to the same array, which is then filled with copies.
-        m_originalDef = m_emittersGO;
+        // Separate copy of the array, so it keeps the prefabs while m_emittersGO is filled with copies.
+        m_originalDef = (GameObject[])m_emittersGO.Clone();
         
         for (int i=0, lLen=m_emittersGO.Length; i<lLen; i++)
         {
@@ -160,7 +160,10 @@ public class COneShotEmitterFx : CFxInstance
         foreach(GameObject go in m_emittersGO)
         {
             // The resource ID is the sum of the copies' instance IDs.
-            lResult += go.GetInstanceID();
+            if (go != null)
+            {
+                lResult += go.GetInstanceID();
+            }
         }
 
         return lResult;
