@@ -340,9 +340,11 @@ public class CPCGLevel : CCriticalComponent {
 				// With rates {0, 2, 1} and a budget of 3 the total is 3, so a roll below 0.67
 				// picks length 1 and the rest picks length 2.
 				if(computedBranchChance < (currentRate / (float)totalBranchSizeRate)){
-					branches.Add(x);
-					roomCounter -= x;
-					hasSelectedSpot = true;
+					if(x > 0){
+						branches.Add(x);
+						roomCounter -= x;
+						hasSelectedSpot = true;
+					}
 					break;
 				}
 			}
