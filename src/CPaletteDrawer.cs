@@ -22,16 +22,14 @@ public class CPaletteDrawer : CWidget
 	{
 		// Only the swatch widths are counted here. The spacing is added when drawing, so it is not
 		// part of the measured width.
-		m_size.x = ScaledWidth * m_colors.Count;
-		m_size.y = ScaledHeight;
-		return m_size;
+		return new Vector2(ScaledWidth * m_colors.Count, ScaledHeight);
 	}
 
 	public override void DrawMe(ref Rect drawArea, ref Rect maskArea)
 	{
 		Rect rect = drawArea;
 		rect.y = drawArea.y + (drawArea.height - ScaledHeight) / 2;
-		rect.x = drawArea.x + (drawArea.width - m_size.x) / 2;
+		rect.x = drawArea.x + (drawArea.width - ScaledWidth * m_colors.Count) / 2;
 		rect.width = ScaledWidth;
 		rect.height = ScaledHeight;
 
