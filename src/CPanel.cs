@@ -47,6 +47,9 @@ public class CPanel : CInteractiveActor {
     }
 
     private void StartFadeOut() {
+        if (IsInvoking("Dismiss")) {
+            return;
+        }
         m_tooltip.FadeOut(m_fadeOutTime);
         // The hero stays frozen until 1.5 times the fade time has passed. For example, a 2 second
         // fade dismisses after 3 seconds.

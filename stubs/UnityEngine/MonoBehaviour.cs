@@ -75,5 +75,10 @@ namespace UnityEngine
         {
             return EngineLoop.IsInvoking(this, null);
         }
+
+        public bool IsInvoking(string methodName)
+        {
+            return EngineLoop.IsInvoking(this, methodName);
+        }
     }
 }
