@@ -23,13 +23,13 @@ public class CParentOnLocator : CBaseCmd {
 
 		if(grab!=null)
         {
-            // The object is parented under the grab locator, then the locator's local pose is
-            // reset so it sits at its parent's origin.
+            // The object is parented under the grab locator, then the object's local pose is
+            // reset so it sits at the locator's origin.
             if (m_inParent)
             {
                 m_toParent.transform.parent = grab.m_locator.transform;
-                grab.m_locator.transform.localPosition = Vector3.zero;
-                grab.m_locator.transform.localRotation = Quaternion.identity;
+                m_toParent.transform.localPosition = Vector3.zero;
+                m_toParent.transform.localRotation = Quaternion.identity;
             }
             else
             {
