@@ -29,7 +29,7 @@ public class CPartySystem : CCriticalComponent {
 		{
 			// Outside a match, each newly activated local player is handed a free hero through
 			// Dropin.
-			BackEndEvents.LocalPlayerActivated.Register((s)=>{Dropin(s.Profile);});			
+			BackEndEvents.LocalPlayerActivated.Register(OnLocalPlayerActivated);			
 		}
 		
 		if(m_goldPrefab){
@@ -59,7 +59,12 @@ public class CPartySystem : CCriticalComponent {
 	
 	void OnDestroy()
 	{
-		BackEndEvents.LocalPlayerActivated.Unregister(this.Dropin);
+		BackEndEvents.LocalPlayerActivated.Unregister(OnLocalPlayerActivated);
+	}
+	
+	private void OnLocalPlayerActivated(CGameSeat s)
+	{
+		Dropin(s.Profile);
 	}
 	
 	//////////////////////////////
