@@ -57,6 +57,10 @@ public class CPath : MonoBehaviour
 			return GetPositionByTime(p_percent * m_times[m_times.Length - 1]);
 		}
 		List<CPathNode> nodes = GetNodes(gameObject);
+		if (nodes.Count == 0)
+		{
+			return transform.position;
+		}
 		return GetPositionByTime(p_percent * nodes[nodes.Count - 1].m_time);
 	}
 
