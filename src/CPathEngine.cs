@@ -36,10 +36,13 @@ public class CPathEngine : CCriticalComponent, IPathProvider
 	}
 	public void PathComplete(Pathfinding.Path p) {
 		if (p.error) {
-			m_currentCalculatingPath.Dropp();
+			if (m_currentCalculatingPath != null) {
+				m_currentCalculatingPath.Dropp();
+			}
 			Debug.LogError("Error no path: " + p.errorLog);
+			return;
 		}
-		// Restart clears the dropped flag, so an error path still ends up marked valid.
+		// Restart clears the dropped flag, so it is reached only by paths without an error.
 		if (m_currentCalculatingPath != null) {
 			m_currentCalculatingPath.Restart();
 			m_currentCalculatingPath.SetPath(p);
