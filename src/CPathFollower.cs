@@ -38,10 +38,9 @@ public class CPathFollower : MonoBehaviour
 		}
 		else
 		{
-			// Translate uses local space, so the offset is only exact when the object is not
-			// rotated.
+			// The offset is computed in world space, so Translate is told to apply it in world space.
 			transform.Translate(
-				m_path.GetPositionByPercent(m_percent)-transform.position
+				m_path.GetPositionByPercent(m_percent)-transform.position, Space.World
 			);
 		}
 	}
