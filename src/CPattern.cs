@@ -127,14 +127,16 @@ public class CPattern
 
             // Pixels cut off by the clip are converted to texture copies and subtracted, so the
             // visible part keeps the same texel density instead of squeezing the whole pattern.
-            tempAtlas.width += (intersectedRectAbsolute.width - absoluteRect.width) / (m_base.width * scale.x);
-            tempAtlas.height += (intersectedRectAbsolute.height - absoluteRect.height) / (m_base.height * scale.y);
+            float uPerPixel = tempAtlas.width / rect.width;
+            float vPerPixel = tempAtlas.height / rect.height;
+            tempAtlas.width += (intersectedRectAbsolute.width - absoluteRect.width) * uPerPixel;
+            tempAtlas.height += (intersectedRectAbsolute.height - absoluteRect.height) * vPerPixel;
             
             // Pixels cut from the left shift the UV start by the same number of copies.
-            tempAtlas.x = (intersectedRectAbsolute.x - absoluteRect.x) / (m_base.width * scale.x);
+            tempAtlas.x = (intersectedRectAbsolute.x - absoluteRect.x) * uPerPixel;
             // UV y grows upward while screen y grows downward, so the start is measured down from
             // the top (1) by the cut top pixels, then by the visible height.
-            tempAtlas.y = 1.0f - (((intersectedRectAbsolute.y - absoluteRect.y) / (m_base.height * scale.y))) - tempAtlas.height;
+            tempAtlas.y = 1.0f - (((intersectedRectAbsolute.y - absoluteRect.y) * vPerPixel)) - tempAtlas.height;
 
             // The intersection goes back to clip-relative coordinates for drawing.
             intersectedRect.x = intersectedRectAbsolute.x - clip.x;
