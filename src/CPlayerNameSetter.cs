@@ -26,6 +26,11 @@ public class CPlayerNameSetter : MonoBehaviour
             }
         }
         for (int i = profiles.Count; i < m_labels.Count; i++)
-            m_labels[i].TextCode = "BOT";
+        {
+            if (m_labels[i] != null)
+            {
+                m_labels[i].TextCode = "BOT";
+            }
+        }
     }
 }
