@@ -6,6 +6,7 @@ using System;
 using System.Linq;
 using ICSharpCode.SharpZipLib.BZip2;
 using Newtonsoft.Json;
+using System.Runtime.Serialization;
 public class CProfileController
 {
     class CProfileFileHolder
@@ -181,6 +182,13 @@ public class CProfileController
         private	List<string> m_helpGroupNameList;
         public event Action ProfileChanged;
         private int m_evilPoints;
+        private bool m_loading;
+
+        [OnDeserializing]
+        private void OnDeserializingProfile(StreamingContext context) { m_loading = true; }
+
+        [OnDeserialized]
+        private void OnDeserializedProfile(StreamingContext context) { m_loading = false; }
         /// <summary>
         /// Json.NET uses this constructor when loading. Defaults set here stay in place for any
         /// field the saved JSON leaves out.
@@ -511,6 +519,7 @@ public class CProfileController
             get { return m_loadouts; } 
             set { m_loadouts = value; }
         }
+        [JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
         public List<EWeaponTypes> UnlockedSubClasses
         { 
             get { return m_unlockedSubClasses; }
@@ -531,7 +540,7 @@ public class CProfileController
         {
             get { return m_evilPoints; }
             set { 
-                if(value > m_evilPoints)
+                if(!m_loading && value > m_evilPoints)
                     Statistics.CareerEvil += (value - m_evilPoints);
                 
                 m_evilPoints = value;
@@ -554,7 +563,7 @@ public class CProfileController
             set { 
                 if (Statistics.CareerGoldIsSet())
                 {
-                    if (value > m_gold)
+                    if (!m_loading && value > m_gold)
                         Statistics.CareerGold += value - m_gold;
                 }
                 else
