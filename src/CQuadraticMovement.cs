@@ -88,14 +88,15 @@ public class CQuadraticMovement : CCriticalComponent {
 				}
 			} else {
 				transform.position += m_initVel * dt;
-				m_initVel = m_initVel - transform.up * m_gravity * dt;
+				m_initVel = m_initVel - Vector3.up * m_gravity * dt;
 			}	
 		}
 
 		// Checked each frame even after the flight ends, within 1.5 units ahead.
 		if (CNetwork.IsMine(this) && Physics.Raycast(transform.position, transform.forward, 1.5f, m_destroyLayer.value))
         {
-			GetComponent<CBaseEventEngine>().TriggerEvent(EEvents.QUADRATIC_MOVEMENT_END);
+			if (GetComponent<CBaseEventEngine>())
+				GetComponent<CBaseEventEngine>().TriggerEvent(EEvents.QUADRATIC_MOVEMENT_END);
 			CNetwork.Call("RPCStop", this, RPCMode.AllBuffered, transform.position);
 			if (!GetComponent<CNetworkComponent>().IsDestroyed()) {
 				CNetwork.Destroy(gameObject);
