@@ -14,9 +14,8 @@ public class CRandomCommandsInChildre : CBaseCmdUnity
         CBaseCmdUnity toReturn = null;
         do 
         {
-            // With an empty array there is nothing to choose, so this throws; if the only match is
-            // this component, the loop never ends.
-            if ( cmds.Length > 0 ) 
+            // With no command other than this component there is nothing to choose, so this throws.
+            if ( System.Array.Exists(cmds, c => c != this) ) 
             {
                 int pos = UnityEngine.Random.Range(0, cmds.Length);
                 toReturn = cmds[pos];
