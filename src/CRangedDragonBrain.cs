@@ -67,9 +67,9 @@ public class CRangedDragonBrain : CBrawlerBrain
 		m_lastFlee = Time.time;
 
 		Actor.TriggerEvent(EEvents.START_RANGED_DRAGON_FLEE);
-		// This flee lasts m_fleeColdown seconds, not m_fleeTime. StopFlee is called by name, so
+		// This flee lasts m_fleeTime seconds. StopFlee is called by name, so
 		// renaming it would break the call.
-		Invoke( "StopFlee", m_fleeColdown );
+		Invoke( "StopFlee", m_fleeTime );
 	}
 	
 	public void StopFlee()
