@@ -104,10 +104,10 @@ public class CRemapAxisComponent : CRemapComponent
 				IInputElement inputElement = dialogFuture.Value as IInputElement;
 				List<CTuple<EAxis2DDirections, IInputAxis>> list = new List<CTuple<EAxis2DDirections, IInputAxis>>
 				{
-					new CTuple<EAxis2DDirections, IInputAxis>(EAxis2DDirections.LEFT, axis.Left),
-					new CTuple<EAxis2DDirections, IInputAxis>(EAxis2DDirections.RIGHT, axis.Right),
-					new CTuple<EAxis2DDirections, IInputAxis>(EAxis2DDirections.UP, axis.Up),
-					new CTuple<EAxis2DDirections, IInputAxis>(EAxis2DDirections.DOWN, axis.Down)
+					new CTuple<EAxis2DDirections, IInputAxis>(EAxis2DDirections.LEFT, (axis != null) ? axis.Left : new CUnityNullAxis()),
+					new CTuple<EAxis2DDirections, IInputAxis>(EAxis2DDirections.RIGHT, (axis != null) ? axis.Right : new CUnityNullAxis()),
+					new CTuple<EAxis2DDirections, IInputAxis>(EAxis2DDirections.UP, (axis != null) ? axis.Up : new CUnityNullAxis()),
+					new CTuple<EAxis2DDirections, IInputAxis>(EAxis2DDirections.DOWN, (axis != null) ? axis.Down : new CUnityNullAxis())
 				};
 				CTuple<EAxis2DDirections, IInputAxis> item = new CTuple<EAxis2DDirections, IInputAxis>(this.m_dir, inputElement.AsAxis());
 				// RemoveAt uses the direction's enum value as the index, so it relies on LEFT,
