@@ -65,7 +65,8 @@ public abstract class CRemapComponent : CBaseWidgetComponent<CWidget>
 		// Waits a frame before polling, so input from the frame that opened the dialog is not
 		// read.
 		yield return null;
-		for (;;)
+		// Cancelling destroys the dialog, which ends the polling.
+		while (widget != null)
 		{
 			// Axes are checked before buttons, so an axis past 0.5 wins when both fire in the same
 			// frame.
