@@ -42,8 +42,8 @@ public class CReviveInteractOnCollision : CInteractionMode
 
             }
         }
-        // With m_maxHits of -1 this is true on the first trigger, since 0 >= -1.
-        bool l_lastHit = (m_totalHits >= m_maxHits) && m_destroyOnFinish;
+        // A negative m_maxHits never reaches a last hit, since revives are unlimited.
+        bool l_lastHit = m_maxHits > -1 && (m_totalHits >= m_maxHits) && m_destroyOnFinish;
         if ( l_lastHit )
         {
             if ( EventEngine ) EventEngine.TriggerEvent( EEvents.INTERACTION_LAST_HIT, col );
