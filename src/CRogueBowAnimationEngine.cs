@@ -456,6 +456,7 @@ public class CRogueBowAnimationEngine : CNetworkedAnimationEngine
 	{
 		GetAnimation("walk").Stop();
 		GetAnimation("grabWalk").Stop();
+		GetAnimation("tiredWalk").Stop();
 		m_tired = false;
 		
 		if (m_isWalking)
