@@ -371,11 +371,12 @@ public class CRogueClawsAnimationEngine : CNetworkedAnimationEngine
 	{
 		GetAnimation("walk").Stop();
 		GetAnimation("grabWalk").Stop();
+		GetAnimation("tiredWalk").Stop();
 		m_tired = false;
 		
 		if (m_isWalking)
 		{
-			GetAnimation("walk").Play();
+			PlayWalkAnimation();
 		}
 	}
 	
