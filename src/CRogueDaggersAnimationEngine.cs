@@ -343,7 +343,8 @@ public class CRogueDaggersAnimationEngine : CNetworkedAnimationEngine
 	}
 	
 	private void OnTiredEnd(EEvents id, object data){
-		// tiredWalk is not stopped here.
+		// Tired and grab walk clips are stopped before normal walk resumes.
+		GetAnimation("tiredWalk").Stop();
 		GetAnimation("walk").Stop();
 		GetAnimation("grabWalk").Stop();
 		m_tired = false;
@@ -400,6 +401,7 @@ public class CRogueDaggersAnimationEngine : CNetworkedAnimationEngine
 		
 		m_onMud = false;
 		if(GetAnimation("slowWalk").IsPlaying()){
+			GetAnimation("slowWalk").Stop();
 			GetAnimation("walk").Play();
 		}
 	}
