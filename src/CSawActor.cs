@@ -76,6 +76,7 @@ public class CSawActor : CActor
 	public void StartSpinning()
 	{
 		m_active = true;
+		m_up = false;
 		// Starting to spin lowers the blade; stopping raises it.
 		TriggerEvent(EEvents.SAW_DOWN);		
 	}
