@@ -9,12 +9,14 @@ public class CSawEffectEngine : CBaseEffectEngine
 	float m_timeToStartDownFx = 0.5f;
 
 	CFxOffset m_wallLoop;
+	int m_downToken;
 	public override void Awake()
 	{
 		base.Awake();
 
 		Actor.RegisterCallback(EEvents.SAW_UP, new DActorSystemEvent((id, data) =>
 			{
+				m_downToken++;
 				if (m_wallLoop != null)
 				{
 					m_wallLoop.Stop();
@@ -24,13 +26,15 @@ public class CSawEffectEngine : CBaseEffectEngine
 
 		Actor.RegisterCallback(EEvents.SAW_DOWN, new DActorSystemEvent((id, data) =>
 		{
-			// Guards against stacking loops on repeated SAW_DOWN; a SAW_UP during the delay does
-			// not cancel the pending start.
+			// Guards against stacking loops on repeated SAW_DOWN; a SAW_UP or a newer SAW_DOWN during
+			// the delay cancels the pending start.
 			if (m_wallLoop == null)
 			{
+				int token = ++m_downToken;
 				CallAsync(m_timeToStartDownFx, () =>
 					{
-						m_wallLoop = CFxManager.GetInstance().PlayLink(this, "OnSawIdle", EFxControl.NetworkedWithControlBuffered);
+						if (token == m_downToken && m_wallLoop == null)
+							m_wallLoop = CFxManager.GetInstance().PlayLink(this, "OnSawIdle", EFxControl.NetworkedWithControlBuffered);
 					});
 			}
 		}));
