@@ -30,8 +30,9 @@ public class CSeparationFilter : CSensorFilter
         Vector3 p = c.ClosestPointOnBounds(this.transform.position);
         Vector3 direction = this.transform.position - p;
 
-        // A point inside or on the bounds gives zero magnitude, and this division then yields NaN
-        // components.
+        // A point inside or on the bounds gives zero magnitude, so that collider contributes nothing.
+        if (direction.sqrMagnitude == 0f)
+            return Vector3.zero;
         Vector3 seperation = direction / Mathf.Pow(direction.magnitude, (int)m_SeparationMethod);
         return seperation;
     }
