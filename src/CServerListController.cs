@@ -327,6 +327,8 @@ public class CServerListController : CBaseWidgetComponent<CWidget>
     {
         m_currentRooms = p_rooms;
         SortRooms(p_rooms);
+        if (m_currentRooms == null)
+            return;
         m_listShower.CurrentRooms = m_currentRooms.ToList();
     }
 
