@@ -70,6 +70,6 @@ public class CShaderFx : CFxInstance
 
     protected override int SpecificGetResourceID()
     {
-        return m_material.GetInstanceID();
+        return m_material != null ? m_material.GetInstanceID() : 0;
     }
 }
