@@ -90,8 +90,12 @@ public class CSkillBaseLink : CSuperSkill2
 				continue;
 			}
 
-			// index counts only the targets that are linked. A party with more eligible players
-			// than m_maxNumberOfLinks would go past the pool.
+			// index counts only the targets that are linked. Linking stops once m_maxNumberOfLinks
+			// targets are linked, so index stays within the pool.
+			if(index >= m_maxNumberOfLinks)
+			{
+				break;
+			}
 			CNetwork.Call("RPCEnableLink", this, RPCMode.AllBuffered, index++, col.transform);
 		}
 	}
