@@ -60,14 +60,17 @@ public class CSkillCantrip : CCooldownSkill2
 	{
 		base.OnInterrupt();
 		CleanUp();
+		Actor.m_motorEngine.AddMoveVector(-m_jumpDir.normalized * m_jumpVel);
+		m_jumpVel = 0f;
 	}
 
 	protected override void OnEnd()
 	{
 		base.OnEnd();
 		CleanUp();
-		// The velocity is only removed on a normal end.
+		// The velocity is removed on a normal end as well as on an interrupt.
 		Actor.m_motorEngine.AddMoveVector(-m_jumpDir.normalized * m_jumpVel);
+		m_jumpVel = 0f;
 	}
 
 	private void CleanUp()
