@@ -98,7 +98,7 @@ public class CSkillCharge : CSuperSkill2
 		base.OnEnd();
 		m_turnSem.Unlock();
 		m_myMotorEngine.LockWalking(false);
-		// The damage area is turned off only in OnEnd. OnInterrupt leaves it on, along with the
+		// The damage area is turned off here and in OnInterrupt, along with the
 		// walking lock.
 		m_instantiatedDamageArea.SetActiveRecursively(false);
 	}
@@ -107,5 +107,7 @@ public class CSkillCharge : CSuperSkill2
 	{
 		base.OnInterrupt();
 		m_turnSem.Unlock();
+		m_myMotorEngine.LockWalking(false);
+		m_instantiatedDamageArea.SetActiveRecursively(false);
 	}
 }
