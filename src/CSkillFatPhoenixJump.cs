@@ -128,6 +128,7 @@ public class CSkillFatPhoenixJump : CClockedBrainTool, INeedTarget
 		m_jumpTimer = m_cooldown;
 		// Removes the flight speed added in SetJumpSpeed so the actor stops on landing.
 		Actor.m_motorEngine.AddMoveVector(-base.transform.forward * m_speedCount);
+		m_speedCount = 0f;
 		CAnimatedVelocity[] animatedJumpVelocity = m_animatedJumpVelocity;
 		foreach (CAnimatedVelocity cAnimatedVelocity in animatedJumpVelocity)
 		{
