@@ -42,7 +42,7 @@ public class CSkillHolyStrike : CCooldownSkill2, IRangedTool
             {
                 temp.transform.parent = base.transform;
                 // The area sits 3 units ahead of the caster in local space.
-                temp.transform.localPosition = Vector3.zero + base.transform.forward * 3f;
+                temp.transform.localPosition = Vector3.zero + Vector3.forward * 3f;
                 temp.transform.localRotation = Quaternion.identity;
                 temp.SetActiveRecursively(false);
             });
