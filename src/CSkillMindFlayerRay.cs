@@ -129,6 +129,7 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		});
 	}
 
+	[CriticalDelegate]
 	protected override void OnInterrupt()
 	{
 		base.OnInterrupt();
@@ -140,10 +141,14 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		{
 			m_target.ExternalExecute(new CRemoveTimeWarpCmd(Actor));
 		}
-		if ((bool)m_link)
+		CallAll(delegate
 		{
-			CNetwork.Destroy(m_link.gameObject);
-		}
+			if ((bool)m_link)
+			{
+				UnityEngine.Object.Destroy(m_link.gameObject);
+				m_link = null;
+			}
+		});
 	}
 
 	public override bool CanUse()
