@@ -84,9 +84,14 @@ public class CSkillShadowRun : CSuperSkill2
 	protected override void OnInterrupt()
 	{
 		base.OnInterrupt();
-		// Interrupting does not stop the coroutine, so the coroutine's own unlock at the end still
-		// runs.
-		m_semaphore2.Unlock();
+		// Interrupting stops the coroutine, so the coroutine's own unlock at the end does not run.
+		if (m_jumping)
+		{
+			StopCoroutine("Jumping");
+			m_jumping = false;
+			m_semaphore2.Unlock();
+			Actor.RemoveThisStatusOnly(m_inv);
+		}
 	}
 
 	/// <summary>
