@@ -49,7 +49,7 @@ public class CSkillSpawnMiniMe : CClockedBrainTool
 	public override bool CanUse()
 	{
 		// Vai usar?
-		Collider[] cols = Physics.OverlapSphere( transform.position, 7.0f, 1 << CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue());
+		Collider[] cols = Physics.OverlapSphere( transform.position, 7.0f, CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue());
 		if(cols.Length > 3)
 			return false;
 
