@@ -33,6 +33,7 @@ public class CSnakeActor : CActor
     private EDirection m_direction;
     private CJezzBallRide m_ride;
     private bool m_activated;
+    private bool m_swallowPending;
     private List<CActor> m_devouredPlayers = new List<CActor>();
 
     private void Start()//Do Server
@@ -87,7 +88,7 @@ public class CSnakeActor : CActor
             }
             // Exactly one hit player triggers a swallow; the hit list is cleared once a new target
             // is picked, so the same contact does not fire again.
-            if (m_playersInteract && m_playersInteract.GetHitted().Length == 1)
+            if (!m_swallowPending && m_playersInteract && m_playersInteract.GetHitted().Length == 1)
             {
                 ChangeTarget();
             }
@@ -123,6 +124,7 @@ public class CSnakeActor : CActor
             return;
         }
 
+        m_swallowPending = true;
         EventEngine.TriggerEvent(EEvents.ON_START_ATTACKING);
 
         // Deferred with a zero delay, so the swallow runs on a later tick than the attack event.
@@ -165,6 +167,7 @@ public class CSnakeActor : CActor
                     // which runs the ON_ZERO_LIFE path.
                     this.ExternalExecute(new CDamageCmd(this, 10000));
                 }
+                m_swallowPending = false;
             });
         
     }
@@ -184,7 +187,7 @@ public class CSnakeActor : CActor
         CJezzWallActor hitTarget = col.GetComponent<CJezzWallActor>();
         if (hitTarget)
         {
-            this.ExternalExecute(new CDamageCmd(hitTarget, 10000));
+            hitTarget.ExternalExecute(new CDamageCmd(this, 10000));
         }
     }
 
