@@ -59,8 +59,8 @@ public class CSnakeEffectEngine : CEnemyEffectEngine
                 break;
         }
 
-        // Replaces the stored handle without stopping the previous song. Only the song started
-        // last is stopped by CleanUp.
+        // Stops any previous song before storing the new handle, so CleanUp stops the one playing.
+        StopAndClear(ref m_proximitySong);
         m_proximitySong = PlayLink(songId, EFxControl.NetworkedWithControl);
     }
 
