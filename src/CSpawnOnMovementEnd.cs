@@ -35,7 +35,7 @@ public class CSpawnOnMovementEnd : CCriticalComponent {
 				// offsets -45, 0 and +45.
 				Vector3 rot = m_reverse ? -t.rotation.eulerAngles : t.rotation.eulerAngles;
 				Quaternion newRot = (m_projectiles>1)?
-					Quaternion.Euler(rot.x, rot.y+i*m_angleRange/(m_projectiles-1)-m_angleRange/2, rot.z)
+					Quaternion.Euler(rot.x, rot.y+(i*m_angleRange/(m_projectiles-1)-m_angleRange/2)*Mathf.Rad2Deg, rot.z)
 						: Quaternion.Euler(rot.x, rot.y, rot.z);
 				// Only the server spawns children, and each gets only the distance the parent has
 				// left to travel.
