@@ -12,10 +12,11 @@ public class CSpawnerBlockFilter : CSensorFilter
 
     public override void HandleInformation(Collider[] p_colliders)
     {
-        // The block flag clears only on an empty scan; colliders that are all dead or have no
-        // CGPLife leave it as it was.
+        // The block flag is set only when the scan holds a collider with a living CGPLife;
+        // colliders that are all dead or have no CGPLife clear it.
         if (p_colliders.Length > 0)
         {
+            m_block = false;
             foreach (Collider c in p_colliders)
             {
                 CGPLife l = c.GetComponent<CGPLife>();
