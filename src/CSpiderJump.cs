@@ -98,6 +98,11 @@ public class CSpiderJump : CClockedBrainTool {
     }
 
     protected override void OnInterrupt() {
+        if (m_isJumping) {
+            Actor.m_motorEngine.AddMoveVector(-Actor.transform.forward * m_speedCount);
+            m_isJumping = false;
+        }
+        m_range = m_maxRange;
         m_turnSem.Unlock();
         if (m_reducedCollider) {
             Actor.m_motorEngine.RaiseCollider(false);
