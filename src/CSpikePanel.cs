@@ -99,6 +99,7 @@ public class CSpikePanel : CCriticalComponent
         if (m_state == EStates.LOADING)
         {
             m_state = EStates.WORKING_UP;
+            m_spikes.GetComponent<CInteractOnCollison>().ClearHitted();
             m_spikes.enabled = true;
         }
     }
