@@ -30,8 +30,8 @@ public class CSplashInteractOnCollision : CInteractionMode
 				if ( EventEngine ) EventEngine.TriggerEvent( EEvents.INTERACTION_HIT, col );
 			}
 		}
-		// m_maxHits of -1 makes this true at once, destroying the object on its first trigger.
-		if (m_totalHits >= m_maxHits && m_destroyOnFinish)
+		// m_maxHits of -1 means unlimited hits, so the object is never destroyed here.
+		if (m_maxHits > -1 && m_totalHits >= m_maxHits && m_destroyOnFinish)
 		{
 			CNetwork.Destroy(gameObject);
 			if ( EventEngine ) EventEngine.TriggerEvent( EEvents.INTERACTION_LAST_HIT, col );
