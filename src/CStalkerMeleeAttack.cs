@@ -34,6 +34,7 @@ public class CStalkerMeleeAttack : CClockedBrainTool, IRangedTool {
             // Relies on CanUse having found a target; a null target here would throw.
             Actor.InstantLookAt(m_target.transform.position);
         }
+        m_colliderFix = GetComponent<CharacterController>().center.y;
         m_semaphore.Lock();
     }
 
