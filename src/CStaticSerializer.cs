@@ -34,7 +34,7 @@ public class CStaticSerializer {
 	//-------------------------------------------------------//
 	
 	public static void SerializeCCriticalComponent(object p_component, CCriticalBitStream p_bs, Stack<NetworkViewID> p_stack) {
-		SerializeGameObject((GameObject)(p_component), p_stack);
+		SerializeCCriticalComponent((CCriticalComponent)(p_component), p_bs, p_stack);
 	}
 	
 	public static void SerializeCCriticalComponent(CCriticalComponent p_component, CCriticalBitStream p_bs, Stack<NetworkViewID> p_stack) {
