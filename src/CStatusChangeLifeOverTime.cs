@@ -42,8 +42,8 @@ public class CStatusChangeLifeOverTime : CTimeBasedStatus, IClockedStatus
                 }
                 else
                 {
-                    // Negative per-second values are passed as negative damage amounts.
-                    this.m_actor.ExternalExecute(new CDamageCmd(this.Source, this.m_lifeChangePerSecond / 4));
+                    // Negative per-second values are passed as positive damage amounts.
+                    this.m_actor.ExternalExecute(new CDamageCmd(this.Source, -this.m_lifeChangePerSecond / 4));
                 }
 
                 this.m_timer = 0.0f;
