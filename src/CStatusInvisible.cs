@@ -7,6 +7,7 @@ using UnityEngine;
 public class CStatusInvisible : CTimeBasedStatus
 {
 	bool m_invisible;
+	int m_hideRequest;
 
 	/// <summary>
 	/// This is the delay in seconds before the actor turns invisible again. The constructor
@@ -49,8 +50,12 @@ public class CStatusInvisible : CTimeBasedStatus
 	
 	void BecameInvisible(EEvents id, object data)
 	{
-		// The hide is delayed, so a hide scheduled earlier can still run after a reveal.
+		// The hide is delayed; a reveal in the meantime cancels it.
+		int request = m_hideRequest;
 		m_actor.CallAsync(m_timeToBecameInvisibleAfterAttack, () => { 
+				if (request != m_hideRequest)
+					return;
+				
 				CBaseEffectEngine engine = m_actor.GetComponent<CBaseEffectEngine>();
 				
 				if (engine)
@@ -67,6 +72,7 @@ public class CStatusInvisible : CTimeBasedStatus
 		if (engine)
 			engine.BecameVisible();
 			
+		m_hideRequest++;
 		m_invisible = false;
 	}
 	
