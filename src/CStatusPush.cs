@@ -88,7 +88,7 @@ public class CStatusPush : CBaseStatus, IClockedStatus
     }
     public override void OnExitFocus()
     {
-        if (m_remainingPower > 0)
+        if (m_remainingPower > 0 && m_motorEngine != null)
             m_motorEngine.AddMoveVector(-m_remainingPower * GetDirection());
 
         m_rules.Unlock();
