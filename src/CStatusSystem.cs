@@ -185,7 +185,7 @@ public class CStatusSystem : CActorComponent
     {
         // Sorts by priority descending; on ties the previous focus holder stays ahead, so an equal
         // newcomer never steals focus.
-        CBaseStatus oldFirst = list[0];
+        CBaseStatus oldFirst = FirstNotDone(list, list.Count - 1);
 
         list.Sort(delegate(CBaseStatus s1, CBaseStatus s2) {
             int ret = s2.GetPriority().CompareTo(s1.GetPriority());
@@ -199,12 +199,23 @@ public class CStatusSystem : CActorComponent
             return ret;
         });
 
-        // Focus moves only when the head changed, so the effect is never applied twice.
-        if (list[0] != oldFirst)
+        // Focus moves only when the first unfinished entry changed, so the effect is never applied twice.
+        CBaseStatus newFirst = FirstNotDone(list, list.Count);
+        if (newFirst != oldFirst)
         {
-            oldFirst._OnExitFocus();
-            list[0]._OnEnterFocus();
+            if (oldFirst != null)
+                oldFirst._OnExitFocus();
+            if (newFirst != null)
+                newFirst._OnEnterFocus();
         }
+    }
+
+    private static CBaseStatus FirstNotDone(List<CBaseStatus> list, int count)
+    {
+        for (int i = 0; i < count; i++)
+            if (!list[i]._IsDone())
+                return list[i];
+        return null;
     }
 
     private void ReorganizeForDone(List<CBaseStatus> list)
