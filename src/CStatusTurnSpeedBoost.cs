@@ -7,8 +7,8 @@ public class CStatusTurnSpeedBoost : CTimeBasedStatus
 	/// </summary>
 	protected float m_power;
     /// <summary>
-    /// Exit restores this snapshot rather than subtracting power; overlapping boosts ending out of
-    /// order restore whichever speed was captured.
+    /// Turn speed captured on enter; exit subtracts power instead of restoring it, so overlapping
+    /// boosts may end in any order.
     /// </summary>
     protected float m_originalTurnSpeed;
 	
@@ -29,7 +29,7 @@ public class CStatusTurnSpeedBoost : CTimeBasedStatus
     public override void OnExitFocus()
     {
         CBaseMotorEngine engine = m_actor.GetComponent<CBaseMotorEngine>();
-        engine.SetTurningSpeed(m_originalTurnSpeed);
+        engine.AffectTurnSpeed(-m_power);
     }
 
     public override float GetPriority()
