@@ -56,4 +56,11 @@ public class CStepingMotorEngine : CBaseMotorEngine
         // the timer goes past it, with no initial pause.
         m_stepCount = m_stepSpacing;
     }
+
+    public override void StopMoving()
+    {
+        base.StopMoving();
+        // Stopping ends the current step, so the next start begins with a fresh one.
+        m_stepping = false;
+    }
 }
