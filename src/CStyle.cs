@@ -13,7 +13,7 @@ public class CStyle : MonoBehaviour
         {
             // Rejects assigning itself, the current parent again, or a style whose parent is
             // already this one, so a direct two-style loop is never formed.
-            if (value.Parent == this || Parent == value || value == this)
+            if (value != null && (value.Parent == this || Parent == value || value == this))
                 return;
             m_parent = value;
         }
