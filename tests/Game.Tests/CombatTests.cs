@@ -254,6 +254,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TwoHordesOfTheAiDirectorKeepToTheBalancesMaximumOfBrawlers()
+        {
+            CGameSeat seat = EnterLevel(0);
+            StopTheBots();
+            m_faults.Clear();
+
+            // Two hordes on a budget of three (a brawler costs 1): the first brings three, the second only the one
+            // that the balance's global maximum of four still allows.
+            CDMMain director = CDMMain.GetDMModule<CDMMain>();
+            Assert.Equal(3, director.SpawnMonsterGroup(ESpawnOrigin.HORDE, InFrontOf(seat.GameplayInfo.Hero, 10f), 3, 0f).Count);
+            EngineLoop.Run(5);
+            Assert.Single(director.SpawnMonsterGroup(ESpawnOrigin.HORDE, InFrontOf(seat.GameplayInfo.Hero, 10f), 3, 0f));
+            EngineLoop.Run(5);
+            Assert.Equal(4, Object.FindObjectsOfType(typeof(CEnemyActor)).Length);
+            Assert.Empty(m_faults);
+        }
+
+        [Fact]
         public void ABrawlerWalksUpToTheHeroAndHitsItThroughItsTree()
         {
             CGameSeat seat = EnterLevel(0);
