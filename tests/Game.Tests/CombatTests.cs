@@ -352,5 +352,27 @@ namespace Game.Tests
             Assert.False(bot.Running);
             Assert.Empty(m_faults);
         }
+
+        [Fact]
+        public void AConfusedHeroSwingsItsAttackWithTheSkillButton()
+        {
+            CGameSeat seat = EnterLevel(0);
+            CHeroActor hero = seat.GameplayInfo.Hero;
+            StopTheBots();
+            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), hero.transform.position + hero.transform.forward * 2f, Quaternion.identity);
+            CGPLife life = enemy.GetComponent<CGPLife>();
+            EngineLoop.Run(2);
+            int full = life.GetLife();
+
+            // Confused (its effect's art is not stored), the buttons are remapped: the skill button swings the hammer
+            // at the brawler in front.
+            hero.ExternalExecute(new CConfusionStatusCmd(enemy.GetComponent<CActor>(), false, 10f));
+            EngineLoop.Step();
+            m_faults.Clear();
+            Session.Press(KeyCode.Q, 3);
+            EngineLoop.Run(30);
+            Assert.Contains(full - life.GetLife(), new[] { 14, 28 });
+            Assert.Empty(m_faults);
+        }
     }
 }
