@@ -127,6 +127,46 @@ namespace Game.Tests
             Assert.Throws<CNoFreeSeatException>(() => CGameController.GetInstance().ReserveLocalGameSeat(seats[0].Profile));
         }
 
+        // The profile the shown input dialog asks for.
+        private static string InputDialogAsks()
+        {
+            GameObject dialog = GameObject.Find("selectInputDialog(Clone)");
+            Assert.True(dialog != null, "no input dialog shown");
+            return dialog.GetComponent<CWidget>().FindTagged<CLabel>("msg").TextCode.ToString();
+        }
+
+        [Fact]
+        public void TwoLostPadsAreEachOfferedANewInputInTurn()
+        {
+            CGameSeat[] seats = StartProgram();
+            CProfileController.GetInstance().CreateProfile("Bob");
+            CProfileController.GetInstance().CreateProfile("Cid");
+            Session.JoinWithTheKeyboard();
+            for (uint pad = 0; pad < 2; pad++)
+            {
+                NativeMethods.ConnectPad(pad, true);
+                Session.PressPad(pad, 0);
+                Session.PressPad(pad, 0);
+                for (uint line = 0; line <= pad; line++)
+                {
+                    Session.PushPadDown(pad);
+                }
+                Session.PressPad(pad, 0);
+            }
+            Assert.Equal(new[] { "Ann", "Bob", "Cid" }, seats.Select(s => s.Profile.ProfileName()));
+
+            // Bob's pad is unplugged, then Cid's while Bob is being asked; Bob declines and Cid is asked next.
+            NativeMethods.ConnectPad(0, false);
+            EngineLoop.Run(5);
+            Assert.Equal("<Bob", InputDialogAsks());
+            NativeMethods.ConnectPad(1, false);
+            EngineLoop.Run(5);
+            Assert.Equal("<Bob", InputDialogAsks());
+            Session.Click(Session.Shown<CWidget>("btnCancelInputDialog"));
+            EngineLoop.Run(30);
+            Assert.Equal("<Cid", InputDialogAsks());
+        }
+
         [Fact]
         public void AGatedCampaignOpensThePassportShopAndDmtStartsAMatchInTheLobby()
         {
