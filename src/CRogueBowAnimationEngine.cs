@@ -461,7 +461,7 @@ public class CRogueBowAnimationEngine : CNetworkedAnimationEngine
 		
 		if (m_isWalking)
 		{
-			GetAnimation("walk").Play();
+			PlayWalkAnimation();
 		}
 	}
 	
@@ -541,6 +541,7 @@ public class CRogueBowAnimationEngine : CNetworkedAnimationEngine
 		
 		if (GetAnimation("slowWalk").IsPlaying())
 		{
+			GetAnimation("slowWalk").Stop();
 			GetAnimation("walk").Play();
         }
     }
