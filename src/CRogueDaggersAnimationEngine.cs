@@ -343,13 +343,13 @@ public class CRogueDaggersAnimationEngine : CNetworkedAnimationEngine
 	}
 	
 	private void OnTiredEnd(EEvents id, object data){
-		// Tired and grab walk clips are stopped before normal walk resumes.
+		// Tired and grab walk clips are stopped before the walk clip that fits resumes.
 		GetAnimation("tiredWalk").Stop();
 		GetAnimation("walk").Stop();
 		GetAnimation("grabWalk").Stop();
 		m_tired = false;
 		if(m_isWalking){
-			GetAnimation("walk").Play();
+			PlayWalkAnimation();
 		}
 	}
 	
