@@ -392,6 +392,7 @@ public class CMageAnimationEngine : CNetworkedAnimationEngine
 		m_onMud = false;
 		if (GetAnimation("slowWalk").IsPlaying())
 		{
+			GetAnimation("slowWalk").Stop();
 			GetAnimation("walk").Play();
 		}
 	}
