@@ -381,6 +381,7 @@ public class CRogueMatchlockAnimationEngine : CNetworkedAnimationEngine
 		
 		m_onMud = false;
 		if(GetAnimation("slowWalk").IsPlaying()){
+			GetAnimation("slowWalk").Stop();
 			GetAnimation("walk").Play();
 		}
 	}
