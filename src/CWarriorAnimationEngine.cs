@@ -351,6 +351,7 @@ public class CWarriorAnimationEngine : CNetworkedAnimationEngine {
 		m_onMud = false;
 		if (GetAnimation("slowWalk").IsPlaying())
 		{
+			GetAnimation("slowWalk").Stop();
 			GetAnimation ("walk").Play ();
 		}
 	}
