@@ -223,6 +223,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void SavedEvilPointsCountOnceInTheCareerEvilLoadedAtTheNextStart()
+        {
+            Session.StartToMainMenu();
+            IProfile bob = CProfileController.GetInstance().CreateProfile("Bob");
+            bob.EvilPoints = 40;
+            CProfileController.GetInstance().WriteToDisk(bob);
+            Session.Restart();
+
+            Session.StartToMainMenu();
+            IProfile saved = CProfileController.GetInstance().GetAllProfiles().Single();
+            Assert.Equal(40, saved.EvilPoints);
+            Assert.Equal(40, saved.Statistics.CareerEvil);
+        }
+
+        [Fact]
         public void ShippedTextsCoverTheStartAndMainMenuViewsInEverySupportedCulture()
         {
             string[] views = { "Splashs/DungeonLandPresentation", "MainMenu", "PlayOptions", "BlockOptions", "DifficultyOptions", "ServerList", "GameOptions", "ControlsOverlay", "RemapDialog", "SelectProfileNew", "CreateNewProfile", "selectInputDialog", "confirmationDialog", "MessageBox", "PartyProfileWindow", "StarsTutorial" };
