@@ -165,6 +165,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void FirstMainSnapshotFadesTheMixInWhenNoDefaultSnapshotIsSet()
+        {
+            GameObject sound = new GameObject("Sound");
+            sound.SetActive(false);
+            sound.AddComponent<NetworkView>();
+            sound.AddComponent<CFMODManager>();
+            CMixDirector mix = sound.AddComponent<CMixDirector>();
+            Child<CSnapshot>(sound, "Splash Screen").m_snapInfo.m_masterVolume = 0.8f;
+            sound.SetActive(true);
+            EngineLoop.Step();
+
+            // As the splash state does, with the snapshot's own enter fade.
+            CMixDirector.LoadMainSnapshot("Splash Screen");
+            EngineLoop.Run(60);
+
+            float[] volumes = mix.m_currentMix.GetVolumes();
+            Assert.Equal(0.8f, volumes[volumes.Length - 1], 3);
+        }
+
+        [Fact]
         public void SoundEventsMusicCuesAndMixSnapshotsStartAndStopThroughFmod()
         {
             // The shipped bank, and a music project with the cues the scene's themes name.
