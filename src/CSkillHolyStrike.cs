@@ -100,6 +100,13 @@ public class CSkillHolyStrike : CCooldownSkill2, IRangedTool
         this.m_instantiatedDamageArea.SetActiveRecursively(false);
     }
 
+    protected override void OnInterrupt()
+    {
+        base.OnInterrupt();
+        this.m_myMotorEngine.LockWalking(false);
+        this.m_instantiatedDamageArea.SetActiveRecursively(false);
+    }
+
     public float GetRange()
     {
         return 5f;
