@@ -374,5 +374,23 @@ namespace Game.Tests
             Assert.Contains(full - life.GetLife(), new[] { 14, 28 });
             Assert.Empty(m_faults);
         }
+
+        [Fact]
+        public void ADamageOverTimeTakesLifeFromABrawlerEveryQuarterSecond()
+        {
+            CGameSeat seat = EnterLevel(0);
+            CHeroActor hero = seat.GameplayInfo.Hero;
+            StopTheBots();
+            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), hero.transform.position + Vector3.left * 8f, Quaternion.identity);
+            CGPLife life = enemy.GetComponent<CGPLife>();
+            EngineLoop.Run(2);
+            m_faults.Clear();
+
+            // 20 a second for two seconds, dealt a quarter at a time: a second takes three blows of 5 off the brawler.
+            enemy.GetComponent<CActor>().ExternalExecute(new CDamageOverTimeCmd(hero, 20, 2f, false));
+            EngineLoop.Run(60);
+            Assert.Equal(life.GetMaxLife() - 15, life.GetLife());
+            Assert.Empty(m_faults);
+        }
     }
 }
