@@ -123,9 +123,8 @@ public class CPartySystem : CCriticalComponent {
 	[CriticalRPC]
 	protected void _Spawn(int seat, Vector3 pos, GameObject toDestroy)
 	{
-		// Uses the server-ordered seat list, while SetHero and SpawnDropinPlayer index
-		// GetAllGameSeats with the same seat number.
-		CGameSeat s = CGameController.GetInstance().GetServerOrderedGameSeats()[seat];
+		// The seat number is the server position, as in SetHero and SpawnDropinPlayer.
+		CGameSeat s = CGameController.GetInstance().GetSeatOnServerPos(seat);
 		CNetwork.Destroy(toDestroy);
 		s.GameplayInfo.Hero = s.BuildDefinition.Build(pos, true).GetComponent<CHeroActor>();
 		s.GameplayInfo.Hero.GetComponent<CHeroInputBrain>().SetProfile(s.Profile);
