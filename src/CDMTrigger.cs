@@ -9,9 +9,8 @@ public class CDMTrigger : MonoBehaviour {
 
     void OnTriggerEnter(Collider col)
     {
-        // Exact equality of the layer with the repository value, so it must be a single layer
-        // index, not a mask.
-        if (col.gameObject.layer == CGameDirector.GetInstance().GetLayerRepository().GetPlayerLayersValue())
+        // The repository value is a mask of the player layers.
+        if (((1 << col.gameObject.layer) & CGameDirector.GetInstance().GetLayerRepository().GetPlayerLayersValue()) != 0)
         {
             Destroy(this.gameObject);
         }
