@@ -185,7 +185,10 @@ public class CFxSurrogate : CCriticalComponent
 	[CriticalRPC]
 	protected void _SetIntensity(float p_intensity)
 	{
-		m_pack.SetIntensity(p_intensity);
+		if(m_pack != null)
+		{
+			m_pack.SetIntensity(p_intensity);
+		}
 	}
 
 	/// <summary>
@@ -195,7 +198,10 @@ public class CFxSurrogate : CCriticalComponent
 	[CriticalRPC]
 	protected void _FadeOut(float p_time)
 	{
-		m_pack.FadeOut(p_time);
+		if(m_pack != null)
+		{
+			m_pack.FadeOut(p_time);
+		}
 	}
 
 	/// <summary>
@@ -206,6 +212,9 @@ public class CFxSurrogate : CCriticalComponent
 	[CriticalRPC]
 	protected void _Fade(float p_time, float p_intensity)
 	{
-		m_pack.Fade(p_time, p_intensity);
+		if(m_pack != null)
+		{
+			m_pack.Fade(p_time, p_intensity);
+		}
 	}
 }
