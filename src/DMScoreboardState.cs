@@ -259,14 +259,14 @@ public class CDMScoreboardState : CBaseGameState
     }
 
     /// <summary>
-    /// The index is a frame position and is also used to index the server-ordered seats.
+    /// The index is a frame position, which is the seat's server position.
     /// </summary>
     protected void CButtonEvent_continue(CButtonEvent ev, int index)
     {
         ev.Skip();
         ChangeToCancelFace(index);
 
-        CGameSeat seat = CGameController.GetInstance().GetServerOrderedGameSeats()[index];
+        CGameSeat seat = CGameController.GetInstance().GetSeatOnServerPos(index);
 
         CNetwork.Call("SetHeroReady", this, RPCMode.Server, index, true);
         CNetwork.Call("Vote", this, RPCMode.Server, EVote.CONTINUE, seat.Profile.GetGUID());
@@ -277,7 +277,7 @@ public class CDMScoreboardState : CBaseGameState
         ev.Skip();
         ChangeToCancelFace(index);
 
-        CGameSeat seat = CGameController.GetInstance().GetServerOrderedGameSeats()[index];
+        CGameSeat seat = CGameController.GetInstance().GetSeatOnServerPos(index);
 
         CNetwork.Call("SetHeroReady", this, RPCMode.Server, index, true);
         CNetwork.Call("Vote", this, RPCMode.Server, EVote.LOBBY, seat.Profile.GetGUID());
@@ -291,7 +291,7 @@ public class CDMScoreboardState : CBaseGameState
     {
         ev.Skip();
         ChangeToBotFace(index);
-        CGameSeat seat = CGameController.GetInstance().GetServerOrderedGameSeats()[index];
+        CGameSeat seat = CGameController.GetInstance().GetSeatOnServerPos(index);
         CNetwork.Call("RemoveVoter", this, RPCMode.Server, seat.Profile.GetGUID());
         CGameController.GetInstance().DeactivateSeat(seat, EDeactivationReason.PLAYER_CHOICE);
     }
@@ -300,7 +300,7 @@ public class CDMScoreboardState : CBaseGameState
     {
         ev.Skip();
         ChangeToPlayerFace(index);
-        CGameSeat seat = CGameController.GetInstance().GetServerOrderedGameSeats()[index];
+        CGameSeat seat = CGameController.GetInstance().GetSeatOnServerPos(index);
         CNetwork.Call("SetHeroReady", this, RPCMode.Server, index, false);
         CNetwork.Call("Vote", this, RPCMode.Server, EVote.NONE, seat.Profile.GetGUID());
     }
