@@ -79,10 +79,10 @@ namespace Game.Tests
             }
         }
 
-        // A brawler as the AI director spawns one, from a horde (awake once its summoning ends).
-        private static GameObject SpawnBrawler(Vector3 at)
+        // A brawler as the AI director spawns one: from a horde (awake once its summoning ends), or idle where asked.
+        private static GameObject SpawnBrawler(Vector3 at, ESpawnOrigin origin = ESpawnOrigin.HORDE)
         {
-            return CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.HORDE, (GameObject)Resources.Load("Enemies/Brawler"), at, Quaternion.identity);
+            return CDMMain.GetDMModule<CDMMain>().SpawnCreep(origin, (GameObject)Resources.Load("Enemies/Brawler"), at, Quaternion.identity);
         }
 
         // Where the player's hero turns when it attacks: towards the cursor on the floor.
@@ -102,7 +102,7 @@ namespace Game.Tests
             m_faults.Clear();
             // A brawler two steps to the hero's left; the player points the mouse at it.
             Vector3 left = hero.transform.position + Vector3.left * 2f;
-            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), left, Quaternion.identity);
+            GameObject enemy = SpawnBrawler(left, ESpawnOrigin.IDLE);
             CEnemyActor brawler = enemy.GetComponent<CEnemyActor>();
             CGPLife life = enemy.GetComponent<CGPLife>();
             EngineLoop.Run(2);
@@ -149,7 +149,7 @@ namespace Game.Tests
             StopTheBots();
             CGPLife life = hero.GetComponent<CGPLife>();
             CPartySystem party = CGameDirector.GetInstance().GetPartySystem();
-            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), InFrontOf(hero, 2f), Quaternion.identity);
+            GameObject enemy = SpawnBrawler(InFrontOf(hero, 2f), ESpawnOrigin.IDLE);
             m_faults.Clear();
             Assert.Equal(1, party.GetActualTickets());
 
@@ -359,7 +359,7 @@ namespace Game.Tests
             CGameSeat seat = EnterLevel(0);
             CHeroActor hero = seat.GameplayInfo.Hero;
             StopTheBots();
-            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), hero.transform.position + hero.transform.forward * 2f, Quaternion.identity);
+            GameObject enemy = SpawnBrawler(hero.transform.position + hero.transform.forward * 2f, ESpawnOrigin.IDLE);
             CGPLife life = enemy.GetComponent<CGPLife>();
             EngineLoop.Run(2);
             int full = life.GetLife();
@@ -381,7 +381,7 @@ namespace Game.Tests
             CGameSeat seat = EnterLevel(0);
             CHeroActor hero = seat.GameplayInfo.Hero;
             StopTheBots();
-            GameObject enemy = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.IDLE, (GameObject)Resources.Load("Enemies/Brawler"), hero.transform.position + Vector3.left * 8f, Quaternion.identity);
+            GameObject enemy = SpawnBrawler(hero.transform.position + Vector3.left * 8f, ESpawnOrigin.IDLE);
             CGPLife life = enemy.GetComponent<CGPLife>();
             EngineLoop.Run(2);
             m_faults.Clear();
