@@ -391,7 +391,8 @@ public class CTabOrganizer : CWidget
 		m_tr.width = m_trr.x - m_tr.x;
 		m_tr.height = (m_top.m_base != null ? m_top.m_base.height : m_margin.y) * m_borderScale.y;
 
-		if (DrawTabs)
+		bool splitTop = DrawTabs && Selection >= 0 && Selection < m_tabs.Count;
+		if (splitTop)
 		{
 			// The top border is split around the selected tab so the open-border pieces can join
 			// it to the page below. Selection must be a valid index here.
@@ -419,12 +420,14 @@ public class CTabOrganizer : CWidget
 			m_tobmr.height = (m_topOpenBorderMiddle.m_base != null ? m_topOpenBorderMiddle.m_base.height : m_tr2.height) * m_borderScale.y;
 		}
 
-		// This recomputes the full-width top edge after the split above. m_tr is therefore drawn
-		// across the whole top, and m_tr2 repeats its right part.
-		m_tr.y = m_tlr.y;
-		m_tr.x = m_tlr.xMax;
-		m_tr.width = m_trr.x - m_tr.x;
-		m_tr.height = (m_top.m_base != null ? m_top.m_base.height : m_margin.y) * m_borderScale.y;
+		// Without the split, the top edge spans the whole width.
+		if (!splitTop)
+		{
+			m_tr.y = m_tlr.y;
+			m_tr.x = m_tlr.xMax;
+			m_tr.width = m_trr.x - m_tr.x;
+			m_tr.height = (m_top.m_base != null ? m_top.m_base.height : m_margin.y) * m_borderScale.y;
+		}
 
 		m_blr.x = drawArea.x;
 		m_blr.width = (m_bottomLeft.m_base != null ? m_bottomLeft.m_base.width : m_margin.x) * m_borderScale.x;
@@ -461,7 +464,7 @@ public class CTabOrganizer : CWidget
 		m_right.Draw (ref m_rr, ref m_borderScale, ref m_color, ref CURRENT_CLIP);
 		m_top.Draw (ref m_tr, ref m_borderScale, ref m_color, ref CURRENT_CLIP);
 
-		if (DrawTabs)
+		if (splitTop)
 		{
 			m_top.Draw (ref m_tr2, ref m_borderScale, ref m_color, ref CURRENT_CLIP);
 			m_topOpenBorderMiddle.Draw (ref m_tobmr, ref m_borderScale, ref m_color, ref CURRENT_CLIP);
