@@ -61,17 +61,29 @@ public class CTankAnimationEngine : CNetworkedAnimationEngine
             // Keeps the current gait but moves it onto the clip set that matches the new shield
             // state.
             if (m_shielded)
-                GetAnimation(m_walking ? "shieldWalk" : "shieldIdle").Play();
+            {
+                GetAnimation("noShieldWalk").Stop();
+                GetAnimation("noShieldIdle").Stop();
+                GetAnimation("shieldIdle").Play();
+                if (m_walking)
+                    GetAnimation("shieldWalk").Play();
+            }
             else
-                GetAnimation(m_walking ? "noShieldWalk" : "noShieldIdle").Play();
+            {
+                GetAnimation("shieldWalk").Stop();
+                GetAnimation("shieldIdle").Stop();
+                GetAnimation("noShieldIdle").Play();
+                if (m_walking)
+                    GetAnimation("noShieldWalk").Play();
+            }
         }
     }
 
     private void OnStartWalkingCallback(EEvents id, object data)
     {
         m_walking = true;
-        // Walk start and stop must use the same m_shielded state to end the same clip. A shield
-        // change in between leaves the other clip playing.
+        // Walk start and stop use the same m_shielded state to end the same clip; a shield change
+        // in between moves the walk onto the other clip set.
         if (m_shielded)
             GetAnimation("shieldWalk").Play();
         else
@@ -104,14 +116,19 @@ public class CTankAnimationEngine : CNetworkedAnimationEngine
     }
 
     /// <summary>
-    /// Plays the break, swaps idles, and then clears the flag so later handlers use the no-shield
-    /// clips.
+    /// Plays the break, swaps idles (and the walk while walking), and then clears the flag so later
+    /// handlers use the no-shield clips.
     /// </summary>
     private void OnShieldBreaked(EEvents id, object data)
     {
         GetAnimation("shieldBreak").Play();
         GetAnimation("shieldIdle").Stop();
         GetAnimation("noShieldIdle").Play();
+        if (m_walking)
+        {
+            GetAnimation("shieldWalk").Stop();
+            GetAnimation("noShieldWalk").Play();
+        }
         m_shielded = false;
     }
 
