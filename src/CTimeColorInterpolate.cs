@@ -21,7 +21,7 @@ public class CTimeColorInterpolate : CCriticalComponent
             renderer.material.color = Color.Lerp(m_color1, m_color2, m_timer / m_time);
         }
 
-        if(m_alphaAnimate && renderer.material.HasProperty("_Cutoff")) {
+        if(m_alphaAnimate && renderer && renderer.material.HasProperty("_Cutoff")) {
             // The cutoff reaches 0 at half of m_time and goes negative after that. For example, at
             // m_timer = m_time/4 it is 0.5.
             renderer.material.SetFloat("_Cutoff",1 - 2 * m_timer / m_time);
