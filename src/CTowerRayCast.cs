@@ -57,7 +57,7 @@ public class CTowerRayCast : CCriticalComponent
 
                 CQuadraticMovement qm = created.GetComponent<CQuadraticMovement>();
                 if (qm)
-                    qm.SetTarget(target.transform.position);
+                    qm.SetTarget(target ? target.transform.position : realPos + dir);
 
 
                 CInteractOnCollison interactor = created.GetComponent<CInteractOnCollison>();
