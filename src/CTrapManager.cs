@@ -28,8 +28,8 @@ public class CTrapManager : CCriticalComponent {
     {
         foreach (GameObject p in m_random)
         {
-            // The float Range excludes its top value, so the last child is never chosen.
-            int v = (int)Random.Range(0, transform.GetChildCount() - 1);
+            // The integer Range excludes its top value, so any child can be chosen.
+            int v = (int)Random.Range(0, transform.GetChildCount());
             GameObject ob = transform.GetChild(v).gameObject;
             CTrapModule module = ob.GetComponent<CTrapModule>();
             
