@@ -111,6 +111,8 @@ public class CTreantAnimationEngine : CNetworkedAnimationEngine
             GetAnimation("summonArm").Stop();
         else if (data is CTreantWallTool)
             GetAnimation("summonWall").Stop();
+        else if (data is CTreantAxeFrenzyPve || data is CTreantAxeFrenzy)
+            GetAnimation("lumberMode").Stop();
         else if (data is CTreantBerserk)
         {
             GetAnimation("walkSlow").Stop();
