@@ -96,11 +96,10 @@ public class CTreantEffectEngine : CEnemySpecialEffectEngine
 				CFxManager.GetInstance().PlayLink(this, "WindBegin", EFxControl.Networked);;
 			}
 		});
-		// Ending only stops lumber mode for the Pve frenzy, and interrupting only for the other
-		// frenzy, so each variant is cleared by one event alone.
+		// Ending or interrupting either frenzy variant stops lumber mode.
 		Actor.RegisterCallback(EEvents.ON_END_COOLDOWN_SKILL, delegate(EEvents id, object data) 
 		{
-			if(data is CTreantAxeFrenzyPve)
+			if(data is CTreantAxeFrenzy || data is CTreantAxeFrenzyPve)
 			{
 				if(m_lumberMode!=null)
 				{
@@ -116,7 +115,7 @@ public class CTreantEffectEngine : CEnemySpecialEffectEngine
 		});
 		Actor.RegisterCallback(EEvents.ON_INTERRUPT_COOLDOWN_SKILL, delegate(EEvents id, object data) 
 		{
-			if(data is CTreantAxeFrenzy)
+			if(data is CTreantAxeFrenzy || data is CTreantAxeFrenzyPve)
 			{
 				if(m_lumberMode!=null)
 				{
