@@ -6,9 +6,12 @@ public class CTriggerFilter : CSensorFilter
 
     public override void HandleInformation(RaycastHit p_hit)
     {
-        // Called on every ray tick whether or not the ray hit, so any ray sensor sets this at
-        // once.
-        m_triggered = true;
+        // Called on every ray tick whether or not the ray hit, so only a tick with a hit sets
+        // this.
+        if (p_hit.collider != null)
+        {
+            m_triggered = true;
+        }
     }
 
     public override void HandleInformation(Collider[] p_colliders)
