@@ -82,7 +82,7 @@ public class CUnityInputButton : IInputCollection, IInputElement, IInputButton
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return m_button == null ? 0 : m_button.GetHashCode();
     }
 
     public bool IsComplete()
