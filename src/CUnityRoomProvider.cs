@@ -57,9 +57,10 @@ public class CUnityRoomProvider : IRoomProvider
                 hosts.AddRange(m_future.Value);
             }
 
-            // This second request is not stored in m_future, so CancelFetch cannot stop its
+            // This second request is stored in m_future, so CancelFetch can also stop its
             // callback once the first request has completed.
             CTypedFuture<HostData[]> future = CNetworkController.GetInstance().GetHosts(true);
+            m_future = future;
             future.OnCompletion = delegate(CAsyncResponse response2)
             {
                 if (response2 is CAsyncSuccessObject)
