@@ -5,9 +5,9 @@ public class CUpdateSoundPlay : MonoBehaviour {
     public float m_time;
 
     void Start() {
-        // m_time is passed as an argument, but Update2 takes none. The loop reads the field
+        // Update2 takes no argument. The loop reads the field
         // instead.
-        StartCoroutine("Update2",m_time);
+        StartCoroutine("Update2");
     }
 
     IEnumerator Update2() {
