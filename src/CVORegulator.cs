@@ -64,12 +64,12 @@ public class CVORegulator : IRegulator
 
 	public void ReportStopped(CFxInstance p_inst)
 	{
-		// Removes the owner's entry whichever line stopped, not only when it is the stored one.
+		// Removes the owner's entry only when the stopped line is the stored one.
 		CActor actor = CFxManager.GetPlayingActor(p_inst);
 		if (actor == null) return;
 
 		GameObject owner = actor.gameObject;
-		if (m_table.ContainsKey(owner))
+		if (m_table.ContainsKey(owner) && object.ReferenceEquals(m_table[owner], p_inst))
 		{
 			m_table.Remove(owner);
 		}
