@@ -20,6 +20,7 @@ public class CVanishGeometry : MonoBehaviour {
     private CCameraFollow m_cf;
     private bool m_active = false;
     private CActor m_currentSomeone;
+    private Renderer[] m_renderers;
 
     void Awake() {
         List<Material> list = new List<Material>();
@@ -29,6 +30,7 @@ public class CVanishGeometry : MonoBehaviour {
         } else {
             renderers = GetComponentsInChildren<Renderer>();
         }
+        m_renderers = renderers;
 
         foreach (Renderer r in renderers) {
             foreach (Material mat in r.materials) {
@@ -51,6 +53,12 @@ public class CVanishGeometry : MonoBehaviour {
     }
 
     void Update() {
+        if (m_isRecursive) {
+            m_active = false;
+            foreach (Renderer r in m_renderers) {
+                if (r != null && r.isVisible) { m_active = true; break; }
+            }
+        }
         if (HasSomeone() && m_active) {
             if (m_state == EState.IN) {
                 m_state = EState.FADING_OUT;
@@ -124,7 +132,7 @@ public class CVanishGeometry : MonoBehaviour {
     private bool InCameraTrajectory(Collider col) {
         Camera cam = Camera.main;
         Rect screenRect = CRTSSelector.BoundsToScreenRect(col.bounds, cam);
-        Bounds fadeBounds = renderer.bounds;
+        Bounds fadeBounds = GetFadeBounds();
 
         // Widens the actor's screen rect so the geometry fades a little before it fully covers the
         // actor.
@@ -137,5 +145,12 @@ public class CVanishGeometry : MonoBehaviour {
         Ray ray4 = cam.ScreenPointToRay(new Vector3(screenRect.xMax, cam.GetScreenHeight() - screenRect.yMin, 1));
         return fadeBounds.IntersectRay(ray1) || fadeBounds.IntersectRay(ray2) || fadeBounds.IntersectRay(ray3) || fadeBounds.IntersectRay(ray4);
 
+    }
+
+    private Bounds GetFadeBounds() {
+        if (!m_isRecursive || m_renderers.Length == 0) return renderer.bounds;
+        Bounds b = m_renderers[0].bounds;
+        for (int i = 1; i < m_renderers.Length; ++i) b.Encapsulate(m_renderers[i].bounds);
+        return b;
     }
 }

@@ -36,6 +36,15 @@ namespace UnityEngine
             return lo.x <= ohi.x && hi.x >= olo.x && lo.y <= ohi.y && hi.y >= olo.y && lo.z <= ohi.z && hi.z >= olo.z;
         }
 
+        // Grows the box to hold the other box too.
+        public void Encapsulate(Bounds bounds)
+        {
+            Vector3 lo = Vector3.Min(min, bounds.min);
+            Vector3 hi = Vector3.Max(max, bounds.max);
+            m_Center = (lo + hi) * 0.5f;
+            m_Extents = (hi - lo) * 0.5f;
+        }
+
         // True when the ray (from its origin forwards) meets the box; an origin inside counts.
         public bool IntersectRay(Ray ray)
         {

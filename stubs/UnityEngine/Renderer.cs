@@ -76,6 +76,25 @@ namespace UnityEngine
             m_instanced = true;
         }
 
+        // Nothing is drawn, so "seen" stands for: enabled on an active object, with the centre of its box in front of an
+        // enabled camera and inside its view.
+        public bool isVisible
+        {
+            get
+            {
+                if (!enabled || !gameObject.activeInHierarchy) return false;
+                Vector3 centre = bounds.center;
+                foreach (Object o in Object.FindObjectsOfType(typeof(Camera)))
+                {
+                    Camera cam = (Camera)o;
+                    if (cam == null || !cam.enabled || !cam.gameObject.activeInHierarchy) continue;
+                    Vector3 v = cam.WorldToViewportPoint(centre);
+                    if (v.z > 0f && v.x >= 0f && v.x <= 1f && v.y >= 0f && v.y <= 1f) return true;
+                }
+                return false;
+            }
+        }
+
         // World-space box of the object's mesh (a MeshFilter's mesh), or an empty box at the object's position.
         public Bounds bounds
         {
