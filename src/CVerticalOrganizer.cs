@@ -91,7 +91,7 @@ public class CVerticalOrganizer : CWidget
 			tempRect.x = m_area.x + m_margin.x * ScaleX;
 			break;
 		case EHorizontalAlign.Right:
-			tempRect.x = m_area.x + m_area.width - (tempRect.width - m_margin.x * ScaleX);
+			tempRect.x = m_area.x + m_area.width - (tempRect.width + m_margin.x * ScaleX);
 			break;
 		}
 
