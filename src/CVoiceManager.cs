@@ -92,6 +92,7 @@ public class CVoiceManager : CCriticalComponent
 	public static void RegisterRide(int block)
 	{
 		CVoiceManager.m_currentBlock = block;
+		CVoiceManager.m_currentRide = block;
 	}
 
 	/// <summary>
