@@ -74,7 +74,10 @@ public class CWWWHTTPService : IHTTPService
 	
 	public void AsyncGET(string p_URI, Action<string> p_callback)
 	{
-		WWW www = new WWW(p_URI + "\nUser-Agent: Dungeonland\n\n");
+		Hashtable headers = new Hashtable();
+		headers.Add("User-Agent", m_userAgent);
+
+		WWW www = new WWW(p_URI, null, headers);
 		m_pendingCallbacks.Add(new PendingCallback(www, p_callback));
 	}
 
