@@ -298,15 +298,16 @@ public class CWarrior2HAttack : CClockedBrainTool, IRangedTool, ICriticalTool
                 hittedTargets--;
             }
             
-            // With a length of 3 the counter goes 1, 2, 0; zero marks the final attack. Only light
-            // deploys advance it, so the counter stays at zero after a heavy attack until the
-            // combo times out or is interrupted.
+            // With a length of 3 the counter goes 1, 2, 0; zero marks the final attack. Light
+            // deploys advance it here; the heavy deploy advances it from zero back to the start
+            // of the combo.
             m_comboCounter = ((m_comboCounter + 1f) % m_comboLength);
             m_lastComboTime = Time.time;
         }
         else
         {
             Actor.TriggerEvent(EEvents.ON_WARRIOR_HEAVY_ATTACK_DEPLOY, this);
+            m_comboCounter = ((m_comboCounter + 1f) % m_comboLength);
         }
     }
 
