@@ -225,6 +225,7 @@ public class CWarriorAnimationEngine : CNetworkedAnimationEngine {
 		// the raised shield.
 		if(m_walking) {
 			GetAnimation("walk").Stop();
+			GetAnimation("tiredWalk").Stop();
 			GetAnimation("blockWalk").Play();
 		}
 		// The flag is set after the clips change, so PlayWalkingAnimation on a later start picks
@@ -236,10 +237,10 @@ public class CWarriorAnimationEngine : CNetworkedAnimationEngine {
 	{
 		GetAnimation("idle").Play();
 		GetAnimation("blockWalk").Stop();
-		if(m_walking) {
-			GetAnimation("walk").Play();
-		}
 		m_shieldIsUp = false;
+		if(m_walking) {
+			PlayWalkingAnimation();
+		}
 	}
 
 	void StartGrab(EEvents id, object data)
@@ -265,6 +266,7 @@ public class CWarriorAnimationEngine : CNetworkedAnimationEngine {
 	{
 		// A roll in progress is cut off when the hero becomes tired.
 		GetAnimation("roll").Stop();
+		StopWalkingAnimation();
 		m_tired = true;
 		if (m_walking)
 		{
