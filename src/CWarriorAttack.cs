@@ -188,8 +188,9 @@ public class CWarriorAttack : CClockedBrainTool, IRangedTool, ICriticalTool
         {
             SetTurnSpeed(m_heavyAttackTurnSpeed);
             Actor.TriggerEvent(EEvents.ON_WARRIOR_HEAVY_ATTACK);
-            CallAsync(m_heavyStepDeployFrame / 24f, delegate
+            m_scheduledStepStop = CallAsync(m_heavyStepDeployFrame / 24f, delegate
             {
+                m_scheduledStepStop = null;
                 Step(m_stepSpeedHeavy, m_stepHeavyTime);
             });
             m_realDeployDelay = m_comboFinalDeployFrame / 24f;
@@ -201,8 +202,9 @@ public class CWarriorAttack : CClockedBrainTool, IRangedTool, ICriticalTool
         {
             SetTurnSpeed(m_attackTurnSpeed);
             Actor.TriggerEvent(EEvents.ON_WARRIOR_LIGHT_ATTACK);
-            CallAsync(m_stepDeployFrame / 24f, delegate
+            m_scheduledStepStop = CallAsync(m_stepDeployFrame / 24f, delegate
             {
+                m_scheduledStepStop = null;
                 Step(m_stepSpeed, m_stepTime);
             });
             m_realDeployDelay = m_deployDelayFrame / 24f;
