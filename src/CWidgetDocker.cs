@@ -124,12 +124,15 @@ public class CWidgetDocker : CWidget
         m_dockTitleArea.width = m_area.width;
         m_dockTitleArea.height = m_dockTitleSize.y;
 
+        float childY = m_dockTitleArea.yMax;
+
         ForeachChild(true, false, true, (CWidget w, int i) =>
         {
             if (w.m_isActive)
             {
-                // Every active child gets the same area, the whole space below the title.
-                w.SetArea(new Rect(m_area.x, m_dockTitleArea.yMax, m_area.width, m_area.height - m_dockTitleArea.height));
+                // Each active child gets its measured height, stacked below the title.
+                w.SetArea(new Rect(m_area.x, childY, m_area.width, w.m_size.y));
+                childY += w.m_size.y;
             }
         });
     }
