@@ -57,7 +57,7 @@ public class CWidgetIconFx : CFxInstance
 		}
 
 		// Apply animation
-		CAnimateOnFade animation = GetComponentInChildren<CAnimateOnFade>();
+		CAnimateOnFade animation = m_spawned.GetComponentInChildren<CAnimateOnFade>();
 		if (animation)
 		{
 			// Fade In
