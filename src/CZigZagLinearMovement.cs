@@ -92,10 +92,9 @@ public class CZigZagLinearMovement : CCriticalComponent
             {
                 if (m_distanceTravelled >= m_zigZagDistance / 2)
                 {
-                    // This branch turns by half the angle at the first turn, where the owner
-                    // branch turns by the full angle, so the two sides can point differently
-                    // afterwards.
-                    ZigZag(m_zigZagAngle / 2);
+                    // This branch turns by the full angle at the first turn, matching the owner
+                    // branch, so the two sides keep the same heading afterwards.
+                    ZigZag(m_zigZagAngle);
                     m_firstTurn = false;
                 }
             }
