@@ -90,6 +90,8 @@ public class CPositionSmoother
                 // close by and wants to be still
                 m_brakePoint = p_wantedPosition;
                 ChangeState(ECameraStates.K_BRAKING);
+                m_parmStartTime = Time.time;
+                m_parmFinishTime = float.MaxValue;
                 m_actualA = Vector3.zero;
                 m_actualB = Vector3.zero;
             }
