@@ -285,7 +285,7 @@ public class CDMScoreboardState : CBaseGameState
 
     /// <summary>
     /// The voter is removed before the seat is deactivated. The deactivation also fires
-    /// OnPlayerDeactivate, which sends RemoveVoter again and lowers the voter count a second time.
+    /// OnPlayerDeactivate, which sends RemoveVoter again; the vote manager removes each GUID only once.
     /// </summary>
     protected void CButtonEvent_quit(CButtonEvent ev, int index)
     {
@@ -613,6 +613,7 @@ public class CVoteManager
 {
     private int m_voters;
     private Dictionary<string, EVote> m_votes = new Dictionary<string, EVote>();
+    private HashSet<string> m_removedVoters = new HashSet<string>();
 
     public CVoteManager(int voters)
     {
@@ -621,6 +622,8 @@ public class CVoteManager
 
     public void RemoveVoter(string voterGUID)
     {
+        if (!m_removedVoters.Add(voterGUID))
+            return;
         m_votes.Remove(voterGUID);
         // The count is decremented even when the GUID had no vote recorded. If it falls below the
         // stored vote count, the check for all votes in requires exact equality and will not fire.
