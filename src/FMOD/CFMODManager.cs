@@ -86,6 +86,7 @@ public class CFMODManager : CCriticalComponent
 	private static Dictionary<string, FMOD.MusicPrompt> m_musicPrompts = new Dictionary<string, FMOD.MusicPrompt>();
 	private static float                 m_musicBaseVolume = 1.0f;
 	private static float                 m_masterBaseVolume = 1.0f; // master channel group volume
+	private static FMOD.EVENT_CALLBACK   m_destructCallback = new FMOD.EVENT_CALLBACK(destructCallback);
 	
 	//---------------------------------------------------------------------
 	// It's not totally a singleton because you can probably find more than one
@@ -300,7 +301,7 @@ public class CFMODManager : CCriticalComponent
 			mEv.start();
 			// The callback releases this event instance when it finishes, so callers should not
 			// keep using the returned event after playback ends.
-			mEv.setCallback(destructCallback, IntPtr.Zero);
+			mEv.setCallback(m_destructCallback, IntPtr.Zero);
 		}
 		return mEv;
 	}
