@@ -15,16 +15,16 @@ namespace Pathfinding.Serialize
 			StringBuilder sb = new StringBuilder();
 			sb.Append("g ").Append(m.name).Append("\n");
 			foreach(Vector3 v in m.vertices) {
-				sb.Append(String.Format("v {0} {1} {2}\n",v.x,v.y,v.z));
+				sb.Append(String.Format(System.Globalization.CultureInfo.InvariantCulture, "v {0} {1} {2}\n",v.x,v.y,v.z));
 			}
 			sb.Append("\n");
 			foreach(Vector3 v in m.normals) {
-				sb.Append(String.Format("vn {0} {1} {2}\n",v.x,v.y,v.z));
+				sb.Append(String.Format(System.Globalization.CultureInfo.InvariantCulture, "vn {0} {1} {2}\n",v.x,v.y,v.z));
 			}
 			sb.Append("\n");
 			// uv holds Vector2 values widened to Vector3, so only x and y are written.
 			foreach(Vector3 v in m.uv) {
-				sb.Append(String.Format("vt {0} {1}\n",v.x,v.y));
+				sb.Append(String.Format(System.Globalization.CultureInfo.InvariantCulture, "vt {0} {1}\n",v.x,v.y));
 			}
 			// Each submesh gets its own block of faces, and all blocks index the one shared vertex
 			// list.
@@ -51,7 +51,7 @@ namespace Pathfinding.Serialize
 
 			for (int i=0;i<vertices.Length;i++) {
 				Vector3 v = vertices[i];
-				sb.Append(string.Format ("v {0} {1} {2}\n",v.x,v.y,v.z));
+				sb.Append(string.Format (System.Globalization.CultureInfo.InvariantCulture, "v {0} {1} {2}\n",v.x,v.y,v.z));
 			}
 			
 			for (int i=0;i<triangles.Length;i+=3) {
