@@ -76,7 +76,7 @@ namespace Pathfinding.Threading
 		{
 			Parallel parallel = new Parallel();
 			parallel.Initialize ();
-			parallel.ForLoop (start, stop, stepLength, loopBody, close);
+			parallel.ForLoop (start, stop, stepLength, loopBody, true);
 		}
 
 		public void ForLoop (int start, int stop, int stepLength, ForLoopBody loopBody, bool close)
