@@ -39,6 +39,10 @@ namespace UTest
 
                 return TestResultFactory.GetAFailure(e, moduleName, testName);
             }
+            catch (Exception e)
+            {
+                return TestResultFactory.GetAFailure(e);
+            }
 
             return TestResultFactory.GetASuccess();
         }

@@ -19,6 +19,18 @@ namespace Game.Tests
         public void Fails() { UTest.Assert.Truth(false, "must be true"); }
     }
 
+    // Not a [Module], so the service's scan leaves it out; run on its own as a module instance.
+    public class ThrowingModule : IDisposable
+    {
+        public void Dispose() { }
+
+        [Test("throws", "")]
+        public void Throws() { throw new InvalidOperationException("not an assert"); }
+
+        [Test("passes", "")]
+        public void Passes() { UTest.Assert.Truth(true, "true"); }
+    }
+
     public class UTestTests
     {
         private class Recorder : IReporter
@@ -46,6 +58,15 @@ namespace Game.Tests
             Assert.Equal(AssertType.TRUTH, failure.AssertType);
             Assert.Equal("must be true", failure.AssertMsg);
             Assert.Equal("sample", failure.ModuleName);
+        }
+
+        [Fact]
+        public void AnExceptionOtherThanAnAssertCountsAsAFailureAndTheModuleRunsOn()
+        {
+            ITestResult result = new TestModuleInstance(typeof(ThrowingModule), "throwing").RunAllTests();
+
+            Assert.Equal(1, result.Successes);
+            Assert.Equal(1, result.Failures);
         }
     }
 }
