@@ -2433,7 +2433,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     teleportTarget = this.transform.position;
                     break;
                 }
-                target = Random.Range(0, players.Length - 1);
+                target = Random.Range(0, players.Length);
 
                 distanceBetween = Random.Range(minDistanceToTeleport, maxDistanceToTeleport);
 
