@@ -33,4 +33,12 @@ public class CTreantAxeFrenzy : CCooldownSkill2
         GetComponent<CTreantRangedAttack>().SetFrenzy(false);
         GetComponent<CTreantAxeArm>().SetFrenzy(false);
     }
+
+    protected override void OnEnd ()
+    {
+        base.OnEnd ();
+        
+        GetComponent<CTreantRangedAttack>().SetFrenzy(false);
+        GetComponent<CTreantAxeArm>().SetFrenzy(false);
+    }
 }

@@ -35,6 +35,14 @@ public class CTreantAxeFrenzyPve : CCooldownSkill2
         GetComponent<CTreantRangedAttack>().SetFrenzy(false);
         GetComponent<CTreantAxeArm>().SetFrenzy(false);
     }
+
+    protected override void OnInterrupt ()
+    {
+        base.OnInterrupt ();
+
+        GetComponent<CTreantRangedAttack>().SetFrenzy(false);
+        GetComponent<CTreantAxeArm>().SetFrenzy(false);
+    }
     
     public override void Reset ()
     {
