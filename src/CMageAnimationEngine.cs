@@ -311,6 +311,8 @@ public class CMageAnimationEngine : CNetworkedAnimationEngine
 		m_tired = true;
 		if (m_isWalking)
 		{
+			GetAnimation("walk").Stop();
+			GetAnimation("slowWalk").Stop();
 			GetAnimation("tiredWalk").Play();
 		}
 	}

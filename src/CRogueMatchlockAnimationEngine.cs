@@ -322,6 +322,8 @@ public class CRogueMatchlockAnimationEngine : CNetworkedAnimationEngine
 		GetAnimation("roll").Stop();
 		m_tired = true;
 		if(m_isWalking){
+			GetAnimation("walk").Stop();
+			GetAnimation("slowWalk").Stop();
 			GetAnimation("tiredWalk").Play();
 		}
 	}
