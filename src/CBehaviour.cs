@@ -49,7 +49,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         if (m_blackBoard.Actor.IsDead())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         float range = 2.5f;
         // The sphere is centred 2.5 units ahead with a 2.5 radius, so it reaches from the bot's
@@ -62,27 +62,27 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             CActor actor = breakable.GetComponent<CBarrelActor>();
             if (actor != null && attackTool && BotUseTool(attackTool, actor.gameObject))
             {
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
             actor = breakable.GetComponent<CBreakablePropActor>();
             if (actor != null && attackTool && BotUseTool(attackTool, actor.gameObject))
             {
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
             actor = breakable.GetComponent<CJezzWallActor>();
             if (actor != null && attackTool && BotUseTool(attackTool, actor.gameObject))
             {
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
             // Item drops are picked up by interacting, and need no attack tool.
             actor = breakable.GetComponent<CItemDropActor>();
             if (actor != null)
             {
                 actor.ExternalExecute(new CInteractCmd(m_blackBoard.Actor));
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBotGoToAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -98,7 +98,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Read(EBlackboardVar.BASIC_ATTACK, out attackTool);
                 if (attackTool && BotUseTool(attackTool, target.gameObject))
                 {
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
         }
@@ -135,7 +135,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         {
             m_blackBoard.Actor.StopMoving();
         }
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickBotGetAttackTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -187,25 +187,25 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             if (!idle || !idle.IsActive())
             {
                 m_blackBoard.Write(EBlackboardVar.BOT_ATTACK_TARGET, target);
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
         m_blackBoard.Write(EBlackboardVar.BOT_ATTACK_TARGET, null);
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickBotEvadeAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.IsDead())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         bool stopEvading = false;
         m_blackBoard.Read(EBlackboardVar.BOT_STOP_EVADING, out stopEvading);
         if (stopEvading)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         // Get danger
@@ -219,7 +219,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.BOT_EVADE_TOOL, out evadeTool);
         if (evadeTool == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         // Danger is compared against courage at three scales. With courage 2, the bot runs above
         // 2, is super scared above 8 and really scared above 20. The three flags nest: the
@@ -269,7 +269,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     this.transform.forward = dir.normalized;
                     evadeTool.Use();
                     m_blackBoard.Write(EBlackboardVar.BOT_CURRENT_ROLLS, rolls - 1);
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
         }
@@ -277,7 +277,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         {
             evadeTool.Interrupt();
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickGetBackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -328,7 +328,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             {
                 m_blackBoard.Write(EBlackboardVar.BOT_IS_GETTING_BACK, false);
             }
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         // Ok, somebody is near.
@@ -355,13 +355,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 // The go-to position is cleared so that TickBotGoToAction stops following the old
                 // point.
                 m_blackBoard.Write(EBlackboardVar.BOT_GO_TO_POSITION, Vector3.zero);
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
             else
             {
                 // Go near it.
                 m_blackBoard.Write(EBlackboardVar.BOT_GO_TO_POSITION, closestPlayer.position);
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
         else
@@ -369,10 +369,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             if (closestDist > maxdist)
             {
                 m_blackBoard.Write(EBlackboardVar.BOT_IS_GETTING_BACK, true);
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     private Collider[] GetRealPlayersHeroes()
@@ -422,7 +422,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // Reviving is turned off on this level inside a match.
         if (mach.IsInMatch() && mach.GetCurrentLevel() == "DinoRide")
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         // Here we are searching for the best friend to me. Not enemies.
         CHeroActor thisActor = (CHeroActor)m_blackBoard.Actor;
@@ -434,13 +434,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             {
                 m_blackBoard.Write(EBlackboardVar.BOT_MOVING_TO_REVIVE, false);
             }
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         // A raise already underway on a dead hero keeps the node going until it ends.
         if (thisActor.GetRaiseTarget() != null
          && thisActor.GetRaiseTarget().IsDead())
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
         Collider[] deadActors = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
         deadActors = CGameplayUtilities.GetDeadActors<Collider>(deadActors);
@@ -463,14 +463,14 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     m_blackBoard.Write(EBlackboardVar.BOT_GO_TO_POSITION, hero.transform.position);
                     m_blackBoard.Write(EBlackboardVar.BOT_MOVING_TO_REVIVE, true);
                 }
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
         if (isMovingToRevive)
         {
             m_blackBoard.Write(EBlackboardVar.BOT_MOVING_TO_REVIVE, false);
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBotMoveToAttackTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -478,47 +478,47 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // Can't move (yet?)
         if (!BotIsOnNormalMode())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         Transform target = null;
         m_blackBoard.Read(EBlackboardVar.BOT_ATTACK_TARGET, out target);
         if (target != null)
         {
             m_blackBoard.Write(EBlackboardVar.BOT_GO_TO_POSITION, target.position);
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
         m_blackBoard.Write(EBlackboardVar.BOT_GO_TO_POSITION, Vector3.zero);
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBotCooldownSkillAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         CBaseBrainTool cooldownable;
         m_blackBoard.Read(EBlackboardVar.BOT_COOLDOWN_SKILL, out cooldownable);
         if (cooldownable && BotUseTool(cooldownable))
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBotBasicAttackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.ATTACK) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         CBaseBrainTool fightable;
         m_blackBoard.Read(EBlackboardVar.BASIC_ATTACK, out fightable);
         if (fightable && BotUseTool(fightable))
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     /// <summary>
@@ -648,18 +648,18 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (combo == null || !combo.IsOnCombo)
         {
             // no combo, no sucess
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Transform target = GetHippoMoveTarget();
-        // A combo still cooling down with the target in range returns ERROR, which holds the tree
+        // A combo still cooling down with the target in range returns Running, which holds the tree
         // until the combo can go.
         if (!combo.CanUse() && target != null && HippoComboCondition(combo, target))
         {
             // has a combo waiting to do, do not do anything else
-            return Behave.Runtime.BehaveResult.ERROR;
+            return Behave.Runtime.BehaveResult.Running;
         }
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
     public override Behave.Runtime.BehaveResult TickComboAttackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
@@ -668,11 +668,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         Transform target = GetHippoMoveTarget();
         if (combo == null || target == null || !combo.CanUse() || !HippoComboCondition(combo, target))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         InstaTurnToTarget(target);
         combo.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     //--------------------------------------------------             FLY AND POO              ------
@@ -699,7 +699,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 // The poo time keeps updating while the attack runs. The land delay counts from
                 // the end of the poo.
                 m_blackBoard.Write(EBlackboardVar.HIPPO_LAST_POO_TIME, Time.time);
-                return Behave.Runtime.BehaveResult.ERROR;
+                return Behave.Runtime.BehaveResult.Running;
             }
             else if (poo.CanUse() && CanFly())
             {
@@ -726,11 +726,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     poo.Use();
                 }
 
-                return Behave.Runtime.BehaveResult.ERROR;
+                return Behave.Runtime.BehaveResult.Running;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     //--------------------------------------------------             LAND SMASH              ------
@@ -764,11 +764,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             if (smash.CanUse() && Time.time - lastPoo > beginTimeAfterPoo && target != null && HippoLandCondition(smash, target))
             {
                 smash.Use();
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
-            return Behave.Runtime.BehaveResult.ERROR;
+            return Behave.Runtime.BehaveResult.Running;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     //--------------------------------------------------             FLY              ------
@@ -776,9 +776,9 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         if (CanFly())
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     private bool CanFly()
     {
@@ -792,11 +792,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.HIPPO_FLY_TOOL, out fly);
         if (fly == null || !fly.CanUse())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         fly.Use();
         m_blackBoard.Write(EBlackboardVar.HIPPO_FLY_BEGIN_TIME, Time.time);
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     //--------------------------------------------------             LAZER with MODE              ------
@@ -811,23 +811,23 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // The laser waits out the set delay after landing.
         if (laser == null || Time.time - lastLandTime < afterLandDelay)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (laser.IsOnTurretMode)
         {
             Transform target = GetHippoRandomTarget();
             InstaTurnToTarget(target);
-            return Behave.Runtime.BehaveResult.ERROR;
+            return Behave.Runtime.BehaveResult.Running;
         }
         Transform newTarget = GetHippoOtherTarget();
         if (newTarget == null || !laser.CanUse() || !HippoLaserCondition(laser, newTarget))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         InstaTurnToTarget(newTarget);
         laser.Use();
-        return Behave.Runtime.BehaveResult.ERROR;
+        return Behave.Runtime.BehaveResult.Running;
     }
 
     //--------------------------------------------------             BUBBLE              ------
@@ -840,12 +840,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (bubble == null || target == null || !bubble.CanUse() || !HippoBubbleCondition(bubble, target))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         InstaTurnToTarget(target);
         bubble.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     //--------------------------------------------------             FLYING STATE              ------
@@ -853,7 +853,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         bool isFlying = false;
         m_blackBoard.Read(EBlackboardVar.HIPPO_FLY_STATE, out isFlying);
-        return isFlying ? Behave.Runtime.BehaveResult.SUCCESS : Behave.Runtime.BehaveResult.FAILURE;
+        return isFlying ? Behave.Runtime.BehaveResult.Success : Behave.Runtime.BehaveResult.Failure;
     }
 
 
@@ -866,12 +866,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (charge == null || target == null || !charge.CanUse() || !HippoChargeCondition(charge, target))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         InstaTurnToTarget(target);
         charge.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     //--------------------------------------------------             MOVE              ------
@@ -1019,7 +1019,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     public override Behave.Runtime.BehaveResult Tick(Behave.Runtime.Tree sender, bool init)
     {
         Debug.LogWarning("Wrong Name! " + sender.Name);
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override int SelectTopPriority(Behave.Runtime.Tree sender, params int[] IDs)
@@ -1040,16 +1040,16 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         if (skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderRayOfCurseAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -1059,7 +1059,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         CActor target = skill.GetCurrentTarget();
@@ -1071,10 +1071,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderGetCloserAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -1094,7 +1094,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!beholder)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         //-------------
@@ -1102,7 +1102,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
         if (players.Length <= 0)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         GameObject player = players[0].gameObject;
@@ -1128,7 +1128,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (Vector3.Distance(targetPos, this.transform.position) > minDistFromBeholder)
         {
             GoTo(targetPos, Vector3.zero, 0);
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         m_blackBoard.Actor.TurnTo(player.transform.position - this.transform.position);
@@ -1138,7 +1138,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Actor.StopMoving();
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     #endregion
 
@@ -1173,7 +1173,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // always switched to at once.
         if (!cursedTarget && currentTarget && !currentTarget.IsDead() && Time.time - lastTargetChanged < targetChangeCooldown)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         if (players.Length > 0)
@@ -1194,7 +1194,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         }
         m_blackBoard.Write(EBlackboardVar.BEHOLDER_MOVE_TARGET, currentTarget);
 
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderBossGoToAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -1205,7 +1205,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (currentTarget && Vector3.Distance(currentTarget.transform.position, this.transform.position) > 5f)
         {
             GoTo(currentTarget.transform.position, Vector3.zero, 0);
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         if (m_blackBoard.Actor.IsMoving())
@@ -1213,21 +1213,21 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Actor.StopMoving();
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderShotgunAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CShotgunRangedAttack skill;
         m_blackBoard.Read(EBlackboardVar.BEHOLDER_BOSS_SHOTGUN, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Collider[] players = Physics.OverlapSphere(this.transform.position, skill.m_range, CGameDirector.GetInstance().GetLayerRepository().GetPlayerLayersValue());
@@ -1262,25 +1262,25 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     m_blackBoard.Actor.StopMoving();
                 }
 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderMortarAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CRangedAttack2 skill;
         m_blackBoard.Read(EBlackboardVar.BEHOLDER_BOSS_MORTAR, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Collider[] players = Physics.OverlapSphere(this.transform.position, skill.GetRealRange(), CGameDirector.GetInstance().GetLayerRepository().GetPlayerLayersValue());
@@ -1313,24 +1313,24 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
             m_blackBoard.Write(EBlackboardVar.BEHOLDER_LINED_UP_LOOK_POS, target.transform.position);
             m_blackBoard.Write(EBlackboardVar.BEHOLDER_LINED_UP_SKILL, skill);
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderExplosionAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CBeholderEnergyExplosion skill;
         m_blackBoard.Read(EBlackboardVar.BEHOLDER_BOSS_EXPLOSION, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         // Dividing by 1.5 asks for players well inside the blast. A radius of 9 looks for players
@@ -1366,24 +1366,24 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (players.Length >= minTargets && skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderTeleportAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CBeholderSwapPosition skill;
         m_blackBoard.Read(EBlackboardVar.BEHOLDER_BOSS_TELEPORT, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (skill.CanUse())
@@ -1432,56 +1432,56 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Actor.InstantTurnTo((jumpTo - this.transform.position).normalized);
                 skill.Use();
             }
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderSpawnCreepAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CBeholderSpawn skill;
         m_blackBoard.Read(EBlackboardVar.BEHOLDER_BOSS_SPAWN, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderBulletHellAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CBeholderBulletHell skill;
         m_blackBoard.Read(EBlackboardVar.BEHOLDER_BOSS_BULLET_HELL, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickBeholderTurningAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -1502,7 +1502,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Read(EBlackboardVar.BEHOLDER_MOVE_TARGET, out forcedTarget);
 
             // The lined-up skill fires once the facing is within 5 degrees of the target on the
-            // ground plane. Until then ERROR keeps this node running.
+            // ground plane. Until then Running keeps this node running.
             if (CLinearAlgebra.PlanifiedAngle(dir, this.transform.forward) < 5f)
             {
                 skill.Use();
@@ -1511,15 +1511,15 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Write(EBlackboardVar.BEHOLDER_LINED_UP_LOOK_POS, Vector3.zero);
                 m_blackBoard.Write(EBlackboardVar.BEHOLDER_LINED_UP_SKILL, null);
 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
             else
             {
-                return Behave.Runtime.BehaveResult.ERROR;
+                return Behave.Runtime.BehaveResult.Running;
             }
         }
 
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
 
@@ -1553,7 +1553,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // The target is kept through the cooldown unless berserk finds a player within 8 units.
         if (!berserkTarget && currentTarget && !currentTarget.IsDead() && Time.time - lastTargetChanged < targetChangeCooldown)
         {// don't change so litle time
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         if (players.Length > 0)
@@ -1576,7 +1576,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         m_blackBoard.Write(EBlackboardVar.BEHOLDER_MOVE_TARGET, currentTarget);
 
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickTreantMoveToTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -1644,7 +1644,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 }
             }
 
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         if (m_blackBoard.Actor.IsMoving())
@@ -1652,7 +1652,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Actor.StopMoving();
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTreantTurningAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -1679,31 +1679,31 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Write(EBlackboardVar.BEHOLDER_LINED_UP_LOOK_POS, Vector3.zero);
                 m_blackBoard.Write(EBlackboardVar.BEHOLDER_LINED_UP_SKILL, null);
 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
             else
             {
-                return Behave.Runtime.BehaveResult.ERROR;
+                return Behave.Runtime.BehaveResult.Running;
             }
 
 
         }
 
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickTreantSwingAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CAreaStunTool skill;
         m_blackBoard.Read(EBlackboardVar.TREANT_BOSS_SWING, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Collider[] players = Physics.OverlapSphere(this.transform.position, skill.GetRange(), CGameDirector.GetInstance().GetLayerRepository().GetPlayerLayersValue());
@@ -1734,25 +1734,25 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Actor.InstantLookAt(target.transform.position + UnityEngine.Random.Range(-3, 3) * this.transform.right);
                 skill.Use();
 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTreantRangedLogAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CTreantLogTool skill;
         m_blackBoard.Read(EBlackboardVar.TREANT_BOSS_LOG_RANGED, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Collider[] players = Physics.OverlapSphere(this.transform.position, skill.GetRealRange(), CGameDirector.GetInstance().GetLayerRepository().GetPlayerLayersValue());
@@ -1788,31 +1788,31 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     m_blackBoard.Write(EBlackboardVar.BEHOLDER_LINED_UP_LOOK_POS, target.transform.position );
                     m_blackBoard.Write(EBlackboardVar.BEHOLDER_LINED_UP_SKILL, skill);
 
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTreantSummonAxeAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (this.GetComponent<CPvEBossThreshold>().IsBerserk())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CTreantAxeArm skill;
         m_blackBoard.Read(EBlackboardVar.TREANT_SUMMON_AXE, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
@@ -1829,29 +1829,29 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTreantSummonWallAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (this.GetComponent<CPvEBossThreshold>().IsBerserk())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CTreantWallTool skill;
         m_blackBoard.Read(EBlackboardVar.TREANT_SUMMON_WALL, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
@@ -1867,66 +1867,66 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Write(EBlackboardVar.BEHOLDER_MOVE_TARGET, target.GetComponent<CActor>());
             m_blackBoard.Write(EBlackboardVar.BEHOLDER_LAST_TARGET_CHANGED, Time.time);
 
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTreantLumberModeAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (this.GetComponent<CPvEBossThreshold>().IsBerserk())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CTreantAxeFrenzyPve skill;
         m_blackBoard.Read(EBlackboardVar.TREANT_LUMBER_MODE, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTreantUltraAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (this.GetComponent<CPvEBossThreshold>().IsBerserk())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CTreantLogUltra skill;
         m_blackBoard.Read(EBlackboardVar.TREANT_ULTRA_SKILL, out skill);
         if (!skill)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     
     #endregion
@@ -1939,21 +1939,21 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!up)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (up.m_isDashing)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         if (up.CanUse())
         {
             up.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDragonJumpAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -1963,7 +1963,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!jump)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
@@ -2010,10 +2010,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             jump.SetTarget(target.transform.position);
             jump.Use();
 
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDragonBreathAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2023,16 +2023,16 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!breath)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (breath.CanUse())
         {
             breath.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDragonMeleeStuffAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2042,7 +2042,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!scratch)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CDragonTailWhipTool tail;
@@ -2050,7 +2050,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!tail)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CDragonTailStomp tailStomp;
@@ -2058,7 +2058,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!tailStomp)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
@@ -2082,7 +2082,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                         // together.
                         tail.Reset();
                         tailStomp.Reset();
-                        return Behave.Runtime.BehaveResult.SUCCESS;
+                        return Behave.Runtime.BehaveResult.Success;
                     }
                 }
             }
@@ -2108,7 +2108,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                         tail.Use();
                         scratch.Reset();
                         tailStomp.Reset();
-                        return Behave.Runtime.BehaveResult.SUCCESS;
+                        return Behave.Runtime.BehaveResult.Success;
                     }
                 }
             }
@@ -2123,11 +2123,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 tailStomp.Use();
                 tail.Reset();
                 scratch.Reset();
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDragonWingAttackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2137,16 +2137,16 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (!wingAttack)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (wingAttack.CanUse())
         {
             wingAttack.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDragonSkillDelayAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2160,10 +2160,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // Any skill may be used once the cooldown has passed since the last one.
         if (Time.time - lastTime > cooldown)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDragonHasCloseTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2173,13 +2173,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // The walk stop stays in effect until the stored next time.
         if (Time.time < walkNext)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         Transform target = GetFacingBestTarget();
         if (!target)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         float chaseRange;
@@ -2195,22 +2195,22 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             float walkCooldown;
             m_blackBoard.Read(EBlackboardVar.DRAGON_BOSS_WALK_COOLDOWN, out walkCooldown);
             m_blackBoard.Write(EBlackboardVar.DRAGON_BOSS_WALK_NEXTTIME, Time.time + walkCooldown);
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDragonGoToTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_motorEngine == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (!m_blackBoard.Actor.CanAnd(ERules.WALK))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Transform target = GetFacingBestTarget();
@@ -2221,9 +2221,9 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             Vector3 targetPos = target.position;
             float separation = 0f;
             m_blackBoard.Read(EBlackboardVar.SCATTERED_DISTANCE, out separation);
-            return GoTo(targetPos, separationVec, separation) ? Behave.Runtime.BehaveResult.SUCCESS : Behave.Runtime.BehaveResult.FAILURE;
+            return GoTo(targetPos, separationVec, separation) ? Behave.Runtime.BehaveResult.Success : Behave.Runtime.BehaveResult.Failure;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDragonFaceTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2232,22 +2232,22 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.DRAGON_BOSS_BREATH_TOOL, out breath);
         if (!breath)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         // While breath or a jump is underway, the facing is left alone.
         if (breath.IsOnCourse())
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
         CDragonJumpTool jump;
         m_blackBoard.Read(EBlackboardVar.DRAGON_BOSS_JUMP, out jump);
         if (!jump)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         if (jump.IsOnCourse())
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
         if (m_blackBoard.Actor.CanAnd(ERules.TURN))
         {
@@ -2256,7 +2256,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             // Turns are rate-limited by the turn cooldown.
             if (Time.time < turnNext)
             {
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
             Transform target = GetFacingBestTarget();
             if (target != null)
@@ -2267,10 +2267,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 float turnCooldown;
                 m_blackBoard.Read(EBlackboardVar.DRAGON_BOSS_TURN_COOLDOWN, out turnCooldown);
                 m_blackBoard.Write(EBlackboardVar.DRAGON_BOSS_TURN_NEXTTIME, Time.time + turnCooldown);
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
     #endregion
 
@@ -2278,7 +2278,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     public override Behave.Runtime.BehaveResult TickUseRayAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         // Obsolete: Removed on past game design update.
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickMindFlayerRangedAttackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2288,10 +2288,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (!attack.CanUse())
         {
             // Skill not ready and/or out of range
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         attack.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
     public override Behave.Runtime.BehaveResult TickConfusionCloudAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
@@ -2299,7 +2299,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.MIND_FLAYER_CONFUSION_TRAIL, out trail);
         if (!trail.CanUse())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
         List<CActor> aliveActors = new List<CActor>();
@@ -2314,7 +2314,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (aliveActors.Count == 0)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         Vector3 pos = aliveActors[Random.Range(0, aliveActors.Count)].transform.position;
 
@@ -2329,7 +2329,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         trail.SetTarget(pos);
 
         trail.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
     public override Behave.Runtime.BehaveResult TickTurnShieldOnAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
@@ -2337,10 +2337,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read<CSkillMindFlayerShield>(EBlackboardVar.MIND_FLAYER_SHIELD, out shield);
         if (!shield.CanUse())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         shield.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
     public override Behave.Runtime.BehaveResult TickUseVortexAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
@@ -2348,10 +2348,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read<CSkillMindFlayerVortex>(EBlackboardVar.MIND_FLAYER_VORTEX, out vortex);
         if (!vortex.CanUse())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         vortex.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     #endregion
@@ -2364,11 +2364,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         Transform closestHero = GetBestTarget();
         if (closestHero != null && Vector3.Distance(this.transform.position, closestHero.position) <= combatArea)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
         // Leaving the combat area also clears the flee flag.
         m_blackBoard.Write(EBlackboardVar.SHOULD_FLEE, false);
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTeleportToFleeAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2377,22 +2377,22 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.SKILL_TELEPORT, out skill);
         if (!skill.CanUse())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         CRangedAttack2 attack;
         m_blackBoard.Read<CRangedAttack2>(EBlackboardVar.BASIC_ATTACK, out attack);
         if (attack.IsOnCourse())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         Transform closestHero = GetBestTarget();
         if (closestHero == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         float distanceToFlee;
@@ -2419,7 +2419,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
             if (players.Length == 0)
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
 
             // The loop makes at most 10 attempts. When none succeeds, the target falls back to the
@@ -2479,13 +2479,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             skill.SetTarget(teleportTarget);
             if (!skill.CanUse())
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
             skill.Use();
 
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTeleportGetCloserAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2494,20 +2494,20 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.SKILL_TELEPORT, out skill);
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CRangedAttack2 attack;
         m_blackBoard.Read<CRangedAttack2>(EBlackboardVar.BASIC_ATTACK, out attack);
         if (attack.IsOnCourse())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Transform closestHero = GetBestTarget();
         if (closestHero == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         float distanceToJump;
@@ -2563,13 +2563,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             skill.SetTarget(teleportTarget);
             if (!skill.CanUse())
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
             skill.Use();
 
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickSpawnEggAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2586,8 +2586,8 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             }
         }
 
-        // FAILURE is always returned, so the tree goes on after the morph attempt.
-        return Behave.Runtime.BehaveResult.FAILURE;
+        // Failure is always returned, so the tree goes on after the morph attempt.
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickPhoenixJumpAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2611,7 +2611,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickUseSpawnSkillAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2620,12 +2620,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.SKILL_SPAWN, out skill);
         if (!skill.CanUse() || CGameDirector.GetInstance().GetPartySystem().GetPlayers().Length == 0)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CRangedAttack2 attack;
@@ -2639,21 +2639,21 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (m_blackBoard.Actor.CanAnd(ERules.CAST) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         skill.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
     public override Behave.Runtime.BehaveResult TickStopWalkingAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (!this.m_motorEngine.IsMoving())
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
         m_motorEngine.StopMoving();
         m_motorEngine.StopTurning();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickIsRestingAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2668,12 +2668,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Read(EBlackboardVar.IS_RESTING, out isResting);
                 if (isResting)
                 {
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickUseLaserAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -2692,7 +2692,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
                 if (aliveEnemies.Length <= 0)
                 {
-                    return Behave.Runtime.BehaveResult.FAILURE;
+                    return Behave.Runtime.BehaveResult.Failure;
                 }
 
                 if (this.m_motorEngine.IsMoving())
@@ -2718,11 +2718,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Write(EBlackboardVar.SHOULD_FLEE, false);
                 laser.Use();
 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     #endregion
@@ -2735,13 +2735,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         CHeroActor thisActor = (CHeroActor)m_blackBoard.Actor;
         if (thisActor.IsDead() || !thisActor.CanAnd(ERules.INTERACT))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (thisActor.GetRaiseTarget() != null
          && thisActor.GetRaiseTarget().IsDead())
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
         for (int i = 0; i < size; i++)
@@ -2762,10 +2762,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 {
                     this.GoTo(hero.transform.position, Vector3.zero, 0.0f);
                 }
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     #region Basic attack from Aggression
@@ -2780,7 +2780,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Read(EBlackboardVar.IS_RESTING, out isResting);
             if (isResting == true)
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
         }
 
@@ -2794,11 +2794,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             {
                 if (Vector3.Distance(target.position, this.transform.position) < basicAttack.GetRange())
                 {
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     public override Behave.Runtime.BehaveResult TickMageMeleeRangedAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
@@ -2808,7 +2808,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.MAGE_MELEE_RANGED_AGGRESSION_COST, out cost);
         if (!mageMeleeRanged.CanUse() || !m_blackBoard.Actor.CanAnd(ERules.ATTACK))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         bool useAgression;
@@ -2819,25 +2819,25 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             bool spent = brain.SpendAggression(cost);
             if (!spent)
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
         }
 
         Transform target = GetBestTarget();
         if (!target)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (Vector3.Distance(target.position, mageMeleeRanged.transform.position) > mageMeleeRanged.m_range)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         Vector3 dir = target.position - mageMeleeRanged.transform.position;
         dir.y = 0;
         this.m_motorEngine.InstantTurnTo(dir);
         mageMeleeRanged.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
 
     }
 
@@ -2845,7 +2845,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         if (m_blackBoard.Actor.CanAnd(ERules.ATTACK) == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         bool useAgression;
@@ -2862,14 +2862,14 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
             if (isResting == true)
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
 
             // The resting check comes before the spend, so a resting actor keeps its aggression.
             bool spent = brain.SpendAggression(attackCost);
             if (!spent)
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
         }
 
@@ -2878,9 +2878,9 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (result == true && basicAttack.CanUse())
         {
             basicAttack.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     #endregion
 
@@ -2895,7 +2895,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             Transform closestHero = GetBestTarget();
             if (closestHero == null)
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
             m_blackBoard.Read(EBlackboardVar.FLEE_AVOID_LAYERS, out avoidLayers);
             Vector3 dir = this.transform.position - closestHero.position;
@@ -2916,14 +2916,14 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             {
                 this.m_blackBoard.Actor.StartMoving();
             }
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
         // Movement stops here only when walking is no longer allowed.
         if (!this.m_blackBoard.Actor.CanAnd(ERules.WALK) && this.m_blackBoard.Actor.IsMoving())
         {
             this.m_blackBoard.Actor.StopMoving();
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     #endregion
     #region Charge
@@ -2933,7 +2933,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.CHARGE_TOOL, out chargeTool);
         if (!chargeTool || !chargeTool.CanUse())
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         Transform closestHero = GetBestTarget();
 
@@ -2971,7 +2971,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                         bool spent = brain.SpendAggression(costToCharge);
                         if (!spent)
                         {
-                            return Behave.Runtime.BehaveResult.FAILURE;
+                            return Behave.Runtime.BehaveResult.Failure;
                         }
                     }
 
@@ -2979,12 +2979,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     m_blackBoard.Actor.InstantLookAt(closestHero.position);
                     m_blackBoard.Actor.Actor.StopMoving();
                     chargeTool.Use();
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
         }
         // no charge because random do not allow or there is no hero, but tool can use
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     #endregion
@@ -3006,10 +3006,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             node.y = 0;
             thisActor.TurnTo(node.normalized);
             thisActor.StartMoving();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
 
     }
 
@@ -3017,7 +3017,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         if (m_motorEngine == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (!m_blackBoard.Actor.CanAnd(ERules.WALK))
@@ -3027,7 +3027,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_motorEngine.StopMoving();
             }
 
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         bool useAgression;
         if ((m_blackBoard.Read(EBlackboardVar.USE_AGRESSION, out useAgression)) && (useAgression == true))
@@ -3041,7 +3041,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     m_motorEngine.StopMoving();
                 }
 
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
         }
 
@@ -3054,7 +3054,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             float separation = 0f;
             m_blackBoard.Read(EBlackboardVar.SCATTERED_DISTANCE, out separation);
 
-            return GoTo(targetPos, separationVec, separation) ? Behave.Runtime.BehaveResult.SUCCESS : Behave.Runtime.BehaveResult.FAILURE;
+            return GoTo(targetPos, separationVec, separation) ? Behave.Runtime.BehaveResult.Success : Behave.Runtime.BehaveResult.Failure;
         }
 
         if (this.m_motorEngine.IsMoving())
@@ -3062,7 +3062,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_motorEngine.StopMoving();
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     public bool GoTo(Vector3 target, Vector3 separationVec, float scatteredDistance)
     {
@@ -3125,9 +3125,9 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     {
                         m_motorEngine.StopMoving();
                     }
-                    // ERROR keeps the node running, so the tree holds the taunt without moving on
+                    // Running keeps the node running, so the tree holds the taunt without moving on
                     // to other branches.
-                    return Behave.Runtime.BehaveResult.ERROR;
+                    return Behave.Runtime.BehaveResult.Running;
                 }
             }
             else
@@ -3137,10 +3137,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     m_blackBoard.Write(EBlackboardVar.IS_TAUTING, false);
                     m_lastRestAction = Time.time;
                 }
-                return Behave.Runtime.BehaveResult.ERROR;
+                return Behave.Runtime.BehaveResult.Running;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     #endregion
 
@@ -3151,7 +3151,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         if (!m_blackBoard.Actor.CanAnd(ERules.WALK) || !m_blackBoard.Actor.CanAnd(ERules.TURN))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         // gen at random walk duration, then walk distance fixed.
@@ -3221,20 +3221,20 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             if (Vector3.Angle(desiredDir, realDir) >= 20f)
             {
                 m_lastRestAction = 0.0f;
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
 
             if (!GoTo(m_wanderTarget, separationVec, separation))
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
         }
         if (m_blackBoard.Actor.IsMoving())
         {
             // still on wander process
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     #endregion
 
@@ -3252,7 +3252,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Actor.TurnTo(dir.normalized);
             }
         }
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickInstantFaceTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -3268,7 +3268,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Actor.InstantTurnTo(dir.normalized);
             }
         }
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     //--------------------------------------           facing best hero     -----------
@@ -3339,10 +3339,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (Time.time - last > cooldown)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickTrollSkillAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -3353,10 +3353,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (stun != null && stun.CanUse() && stun.EnemyOnHitArea())
         {
             stun.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     //--------------------------------------           ff     -----------
 
@@ -3364,7 +3364,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         if (m_motorEngine == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Vector3 separationVec = m_blackBoard.Actor.GetFromBlackboard<Vector3>(typeof(CSeparationFilter));
@@ -3387,7 +3387,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         int closerFriends = 0;
         int friendsInsideDetectRange = 0;
 
-        Behave.Runtime.BehaveResult result = Behave.Runtime.BehaveResult.FAILURE;
+        Behave.Runtime.BehaveResult result = Behave.Runtime.BehaveResult.Failure;
 
         List<Component> evaluatedPlayers = new List<Component>();
 
@@ -3437,7 +3437,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
             // The bot heads toward a friend only when fewer than 2 friends are already close and
             // at least one detected friend is farther than the closer range. Otherwise it is
-            // grouped well enough and reports SUCCESS with no friend.
+            // grouped well enough and reports Success with no friend.
             if (closerFriends < 2 && friendsInsideDetectRange != closerFriends)
             {
                 // If the nearest friend is already inside the separation range, the second nearest
@@ -3450,7 +3450,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             else
             {
                 bestFriend = null;
-                result = Behave.Runtime.BehaveResult.SUCCESS;
+                result = Behave.Runtime.BehaveResult.Success;
             }
         }
 
@@ -3521,7 +3521,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_blackBoard.Actor.TurnTo(dir.normalized);
             }
         }
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     //--------------------------------------           my target     -----------
@@ -3536,7 +3536,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Read(EBlackboardVar.IS_RESTING, out isResting);
             if (isResting == true)
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
         }
 
@@ -3557,24 +3557,24 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 {
                     if (Vector3.Distance(targetTransform.position, this.transform.position) < basicAttack.GetRange())
                     {
-                        return Behave.Runtime.BehaveResult.SUCCESS;
+                        return Behave.Runtime.BehaveResult.Success;
                     }
                 }
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickGoToMyTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
         if (m_motorEngine == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (!m_blackBoard.Actor.CanAnd(ERules.WALK) || !m_blackBoard.Actor.CanAnd(ERules.WALK))
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         bool useAgression;
@@ -3584,7 +3584,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_blackBoard.Read(EBlackboardVar.IS_RESTING, out isResting);
             if (isResting == true)
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
         }
 
@@ -3603,10 +3603,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 float separation = 0f;
                 m_blackBoard.Read(EBlackboardVar.SCATTERED_DISTANCE, out separation);
 
-                return GoTo(targetPos, separationVec, separation) ? Behave.Runtime.BehaveResult.SUCCESS : Behave.Runtime.BehaveResult.FAILURE;
+                return GoTo(targetPos, separationVec, separation) ? Behave.Runtime.BehaveResult.Success : Behave.Runtime.BehaveResult.Failure;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickIsTargetLiveAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -3616,10 +3616,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
         if (target != null)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickFaceMyTargetAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -3641,7 +3641,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 }
             }
         }
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     //------------    WEB
@@ -3649,7 +3649,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         Transform focus = null;
         m_blackBoard.Read(EBlackboardVar.FOCUS_TARGET, out focus);
-        return (focus != null) ? Behave.Runtime.BehaveResult.SUCCESS : Behave.Runtime.BehaveResult.FAILURE;
+        return (focus != null) ? Behave.Runtime.BehaveResult.Success : Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickSpiderFocusedMeleeAttackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -3665,7 +3665,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             if (Vector3.Distance(pos, focus.position) > basicAttack.GetRange())
             {
                 GoTo(focus.position, Vector3.zero, 0);
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
             else
             {
@@ -3683,11 +3683,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     basicAttack.Use();
                 }
 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
 
@@ -3702,7 +3702,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             if (Vector3.Distance(pos, target.position) > basicAttack.GetRange())
             {
                 GoTo(target.position, Vector3.zero, 0);
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
             else
             {
@@ -3717,12 +3717,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 if (basicAttack.CanUse())
                 {
                     basicAttack.Use();
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
 
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickSpiderThreatAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -3738,7 +3738,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         {
             if (!m_blackBoard.Actor.CanAnd(ERules.WALK) || !m_blackBoard.Actor.CanAnd(ERules.TURN))
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
 
             float currentTime = Time.time - m_lastRestAction;
@@ -3890,7 +3890,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                                 m_motorEngine.StopTurning();
                             }
 
-                            return Behave.Runtime.BehaveResult.FAILURE;
+                            return Behave.Runtime.BehaveResult.Failure;
                         }
 
                         this.m_lastRestAction = Time.time;
@@ -3911,10 +3911,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
             if (m_blackBoard.Actor.IsMoving())
             {
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickSpiderWebAttackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -3930,7 +3930,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 if (Vector3.Distance(pos, target.position) > specialAttack.GetRange())
                 {
                     GoTo(target.position, Vector3.zero, 0);
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
                 else
                 {
@@ -3944,12 +3944,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                     m_blackBoard.Actor.InstantTurnTo(dir.normalized);
                     specialAttack.Use();
 
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
 
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickSpiderInDangerAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -3978,16 +3978,16 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 {
                     if (!potentialEnemy.IsDead() && potentialEnemy.GetFaction() != playerTargets && potentialEnemy.GetFaction() != barrels && potentialEnemy.GetFaction() != frog)
                     {
-                        return Behave.Runtime.BehaveResult.SUCCESS;
+                        return Behave.Runtime.BehaveResult.Success;
                     }
                 }
             }
         }
         if (willingToRun)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickSpiderJumpAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4157,13 +4157,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             // SPIDER_SIDE flips on every jump, even when no sector was picked.
             m_blackBoard.Write(EBlackboardVar.SPIDER_SIDE, !swapSide);
 
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     public override Behave.Runtime.BehaveResult TickSpiderJumpToWebbedAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickIsRestingNoAggroAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4171,10 +4171,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         bool isResting;
         if (m_blackBoard.Read(EBlackboardVar.IS_RESTING, out isResting) && isResting)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickWanderNoAggroAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4193,7 +4193,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         {
             if (!m_blackBoard.Actor.CanAnd(ERules.WALK) || !m_blackBoard.Actor.CanAnd(ERules.TURN))
             {
-                return Behave.Runtime.BehaveResult.FAILURE;
+                return Behave.Runtime.BehaveResult.Failure;
             }
 
             float currentTime = Time.time - m_lastRestAction;
@@ -4266,7 +4266,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                             m_motorEngine.StopTurning();
                         }
 
-                        return Behave.Runtime.BehaveResult.FAILURE;
+                        return Behave.Runtime.BehaveResult.Failure;
                     }
 
                     this.m_lastRestAction = Time.time;
@@ -4286,10 +4286,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
 
             if (m_blackBoard.Actor.IsMoving())
             {
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     //--------------------------------------           ATTACK CYCLE     -----------
@@ -4339,8 +4339,8 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 }
             }
         }
-        // FAILURE is always returned, so the tree always moves past this check.
-        return Behave.Runtime.BehaveResult.FAILURE;
+        // Failure is always returned, so the tree always moves past this check.
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     //--------------------------------------                           Q     -----------
@@ -4389,10 +4389,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
     {
         if (this.GetComponent<CMinocowBrain>().IsOnCooldown() == true)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickMilkAttackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4401,7 +4401,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.MINOCOW_MILKATTACK, out skill);
         if (skill.CanUse() == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         float milkAttackSize = 10f;
@@ -4437,7 +4437,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 {
                     m_motorEngine.InstantTurnTo(shootDir.normalized);
                     skill.Use();
-                    return Behave.Runtime.BehaveResult.SUCCESS;
+                    return Behave.Runtime.BehaveResult.Success;
                 }
             }
 
@@ -4505,10 +4505,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_motorEngine.InstantTurnTo(new Vector3(Mathf.Sin(angle * Mathf.PI / 180f), 0f, Mathf.Cos(angle * Mathf.PI / 180f)));
                 skill.Use();
                 Debug.DrawLine(this.transform.position, this.transform.position + new Vector3(Mathf.Sin(angle * Mathf.PI / 180f), 0f, Mathf.Cos(angle * Mathf.PI / 180f)) * 20f, Color.white, 1f);
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickMinocowChargeAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4517,7 +4517,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.MINOCOW_CHARGE, out skill);
         if (skill.CanUse() == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         float chargeMinTargetDistance = float.PositiveInfinity;
@@ -4529,7 +4529,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         CActor closestEnemy = GetMinocowTarget(chargeMinTargetDistance, chargeMaxTargetDistance);
         if (closestEnemy == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         if (Vector3.Distance(closestEnemy.transform.position, this.transform.position) > chargeMinTargetDistance)
@@ -4539,10 +4539,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_motorEngine.InstantTurnTo(shootDir.normalized);
             skill.Use();
 
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     public override Behave.Runtime.BehaveResult TickMinocowThrowAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
     {
@@ -4550,7 +4550,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.MINOCOW_THROW, out skill);
         if (skill.CanUse() == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         float throwMinTargetDistance = float.PositiveInfinity;
@@ -4566,7 +4566,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         CActor closestEnemy = GetMinocowTarget(throwMinTargetDistance, throwMaxTargetDistance);
         if (closestEnemy == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Vector3 shootDir = closestEnemy.transform.position - this.transform.position;
@@ -4581,11 +4581,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_motorEngine.InstantTurnTo(shootDir.normalized);
                 skill.Use();
 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickSpawnCreepAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4596,10 +4596,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         if (skill.CanUse())
         {
             skill.Use();
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickDinoBiteAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4608,7 +4608,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.DINO_BITE_ATTACK, out skill);
         if (skill == null || skill.CanUse() == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         float dinoMaxTargetDistance = 10;
@@ -4622,10 +4622,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             m_motorEngine.InstantTurnTo(shootDir.normalized);
             skill.Use();
 
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
     //SPECIAL ATTACK COMMANDER
     public override Behave.Runtime.BehaveResult TickCommandSpecialAttackAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4635,7 +4635,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // A command is sent only while at least one listener of that kind is active.
         if (skill == null || skill.CanUse() == false || CGnollSpecialAttack.m_numberOfActives <= 0)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Transform enemy = GetFacingBestTarget();
@@ -4651,11 +4651,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_motorEngine.InstantTurnTo(shootDir.normalized);
                 skill.Use();
 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
 
     }
     public override Behave.Runtime.BehaveResult TickCommandJumpAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4664,12 +4664,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.GNOLL_JUMP_COMMAND, out skill);
         if (skill == null || skill.CanUse() == false || CGnollJump.m_numberOfActives <= 0)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         skill.Use();
 
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
 
     }
 
@@ -4679,7 +4679,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.GNOLL_JUMP_TOOL, out skill);
         if (skill == null || skill.CanUse() == false )
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Transform enemy = GetFacingBestTarget();
@@ -4694,10 +4694,10 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 m_motorEngine.InstantTurnTo(shootDir.normalized);
                 skill.Use();
                 
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     //Grumbt Atroz:
@@ -4709,7 +4709,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.GRUMBT_ATROZ_CHAIN_ATTACK, out skill);
         if (skill == null || skill.CanUse() == false )
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Transform enemy = GetFacingBestTarget();
@@ -4721,11 +4721,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             if (Vector3.Distance(this.transform.position, enemy.transform.position) < maxRangeDistance)
             {
                 skill.Use();
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     public override Behave.Runtime.BehaveResult TickIsAloneAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4734,11 +4734,11 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // An actor with at most one aided actor around counts as alone.
         if (enemies.Count <= 1)
         {
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
         else
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
     }
 
@@ -4749,7 +4749,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         IList<CActor> enemies = this.ValkyrieEnemiesNearby(float.PositiveInfinity);
         if (enemies.Count <= 0)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CActor closest = null;
@@ -4771,13 +4771,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
             if (minDist <= (healPulse.m_range * healPulse.m_range))
             {
                 m_motorEngine.StopMoving();
-                return Behave.Runtime.BehaveResult.SUCCESS;
+                return Behave.Runtime.BehaveResult.Success;
             }
         }
 
 
         GoTo(closest.transform.position, Vector3.zero, 0f);
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickIsNearEnemyAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4792,9 +4792,9 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
                 players = CGameplayUtilities.SortDistancesUpDown(m_blackBoard.Actor.transform.position, players);
                 m_blackBoard.Actor.TurnTo(players[0].transform.position - m_blackBoard.Actor.transform.position);
             }
-            return Behave.Runtime.BehaveResult.SUCCESS;
+            return Behave.Runtime.BehaveResult.Success;
         }
-        return Behave.Runtime.BehaveResult.FAILURE;
+        return Behave.Runtime.BehaveResult.Failure;
     }
 
     private IList<CActor> ValkyrieEnemiesNearby(float range)
@@ -4823,7 +4823,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.YETTIN_THROW_IGNORE_RANGE, out throwIgnoreRange);
         if (throwSkill == null || throwSkill.CanUse() == false )
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         // Targets closer than the ignore range on the ground plane are skipped, so the throw is
@@ -4831,9 +4831,9 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         Transform target = GetBestTarget(throwSkill.GetRange(), delegate (CActor arg) { return CLinearAlgebra.PlanarDistance(arg.Actor.transform.position, m_blackBoard.Actor.transform.position) >= throwIgnoreRange; });
         if (target == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickThrowAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4844,13 +4844,13 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         Transform target = GetBestTarget(throwSkill.GetRange(), delegate (CActor arg) { return true; });
         if (target == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         throwSkill.SetTarget(target.transform.position);
         m_blackBoard.Actor.TurnTo(target.transform.position - m_blackBoard.Actor.transform.position);
         throwSkill.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickIceFrogSpitSlowAreaAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4861,19 +4861,19 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.ICE_FROG_SPIT_IGNORE_RANGE, out spitIgnoreRange);
         if (spitSkill == null || spitSkill.CanUse() == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         Transform target = GetBestTarget(spitSkill.GetRange(), delegate (CActor arg) { return CLinearAlgebra.PlanarDistance(arg.Actor.transform.position, m_blackBoard.Actor.transform.position) >= spitIgnoreRange; });
         if (target == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         spitSkill.SetTarget(target.transform.position);
         m_blackBoard.Actor.TurnTo(target.transform.position - m_blackBoard.Actor.transform.position);
         spitSkill.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
 
     public override Behave.Runtime.BehaveResult TickIceFrogJumpAction(Behave.Runtime.Tree sender, string stringParameter, float floatParameter, Behave.Runtime.IAgent agent, System.Object data)
@@ -4884,12 +4884,12 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         m_blackBoard.Read(EBlackboardVar.ICE_FROG_JUMP, out jump);
         if (jump == null || jump.CanUse() == false)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         Transform closest = GetFacingBestTarget(jumpDangerRange);
         if (closest == null)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
 
         CActor selfIceFrog = m_blackBoard.Actor;
@@ -4902,7 +4902,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         // prevent silly jump if it would not do anything usefull
         if (wallHitForward && wallHitBack && wallHitLeft && wallHitRight)
         {
-            return Behave.Runtime.BehaveResult.FAILURE;
+            return Behave.Runtime.BehaveResult.Failure;
         }
         Vector3 dirChoosen = selfIceFrog.transform.position;
         // Forward goes toward the target. The other choices jump a full range away from the frog.
@@ -4926,7 +4926,7 @@ public class CBehaviour : BANewBehaveLibrary0_NewBehaveBluePrint
         toDi.y = 0;
         m_motorEngine.InstantTurnTo(toDi.normalized);
         jump.Use();
-        return Behave.Runtime.BehaveResult.SUCCESS;
+        return Behave.Runtime.BehaveResult.Success;
     }
     private bool TestWallHitOnDir(CActor actor, float distance, Vector3 dir)
     {

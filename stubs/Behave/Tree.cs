@@ -3,10 +3,10 @@
 //   { "frequency": 4, "root": node }, a node being one of
 //   { "priority": [nodes] }   asks the agent's SelectTopPriority which child comes first (the others follow in
 //                             their order); the first child that doesn't fail gives the result, else Failure;
-//   { "sequence": [nodes] }   runs its children in order while they succeed; a child's Failure or ERROR is its result;
+//   { "sequence": [nodes] }   runs its children in order while they succeed; a child's Failure or Running is its result;
 //   { "action": "Name", "string": "", "float": 0 }   calls the agent's TickNameAction(tree, string, float, agent, null).
 // Nodes are numbered depth-first from 0 (the IDs SelectTopPriority gets). Each Tick walks the design from its root
-// and returns the root's result; ERROR (running) holds the branch for that tick. An action whose handler the agent
+// and returns the root's result; Running holds the branch for that tick. An action whose handler the agent
 // lacks, and a tree whose name has no design, hand the tick to agent.Tick(tree, init), init being true on the first
 // tick after the tree is built or Reset. Frequency is the design's (4 ticks a second without one). Reset restarts the
 // walk and hands the reset to the agent (agent.Reset(tree)).
