@@ -35,21 +35,21 @@ public abstract class CBaseVehicle : CVehicle
 			InitFactions(cDriver);
 			// Camera follow moves from the driver to the vehicle only if the driver was already
 			// followed, so enemy riders don't take over the camera.
-			CCameraFollow component = Camera.main.GetComponent<CCameraFollow>();
-			if (cDriver != null && component.IsRegistered(cDriver.transform))
+			CCameraFollow cameraFollow = Camera.main.GetComponent<CCameraFollow>();
+			if (cDriver != null && cameraFollow.IsRegistered(cDriver.transform))
 			{
-				component.UnregisterTarget(cDriver.transform);
-				component.RegisterTarget(base.transform, cDriver.transform.position, 0.5f);
+				cameraFollow.UnregisterTarget(cDriver.transform);
+				cameraFollow.RegisterTarget(base.transform, cDriver.transform.position, 0.5f);
 			}
 		});
 		Actor.RegisterCallback(EEvents.PRE_PASSENGER_OUT, delegate(EEvents id, object data)
 		{
 			CDriver cDriver = data as CDriver;
-			CCameraFollow component = Camera.main.GetComponent<CCameraFollow>();
-			if (cDriver != null && component.IsRegistered(base.transform))
+			CCameraFollow cameraFollow = Camera.main.GetComponent<CCameraFollow>();
+			if (cDriver != null && cameraFollow.IsRegistered(base.transform))
 			{
-				component.UnregisterTarget(base.transform);
-				component.RegisterTarget(cDriver.transform, cDriver.transform.position, 0.5f);
+				cameraFollow.UnregisterTarget(base.transform);
+				cameraFollow.RegisterTarget(cDriver.transform, cDriver.transform.position, 0.5f);
 			}
 		});
 		Actor.RegisterCallback(EEvents.ON_PASSENGER_OUT, delegate
@@ -65,7 +65,7 @@ public abstract class CBaseVehicle : CVehicle
 			// re-boarded.
 			StopCoroutine("CheckForAiRiders");
 			CDriver driver = GetComponent<CVehicle>().GetDriver();
-			if ((bool)driver)
+			if (driver)
 			{
 				driver.Eject();
 			}
@@ -92,25 +92,25 @@ public abstract class CBaseVehicle : CVehicle
 			return;
 		}
 		string faction = GetFactionToDriver(driver);
-		if ((bool)driver.GetComponent<CHeroActor>())
+		if (driver.GetComponent<CHeroActor>())
 		{
 			int layer = LayerMask.NameToLayer("Player");
 			CallAll("SetFactionAndLayerRPC", faction, layer);
 		}
-		else if ((bool)driver.GetComponent<CEnemyActor>())
+		else if (driver.GetComponent<CEnemyActor>())
 		{
-			int layer2 = LayerMask.NameToLayer("Enemy");
-			CallAll("SetFactionAndLayerRPC", faction, layer2);
+			int layer = LayerMask.NameToLayer("Enemy");
+			CallAll("SetFactionAndLayerRPC", faction, layer);
 		}
 	}
 
 	[CriticalRPC]
 	protected void SetFactionAndLayerRPC(string faction, int newLayer)
 	{
-		IFaction faction2 = null;
-		CFactions.GetInstance().GetFaction(faction, out faction2);
+		IFaction newFaction = null;
+		CFactions.GetInstance().GetFaction(faction, out newFaction);
 		gameObject.layer = newLayer;
-		Actor.SetFaction(faction2);
+		Actor.SetFaction(newFaction);
 	}
 
 	private IEnumerator CheckForAiRiders()
@@ -145,8 +145,8 @@ public abstract class CBaseVehicle : CVehicle
 
 	public override CVehicleState GetState()
 	{
-		CGPLife component = GetComponent<CGPLife>();
-		return new CLifeVehicleState(m_prefabPath, component.GetLife(), component.GetMaxLife());
+		CGPLife life = GetComponent<CGPLife>();
+		return new CLifeVehicleState(m_prefabPath, life.GetLife(), life.GetMaxLife());
 	}
 
 	public override void ApplyState(CVehicleState state)
@@ -155,11 +155,11 @@ public abstract class CBaseVehicle : CVehicle
 		if (cLifeVehicleState != null)
 		{
 			m_prefabPath = cLifeVehicleState.m_prefabPath;
-			CGPLife component = GetComponent<CGPLife>();
+			CGPLife life = GetComponent<CGPLife>();
 			// Max life is changed by the difference, since ChangeMaxLife takes a delta; life is
 			// set after so it is not bounded by the old maximum.
-			component.ChangeMaxLife(cLifeVehicleState.m_maxLife - component.GetMaxLife());
-			component.SetLife(cLifeVehicleState.m_life);
+			life.ChangeMaxLife(cLifeVehicleState.m_maxLife - life.GetMaxLife());
+			life.SetLife(cLifeVehicleState.m_life);
 		}
 	}
 }
