@@ -8,11 +8,11 @@ public class CCupVehicle : CBaseVehicle
 	/// </summary>
 	protected override string GetFactionToDriver(CDriver driver)
 	{
-		if ((bool)driver.GetComponent<CHeroActor>())
+		if (driver.GetComponent<CHeroActor>())
 		{
 			return EFactions.CUP_WITH_PLAYER.ToString();
 		}
-		if ((bool)driver.GetComponent<CEnemyActor>())
+		if (driver.GetComponent<CEnemyActor>())
 		{
 			return EFactions.CUP_WITH_ENEMY.ToString();
 		}
