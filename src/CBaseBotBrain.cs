@@ -72,9 +72,9 @@ public class CBaseBotBrain : CNewBaseAiBrain
             return;
         }
 
-        bool s;
-        Blackboard.Read<bool>(EBlackboardVar.BOT_STOP_EVADING, out s);
-        if (s)
+        bool stopEvading;
+        Blackboard.Read<bool>(EBlackboardVar.BOT_STOP_EVADING, out stopEvading);
+        if (stopEvading)
         {
             return;
         }
