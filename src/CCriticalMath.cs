@@ -17,15 +17,15 @@ public class CCriticalMath
 	/// </summary>
 	public static void NormalizeWeights( ref IList<float> ws )
 	{
-		float val = 0.0f;
+		float sum = 0.0f;
 		for(int i = 0; i < ws.Count; ++i)
 		{
-			val += ws[i];
+			sum += ws[i];
 		}
 
 		for(int i = 0; i < ws.Count; ++i)
 		{
-			ws[i] = ws[i] / val;
+			ws[i] = ws[i] / sum;
 		}
 	}
 
