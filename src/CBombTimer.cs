@@ -20,10 +20,10 @@ public class CBombTimer : CCriticalComponent {
 		{
 			// The -1 keeps the display one second ahead. For example, with a 10 s timer and 3.5 s
 			// alive: 10 - 2.5 = 7.5, shown as 7.
-			int val = (int)(m_timer.m_timeToInteract - (m_timer.GetTimeAlive() - 1));
-			m_number.SetValue(val);
+			int secondsLeft = (int)(m_timer.m_timeToInteract - (m_timer.GetTimeAlive() - 1));
+			m_number.SetValue(secondsLeft);
 
-			if (val <= 5)
+			if (secondsLeft <= 5)
 				m_number.FadeIn(0);
 			else
 				m_number.FadeOut(0);
