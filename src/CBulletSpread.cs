@@ -44,9 +44,9 @@ public class CBulletSpread : MonoBehaviour
 
             // Integer division spaces the shots: 8 shots are 45 degrees apart, but 7 give 51 each,
             // leaving a gap.
-            GameObject obj = (GameObject)CNetwork.Instantiate(m_projectile, transform.position, Quaternion.Euler(0, 360 / m_number * i, 0));
+            GameObject projectile = (GameObject)CNetwork.Instantiate(m_projectile, transform.position, Quaternion.Euler(0, 360 / m_number * i, 0));
             // Each shot starts two units out along its own heading.
-            obj.transform.position += obj.transform.forward * 2f;
+            projectile.transform.position += projectile.transform.forward * 2f;
 
         }
 
