@@ -230,18 +230,18 @@ public class CDMActor : CActor
   {
     if (m_selectionTopHudPrefab)
     {
-      GameObject obj = Instantiate(m_selectionTopHudPrefab) as GameObject;
-      obj.transform.parent = this.transform;
-      m_selectionTopHud = obj.GetComponent<CFloatingHud>();
+      GameObject topHud = Instantiate(m_selectionTopHudPrefab) as GameObject;
+      topHud.transform.parent = this.transform;
+      m_selectionTopHud = topHud.GetComponent<CFloatingHud>();
       m_selectionTopHud.m_isActive = false;
     }
 
     if (m_selectionBottomHudPrefab)
     {
-      GameObject obj = Instantiate(m_selectionBottomHudPrefab) as GameObject;
-      obj.transform.parent = this.transform;
-      m_selectionBottomHud = obj.GetComponent<CFloatingHud>();
-      m_selectionBottomHudLabel = obj.GetComponentInChildren<CLabel>();
+      GameObject bottomHud = Instantiate(m_selectionBottomHudPrefab) as GameObject;
+      bottomHud.transform.parent = this.transform;
+      m_selectionBottomHud = bottomHud.GetComponent<CFloatingHud>();
+      m_selectionBottomHudLabel = bottomHud.GetComponentInChildren<CLabel>();
       m_selectionBottomHud.m_isActive = false;
     }
 
