@@ -23,8 +23,8 @@ public class CAddChildOnPress : CEventListener {
 			
 			if (widget)
 			{
-				GameObject obj = (GameObject) GameObject.Instantiate(m_obj);
-				CLabel label = obj.AddComponent<CLabel>();
+				GameObject copy = (GameObject) GameObject.Instantiate(m_obj);
+				CLabel label = copy.AddComponent<CLabel>();
 				widget.AddChild(label);
 			}
 		}
