@@ -239,8 +239,8 @@ public abstract class CBaseInterfaceCursor : IInterfaceCursor
             return;
         }
         // Snapshot of the trunk, put back if the wrap-around select finds nothing at all.
-        CWidget[] b = new CWidget[m_currentTrunk.Count];
-        m_currentTrunk.CopyTo(b, 0);
+        CWidget[] trunkBackup = new CWidget[m_currentTrunk.Count];
+        m_currentTrunk.CopyTo(trunkBackup, 0);
         while (m_currentTrunk.Count > 1)
         {
             CWidget me = m_currentTrunk.Last.Value;
@@ -286,7 +286,7 @@ public abstract class CBaseInterfaceCursor : IInterfaceCursor
         if (m_currentTrunk.Count == 0)
         {
             // Al menos restauro algo
-            foreach (CWidget w in b)
+            foreach (CWidget w in trunkBackup)
             {
                 m_currentTrunk.AddLast(w);
             }
@@ -303,8 +303,8 @@ public abstract class CBaseInterfaceCursor : IInterfaceCursor
         {
             return;
         }
-        CWidget[] b = new CWidget[m_currentTrunk.Count];
-        m_currentTrunk.CopyTo(b, 0);
+        CWidget[] trunkBackup = new CWidget[m_currentTrunk.Count];
+        m_currentTrunk.CopyTo(trunkBackup, 0);
         while (m_currentTrunk.Count > 1)
         {
             CWidget me = m_currentTrunk.Last.Value;
@@ -348,7 +348,7 @@ public abstract class CBaseInterfaceCursor : IInterfaceCursor
         if (m_currentTrunk.Count == 0)
         {
             // Al menos restauro algo
-            foreach (CWidget w in b)
+            foreach (CWidget w in trunkBackup)
             {
                 m_currentTrunk.AddLast(w);
             }
