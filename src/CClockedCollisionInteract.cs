@@ -96,16 +96,16 @@ public class CClockedCollisionInteract : CInteractionMode
 
     private bool InTheList(CActor actor)
     {
-        bool b = false;
+        bool found = false;
         foreach (EnemyInfo info in m_targetList)
         {
             if (actor == info.m_actor)
             {
-                b = true;
+                found = true;
                 break;
             }
         }
-        return b;
+        return found;
     }
 
     /// <summary>
