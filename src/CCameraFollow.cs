@@ -362,14 +362,14 @@ public class CCameraFollow : CCriticalComponent
         // ball could not be created.
         m_targets.RemoveAll((CTuple<Transform, ICameraBall> x) => 
         { 
-            bool flag = (x.First == null) || (x.Second == null);
+            bool isStale = (x.First == null) || (x.Second == null);
 
-            if (flag)
+            if (isStale)
             {
                 Debug.LogWarning("CCameraFollow automatically unregistered a target. Check your code!");
             }
 
-            return flag;
+            return isStale;
         });
     }
 
