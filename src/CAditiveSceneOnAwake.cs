@@ -10,9 +10,9 @@ public class CAditiveSceneOnAwake : MonoBehaviour
     void Awake()
     {
         // Each scene loads in order on top of the current one, and names are not checked.
-        foreach (var b in m_scenes)
+        foreach (var scene in m_scenes)
         {
-            Application.LoadLevelAdditive(b);
+            Application.LoadLevelAdditive(scene);
         }
     }
 }
