@@ -96,9 +96,9 @@ public class CBaseMotorEngine : CActorComponent
                 // y.
                 if (Physics.SphereCast(transform.position + Vector3.up * 10, 0.2f, Vector3.down, out rayHit, 150, CGameDirector.GetInstance().GetLayerRepository().GetFloorLayersValue()))
                 {
-                    Vector3 v3 = transform.position;
-                    v3.y = rayHit.point.y + m_alturaChunchada;
-                    transform.position = v3;
+                    Vector3 snappedPosition = transform.position;
+                    snappedPosition.y = rayHit.point.y + m_alturaChunchada;
+                    transform.position = snappedPosition;
                 }
             }
         }
