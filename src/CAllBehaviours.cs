@@ -254,12 +254,12 @@ public class CAllBehaviours
             while (currentPathNode < path.Length - 1)
             {
                 Vector3 apos = path[currentPathNode];
-                Vector3 pos3 = agent.transform.position;
+                Vector3 agentPos = agent.transform.position;
 
                 apos.y = 0;
-                pos3.y = 0;
+                agentPos.y = 0;
 
-                if (Vector3.Distance(apos, pos3) > 5f)
+                if (Vector3.Distance(apos, agentPos) > 5f)
                 {
                     break;
                 }
