@@ -510,7 +510,7 @@ public class CDMBrain : CDMModule
 
     void GenerateHolyShitMoment()
     {
-        // Weights are integers, but aux is a float, so the division below is not integer division.
+        // Weights are integers, but cumulativeWeight is a float, so the division below is not integer division.
         int sum = m_hordeWeight + m_eliteWeight;
 
         // The mini-boss is in the roll only while unused and while its spawner has a prefab; the
@@ -519,7 +519,7 @@ public class CDMBrain : CDMModule
             sum += m_miniBossWeight;
 
         float chance = Random.value;
-        float aux = 0;
+        float cumulativeWeight = 0;
         bool generated = false;
 
         // The check order follows m_generators, which Start fills as horde, elite, then mini-boss.
@@ -527,24 +527,24 @@ public class CDMBrain : CDMModule
         {
             if(hs is CDMHordeSpawner)
             {
-                aux += m_hordeWeight;
-                if (chance < (aux / sum))
+                cumulativeWeight += m_hordeWeight;
+                if (chance < (cumulativeWeight / sum))
                 {
                     generated = hs.Generate();
                     break;
                 }
             } else if (hs is CDMEliteSpawner)
             {
-                aux += m_eliteWeight;
-                if (chance < (aux / sum))
+                cumulativeWeight += m_eliteWeight;
+                if (chance < (cumulativeWeight / sum))
                 {
                     generated = hs.Generate();
                     break;
                 }
             } else if(hs is CDMMiniBossSpawner && !m_miniBossWasted && GetComponent<CDMMiniBossSpawner>().m_miniBossPrefab!=null)
             {
-                aux += m_miniBossWeight;
-                if (chance < (aux / sum))
+                cumulativeWeight += m_miniBossWeight;
+                if (chance < (cumulativeWeight / sum))
                 {
                     // Marked as used before Generate runs, so a failed mini-boss spawn still
                     // counts as used.
