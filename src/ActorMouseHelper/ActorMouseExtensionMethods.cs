@@ -8,12 +8,12 @@ namespace ActorMouseHelper
         /// Has no effect for actors that have no mouse and keyboard controller, such as those
         /// driven another way.
         /// </summary>
-        public static void ToggleFollowMouse(this CActorComponent p_actor, bool p_val)
+        public static void ToggleFollowMouse(this CActorComponent p_actor, bool p_followMouse)
         {
             CGameplayMouseKeyboard mouseKeyboard = p_actor.Actor.GetMouseKeyboard();
             if (mouseKeyboard != null)
             {
-                mouseKeyboard.ToggleFollowMouse(p_val);
+                mouseKeyboard.ToggleFollowMouse(p_followMouse);
             }
         }
 
