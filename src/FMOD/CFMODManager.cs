@@ -1029,13 +1029,13 @@ public class CFMODTimingHelper : MonoBehaviour
 	public void OnPreCull()
 	{
 		// Drives the manager's Update twice per camera frame, before culling and after rendering.
-		if ((bool) CFMODManager.m_singleton)
+		if (CFMODManager.m_singleton)
 			CFMODManager.m_singleton.Update();
 	}
 	
 	public void OnPostRender()
 	{
-		if ((bool) CFMODManager.m_singleton)
+		if (CFMODManager.m_singleton)
 			CFMODManager.m_singleton.Update();
 	}
 }
