@@ -955,11 +955,11 @@ public class CFMODManager : CCriticalComponent
 
 	public static void SetCategoryVolume (int p_catIndex, float p_volume)
 	{
-		FMOD.EventCategory  p_category = new EventCategory();
-		ERRCHECK(m_eventSystem.getCategoryByIndex(p_catIndex, ref p_category));
+		FMOD.EventCategory  category = new EventCategory();
+		ERRCHECK(m_eventSystem.getCategoryByIndex(p_catIndex, ref category));
 		// Unlike the name-based overload, this sets the raw FMOD volume, ignoring BaseVolume, and
 		// does not update the stored CategoryInfo.Volume.
-		ERRCHECK(p_category.setVolume(p_volume));
+		ERRCHECK(category.setVolume(p_volume));
 	}
 
 	public static void SetCategoryVolume (string p_categoryName, float p_volume)
@@ -972,13 +972,13 @@ public class CFMODManager : CCriticalComponent
 	
 	private static CategoryInfo GetCategoryInfo (string p_categoryName)
 	{
-		CategoryInfo val;
-		if (!m_eventCategories.TryGetValue(p_categoryName, out val))
+		CategoryInfo info;
+		if (!m_eventCategories.TryGetValue(p_categoryName, out info))
 		{
 			UnityEngine.Debug.LogError("The sound category " + p_categoryName + " does not exist.");
 			return null;
 		}
-		return val;
+		return info;
 	}
 
 	public static int GetCategoryIndex (string p_category)
