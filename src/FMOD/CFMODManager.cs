@@ -280,7 +280,7 @@ public class CFMODManager : CCriticalComponent
 	public static FMOD.Event PlayEvent(string p_eventName, Vector3 p_position, float p_volume, string p_parmName)
 	{
 		FMOD.Event   mEv = null;
-		FMOD.Event   _mEv = null;
+		FMOD.Event   mInfoEv = null;
 		if (!m_initialized)
 			return null;
 		
@@ -290,9 +290,9 @@ public class CFMODManager : CCriticalComponent
 		// The INFOONLY handle only carries position, volume and the parameter value; the playable
 		// instance is fetched separately below with DEFAULT mode. SetEventInfo returns null on
 		// failure, so SetParameterValue would then get a null event.
-		_mEv = SetEventInfo(p_eventName, p_position, p_volume);
+		mInfoEv = SetEventInfo(p_eventName, p_position, p_volume);
 		if(p_parmName != null)
-			SetParameterValue(_mEv, p_parmName, m_nextParmValue);
+			SetParameterValue(mInfoEv, p_parmName, m_nextParmValue);
 		
 		FMOD.RESULT   result;
 		ERRPRINT(result = m_eventSystem.getEvent(p_eventName, FMOD.EVENT_MODE.DEFAULT, ref mEv));
