@@ -150,8 +150,7 @@ namespace UTest
             /// </summary>
             public ITestResult Accumulate(ITestResult other) 
             {
-                AggregatedTestsResult ret = new AggregatedTestsResult( new List<ITestResult>{ this, other } );
-                return ret;
+                return new AggregatedTestsResult( new List<ITestResult>{ this, other } );
             }
 
         }
