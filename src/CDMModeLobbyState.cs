@@ -88,22 +88,22 @@ public class CDMModeLobbyState : CBaseGameState
 	{
 		m_init = true;
 		CGameSeat[] allGameSeats = CGameController.GetInstance().GetAllGameSeats();
-		foreach (CGameSeat cGameSeat in allGameSeats)
+		foreach (CGameSeat seat in allGameSeats)
 		{
-			if (cGameSeat.IsMine())
+			if (seat.IsMine())
 			{
 				// Local seats start unready on every entry, so readiness from an earlier visit
 				// does not carry over.
-				cGameSeat.Ready = false;
+				seat.Ready = false;
 			}
 		}
 		if (!CNetwork.IsServer())
 		{
-			GameObject gameObject = (GameObject)Resources.Load(s_lobbyPrefabPath);
-			m_lobby = LoadGUIPrefab(gameObject);
-			m_lobby.GetComponentInChildren<CWidget>().ExecuteOnTagged<CWidget>("btnMatchSettings", delegate(CWidget obj)
+			GameObject lobbyPrefab = (GameObject)Resources.Load(s_lobbyPrefabPath);
+			m_lobby = LoadGUIPrefab(lobbyPrefab);
+			m_lobby.GetComponentInChildren<CWidget>().ExecuteOnTagged<CWidget>("btnMatchSettings", delegate(CWidget settingsButton)
 			{
-				obj.Deactivate();
+				settingsButton.Deactivate();
 			});
 		}
 		else
@@ -112,17 +112,17 @@ public class CDMModeLobbyState : CBaseGameState
 			// On the server the DM seat is reset too. Its readiness is checked separately from the
 			// other seats in CheckReady.
 			CGameController.GetInstance().GetDmSeat().Ready = false;
-			GameObject gameObject2 = (GameObject)Resources.Load(s_dmLobbyPrefabPath);
-			m_lobby = LoadGUIPrefab(gameObject2);
-			CWidget component = m_lobby.GetComponentInChildren<CWidget>();
-			component.ExecuteOnTagged("ptiDm", delegate(CProfileTicketInstantiator pti)
+			GameObject dmLobbyPrefab = (GameObject)Resources.Load(s_dmLobbyPrefabPath);
+			m_lobby = LoadGUIPrefab(dmLobbyPrefab);
+			CWidget lobbyWidget = m_lobby.GetComponentInChildren<CWidget>();
+			lobbyWidget.ExecuteOnTagged("ptiDm", delegate(CProfileTicketInstantiator pti)
 			{
 				pti.SetProfile(CGameController.GetInstance().GetDmSeat().Profile);
 			});
 			BuildTrunk();
 			m_deck = new CDeckViewAddapter();
 			UpdateDeckView();
-			component.ExecuteOnTagged("lvlName", delegate(CLabel lbl)
+			lobbyWidget.ExecuteOnTagged("lvlName", delegate(CLabel lbl)
 			{
 				lbl.TextCode = "DMMode";
 			});
@@ -132,8 +132,8 @@ public class CDMModeLobbyState : CBaseGameState
 		{
 			// The model is sent as JSON and applied on every peer, the sender included, through
 			// ChangeModel.
-			string p_data = JsonConvert.SerializeObject(model);
-			CNetwork.Call("ChangeModel", this, RPCMode.All, pos, p_data);
+			string modelJson = JsonConvert.SerializeObject(model);
+			CNetwork.Call("ChangeModel", this, RPCMode.All, pos, modelJson);
 		};
 		m_heroesManager.SeatQuited = OnQuited;
 		m_heroesManager.Init();
@@ -148,25 +148,24 @@ public class CDMModeLobbyState : CBaseGameState
 		{
 			string name = CGameController.GetInstance().GetDmSeat().Profile.ProfileName();
 			string dificultyString = CMatchController.GetInstance().DifficultyObject.ToString();
-			string p_data2 = JsonConvert.SerializeObject(new CDMInfoModel(name, dificultyString));
-			CNetwork.Call("ChangeDmModel", this, RPCMode.All, p_data2);
+			string dmInfoJson = JsonConvert.SerializeObject(new CDMInfoModel(name, dificultyString));
+			CNetwork.Call("ChangeDmModel", this, RPCMode.All, dmInfoJson);
 		}
 		BackEndEvents.PosRemotePlayerDeactivated.Register(PosRemotePlayerDeactivated);
 		BackEndEvents.MatchDifficultyChanged.Register(OnDifficultyChanged);
 		OnDifficultyChanged(CMatchController.GetInstance().DifficultyObject);
 		if (m_lobby != null)
 		{
-			CLabelComponentLevelSetter componentInChildren = m_lobby.GetComponentInChildren<CLabelComponentLevelSetter>();
-			if (componentInChildren != null)
+			CLabelComponentLevelSetter levelSetter = m_lobby.GetComponentInChildren<CLabelComponentLevelSetter>();
+			if (levelSetter != null)
 			{
-				componentInChildren.SetPlayThru(EPlayThru.DM_MODE);
+				levelSetter.SetPlayThru(EPlayThru.DM_MODE);
 			}
 		}
-		CWidget cWidget = m_lobby.GetComponentInChildren<CWidget>().FindTagged("chatRelative");
-		if (cWidget != null)
+		CWidget chatAnchor = m_lobby.GetComponentInChildren<CWidget>().FindTagged("chatRelative");
+		if (chatAnchor != null)
 		{
-			CChatController instance = CChatController.GetInstance();
-			instance.OpenChatWindow(cWidget);
+			CChatController.GetInstance().OpenChatWindow(chatAnchor);
 		}
 		// Asks every other peer for its state. Each replies with its hero frames, and the server
 		// also sends the DM name and difficulty straight to this player.
@@ -185,21 +184,21 @@ public class CDMModeLobbyState : CBaseGameState
 			return;
 		}
 		m_trunk = new Dictionary<ECardType, List<CDMCard>>();
-		UnityEngine.Object[] array = Resources.LoadAll("DMMode/Cards", typeof(CDMCard));
-		for (int i = 0; i < array.Length; i++)
+		UnityEngine.Object[] cardAssets = Resources.LoadAll("DMMode/Cards", typeof(CDMCard));
+		for (int i = 0; i < cardAssets.Length; i++)
 		{
-			CDMCard cDMCard = (CDMCard)array[i];
+			CDMCard card = (CDMCard)cardAssets[i];
 			// Unity's bool conversion also treats destroyed objects as missing, not just null.
-			if (!cDMCard)
+			if (!card)
 			{
 				continue;
 			}
-			if (!m_trunk.TryGetValue(cDMCard.GetCardType(), out var value))
+			if (!m_trunk.TryGetValue(card.GetCardType(), out var cardsOfType))
 			{
-				value = new List<CDMCard>();
-				m_trunk.Add(cDMCard.GetCardType(), value);
+				cardsOfType = new List<CDMCard>();
+				m_trunk.Add(card.GetCardType(), cardsOfType);
 			}
-			value.Add(cDMCard);
+			cardsOfType.Add(card);
 		}
 	}
 
@@ -221,10 +220,10 @@ public class CDMModeLobbyState : CBaseGameState
 		}
 		if (m_lobby != null)
 		{
-			CLabelComponentDifficultySetter componentInChildren = m_lobby.GetComponentInChildren<CLabelComponentDifficultySetter>();
-			if (componentInChildren != null)
+			CLabelComponentDifficultySetter difficultySetter = m_lobby.GetComponentInChildren<CLabelComponentDifficultySetter>();
+			if (difficultySetter != null)
 			{
-				componentInChildren.SetDifficulty(difString);
+				difficultySetter.SetDifficulty(difString);
 			}
 		}
 	}
@@ -263,17 +262,17 @@ public class CDMModeLobbyState : CBaseGameState
 		{
 			string name = CGameController.GetInstance().GetDmSeat().Profile.ProfileName();
 			string dificultyString = CMatchController.GetInstance().DifficultyObject.ToString();
-			string p_data = JsonConvert.SerializeObject(new CDMInfoModel(name, dificultyString));
+			string dmInfoJson = JsonConvert.SerializeObject(new CDMInfoModel(name, dificultyString));
 			// The reply goes only to the requesting player, not to everyone.
-			CNetwork.Call__ServerUseOnly("ChangeDmModel", this, p, p_data);
+			CNetwork.Call__ServerUseOnly("ChangeDmModel", this, p, dmInfoJson);
 		}
 	}
 
 	private void OnQuited(ILobbyHeroEntry entry)
 	{
-		if (entry is CGameSeatHeroEntryAdapter cGameSeatHeroEntryAdapter)
+		if (entry is CGameSeatHeroEntryAdapter seatEntry)
 		{
-			CGameController.GetInstance().DeactivateSeat(cGameSeatHeroEntryAdapter.GetGameSeat(), EDeactivationReason.PLAYER_CHOICE);
+			CGameController.GetInstance().DeactivateSeat(seatEntry.GetGameSeat(), EDeactivationReason.PLAYER_CHOICE);
 		}
 	}
 
@@ -281,12 +280,12 @@ public class CDMModeLobbyState : CBaseGameState
 	protected void ChangeDmModel(string model)
 	{
 		CDMInfoModel m = JsonConvert.DeserializeObject<CDMInfoModel>(model);
-		CWidget componentInChildren = m_lobby.GetComponentInChildren<CWidget>();
-		componentInChildren.ExecuteOnTagged("dmName", delegate(CLabel l)
+		CWidget lobbyWidget = m_lobby.GetComponentInChildren<CWidget>();
+		lobbyWidget.ExecuteOnTagged("dmName", delegate(CLabel l)
 		{
 			l.TextCode = "<" + m.DmName;
 		});
-		componentInChildren.ExecuteOnTagged("difficulty", delegate(CLabel l2)
+		lobbyWidget.ExecuteOnTagged("difficulty", delegate(CLabel l2)
 		{
 			l2.TextCode = "<" + m.Dificulty;
 		});
@@ -304,17 +303,17 @@ public class CDMModeLobbyState : CBaseGameState
 	protected void CRendererListMouseOuver(CRendererListMouseOuver ev)
 	{
 		m_toolTip.Close();
-		if ((bool)ev.GetNew())
+		if (ev.GetNew())
 		{
 			Vector2 p_spot = ev.GetScreenRect().center;
 			string helpKey = null;
-			CDMCardView3D componentInChildren = ev.GetNew().GetComponentInChildren<CDMCardView3D>();
-			if ((bool)componentInChildren)
+			CDMCardView3D cardView = ev.GetNew().GetComponentInChildren<CDMCardView3D>();
+			if (cardView)
 			{
-				CDMCard dMCard = componentInChildren.GetDMCard();
-				if ((bool)dMCard)
+				CDMCard card = cardView.GetDMCard();
+				if (card)
 				{
-					helpKey = dMCard.m_spellName + "_HELP";
+					helpKey = card.m_spellName + "_HELP";
 				}
 				else if (m_lobby.GetComponentInChildren<CDMDeckBuildGUI>().m_bossRenderAdapter.m_worldObjects[0] == ev.GetNew())
 				{
@@ -623,12 +622,12 @@ public class CDMModeLobbyState : CBaseGameState
 	{
 		ClosePopup();
 		m_toolTip.Close();
-		CWidget cWidget = m_lobby.GetComponentInChildren<CWidget>().FindTagged(anchorPoint);
-		if (cWidget == null)
+		CWidget anchor = m_lobby.GetComponentInChildren<CWidget>().FindTagged(anchorPoint);
+		if (anchor == null)
 		{
 			Debug.Log("Anchor nula!");
 		}
-		return new CDMCardsTabAdapter(cWidget, "DMCardsPopUp");
+		return new CDMCardsTabAdapter(anchor, "DMCardsPopUp");
 	}
 
 	protected void CButtonEvent_QuitBtn(CButtonEvent ev)
@@ -702,41 +701,41 @@ public class CDMModeLobbyState : CBaseGameState
 		// every peer as part of the DM info model.
 		CMatchController.GetInstance().DifficultyObject = CDifficultySettings.GetInstance().GetDifficultyData(EPlayMode.DM_MODE, e.GetIndex() + 4);
 		string name = CGameController.GetInstance().GetDmSeat().Profile.ProfileName();
-		string p_data = JsonConvert.SerializeObject(new CDMInfoModel(name, CMatchController.GetInstance().DifficultyObject.ToString()));
-		CNetwork.Call("ChangeDmModel", this, RPCMode.All, p_data);
+		string dmInfoJson = JsonConvert.SerializeObject(new CDMInfoModel(name, CMatchController.GetInstance().DifficultyObject.ToString()));
+		CNetwork.Call("ChangeDmModel", this, RPCMode.All, dmInfoJson);
 	}
 
 	protected void CDeckChangedEvent_deckGui(CDeckChangedEvent ev)
 	{
 		CGameSeat dmSeat = CGameController.GetInstance().GetDmSeat();
-		CImageFrame cImageFrame = m_lobby.GetComponent<CWidget>().FindTagged<CImageFrame>("readyBtnImage");
+		CImageFrame readyImage = m_lobby.GetComponent<CWidget>().FindTagged<CImageFrame>("readyBtnImage");
 		// When the deck is playable and the DM is already ready, the button image is left alone,
 		// keeping the cancel texture.
 		if (ev.m_deckInfo.IsPlayable() && !dmSeat.Ready)
 		{
-			cImageFrame.image = (Texture)Resources.Load(s_toBeReadyTexturePath);
+			readyImage.image = (Texture)Resources.Load(s_toBeReadyTexturePath);
 		}
 		else if (!ev.m_deckInfo.IsPlayable())
 		{
-			cImageFrame.image = (Texture)Resources.Load(s_notBeReadyTexturePath);
+			readyImage.image = (Texture)Resources.Load(s_notBeReadyTexturePath);
 		}
 	}
 
 	protected void CButtonEvent_ReadyDM(CButtonEvent e)
 	{
 		CGameSeat dmSeat = CGameController.GetInstance().GetDmSeat();
-		CImageFrame componentInChildren = e.GetSender().GetComponentInChildren<CImageFrame>();
+		CImageFrame buttonImage = e.GetSender().GetComponentInChildren<CImageFrame>();
 		// The ready button toggles. When ready, a press cancels; otherwise the deck must be
 		// playable before the DM seat takes it and turns ready.
 		if (dmSeat.Ready)
 		{
-			CLabel componentInChildren2 = e.GetSender().GetComponentInChildren<CLabel>();
+			CLabel buttonLabel = e.GetSender().GetComponentInChildren<CLabel>();
 			dmSeat.Ready = false;
-			if (componentInChildren2 != null)
+			if (buttonLabel != null)
 			{
-				componentInChildren2.TextCode = "Ready";
+				buttonLabel.TextCode = "Ready";
 			}
-			componentInChildren.image = (Texture)Resources.Load(s_toBeReadyTexturePath);
+			buttonImage.image = (Texture)Resources.Load(s_toBeReadyTexturePath);
 			return;
 		}
 		CDMDeckInfo dMDeck = m_deck.DMDeck;
@@ -747,12 +746,12 @@ public class CDMModeLobbyState : CBaseGameState
 			dmSeat.DMDeck = dMDeck;
 			CMatchController.GetInstance().PlayThru = EPlayThru.DM_MODE;
 			dmSeat.Ready = true;
-			CLabel componentInChildren3 = e.GetSender().GetComponentInChildren<CLabel>();
-			if (componentInChildren3 != null)
+			CLabel buttonLabel = e.GetSender().GetComponentInChildren<CLabel>();
+			if (buttonLabel != null)
 			{
-				componentInChildren3.TextCode = "Cancel";
+				buttonLabel.TextCode = "Cancel";
 			}
-			componentInChildren.image = (Texture)Resources.Load(s_toBeCanceledTexturePath);
+			buttonImage.image = (Texture)Resources.Load(s_toBeCanceledTexturePath);
 		}
 		else
 		{
