@@ -29,7 +29,7 @@ public class CEliteDescription : CCriticalComponent
 	/// </summary>
 	public void _Elitificate(CActor actor, List<GameObject> eliteMonsters)
 	{
-		CGPLife component = ((Component)actor).GetComponent<CGPLife>();
+		CGPLife component = actor.GetComponent<CGPLife>();
 		component.ChangeMaxLife(m_maxLifeBonus);
 		component.m_armor = m_armor;
 		actor.m_hitResistance.ChangeResistance(EHitIntensity.HEAVY_HIT, 1f);
@@ -38,7 +38,7 @@ public class CEliteDescription : CCriticalComponent
 		actor.ChangeDamageMultiplier(m_damageMultiplier);
 		actor.AffectMoveSpeed(m_moveSpeedMultiplier);
 		actor.m_statusClass = EStatusClass.ENEMY_SPECIAL;
-		((Component)actor).GetComponent<CGPDropper>().m_dropClass = EDropClass.MONSTER_ELITE;
+		actor.GetComponent<CGPDropper>().m_dropClass = EDropClass.MONSTER_ELITE;
 		// Runs after the base stats so a subclass can set m_type before it is sent below.
 		Elitificate(actor, eliteMonsters);
 		// AllBuffered means players who join later also receive the elite look.
@@ -56,7 +56,7 @@ public class CEliteDescription : CCriticalComponent
 		{
 			((CEnemyActor)actor).SetEliteType(eliteType);
 		}
-		((Component)actor).gameObject.transform.localScale = ((Component)actor).gameObject.transform.localScale * 1.7f;
+		actor.gameObject.transform.localScale = actor.gameObject.transform.localScale * 1.7f;
 		ElitificateView(actor);
 	}
 
@@ -81,7 +81,7 @@ public class CEliteDescription : CCriticalComponent
 		// Compares concrete enemy classes, so any enemy sharing a listed enemy's class is refused.
 		for (int i = 0; i < m_impossibleEnemies.Length; i++)
 		{
-			if (((object)go.GetComponent<CEnemyActor>()).GetType() == ((object)m_impossibleEnemies[i].GetComponent<CEnemyActor>()).GetType())
+			if (go.GetComponent<CEnemyActor>().GetType() == m_impossibleEnemies[i].GetComponent<CEnemyActor>().GetType())
 			{
 				return false;
 			}

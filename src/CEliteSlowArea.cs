@@ -11,7 +11,7 @@ public class CEliteSlowArea : CEliteDescription
 
     public override void Elitificate(CActor actor, List<GameObject> eliteMonsters)
     {
-        GameObject area = (GameObject)CNetwork.Instantiate(m_slowArea, ((Component)actor).transform.position + Vector3.up, Quaternion.identity);
+        GameObject area = (GameObject)CNetwork.Instantiate(m_slowArea, actor.transform.position + Vector3.up, Quaternion.identity);
         m_type = EEliteType.SLOW_AREA;
         // A very long lifetime keeps the area alive; it is removed when the owner's life hits zero
         // instead.
@@ -22,7 +22,7 @@ public class CEliteSlowArea : CEliteDescription
         {
             components[i].SetCommandSource(actor);
         }
-        area.transform.parent = ((Component)actor).transform;
+        area.transform.parent = actor.transform;
         actor.RegisterCallback(EEvents.ON_ZERO_LIFE, delegate (EEvents id, object data)
         {
             CNetwork.Destroy(area);
@@ -30,7 +30,7 @@ public class CEliteSlowArea : CEliteDescription
         // Sent as a buffered call so all peers also parent the area under the actor.
         CNetwork.Call("SetParent", this, RPCMode.AllBuffered, new object[]
         {
-            ((Component)actor).gameObject,
+            actor.gameObject,
             area
         });
     }

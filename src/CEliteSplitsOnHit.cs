@@ -11,7 +11,7 @@ public class CEliteSplitsOnHit : CEliteDescription
 
     public override void Elitificate(CActor actor, List<GameObject> eliteMonsters)
     {
-        ((Component)actor).GetComponent<CStatusSystem>().AddStatus(new CStatusSpawnOnHit(actor, 100000f, m_chanceToSpawnOnHit, true));
+        actor.GetComponent<CStatusSystem>().AddStatus(new CStatusSpawnOnHit(actor, 100000f, m_chanceToSpawnOnHit, true));
         m_type = EEliteType.MULTIPLIER;
     }
 }
