@@ -21,14 +21,14 @@ public class CEliteCommander : CEliteDescription
 		}
 		// Walk backwards so RemoveAt does not shift entries not yet checked; destroyed or dead
 		// minions are dropped.
-		int num = m_minions.Count - 1;
-		while (num >= 0)
+		int i = m_minions.Count - 1;
+		while (i >= 0)
 		{
-			if (m_minions[num] == null || m_minions[num].IsDead())
+			if (m_minions[i] == null || m_minions[i].IsDead())
 			{
-				m_minions.RemoveAt(num);
+				m_minions.RemoveAt(i);
 			}
-			num--;
+			i--;
 		}
 		// Once no minion is left the invincibility is removed once; clearing the handle stops
 		// later frames from running this.
@@ -41,16 +41,16 @@ public class CEliteCommander : CEliteDescription
 
 	public override void Elitificate(CActor actor, List<GameObject> eliteMonsters)
 	{
-		foreach (GameObject current in eliteMonsters)
+		foreach (GameObject monster in eliteMonsters)
 		{
-			if (current == null)
+			if (monster == null)
 			{
 				return;
 			}
-			CActor component = current.GetComponent<CActor>();
+			CActor minion = monster.GetComponent<CActor>();
 			if (actor)
 			{
-				m_minions.Add(component);
+				m_minions.Add(minion);
 			}
 		}
 		m_actor = actor;

@@ -29,9 +29,9 @@ public class CEliteDescription : CCriticalComponent
 	/// </summary>
 	public void _Elitificate(CActor actor, List<GameObject> eliteMonsters)
 	{
-		CGPLife component = actor.GetComponent<CGPLife>();
-		component.ChangeMaxLife(m_maxLifeBonus);
-		component.m_armor = m_armor;
+		CGPLife life = actor.GetComponent<CGPLife>();
+		life.ChangeMaxLife(m_maxLifeBonus);
+		life.m_armor = m_armor;
 		actor.m_hitResistance.ChangeResistance(EHitIntensity.HEAVY_HIT, 1f);
 		actor.m_hitResistance.ChangeResistance(EHitIntensity.MEDIUM_HIT, 1f);
 		actor.m_hitResistance.ChangeResistance(EHitIntensity.LIGHT_HIT, 1f);

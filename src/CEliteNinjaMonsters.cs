@@ -13,10 +13,10 @@ public class CEliteNinjaMonsters : CEliteDescription
 		actor.AddStatus(new CStatusInvisible(actor, 1f, true, 0.4f));
 		for (int i = 0; i < eliteMonsters.Count; i++)
 		{
-			CActor component = eliteMonsters[i].GetComponent<CActor>();
-			if (component)
+			CActor escort = eliteMonsters[i].GetComponent<CActor>();
+			if (escort)
 			{
-				component.AddStatus(new CStatusInvisible(component, 1f, true, 0.4f));
+				escort.AddStatus(new CStatusInvisible(escort, 1f, true, 0.4f));
 			}
 		}
 		m_type = EEliteType.NINJA;
