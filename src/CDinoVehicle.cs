@@ -7,11 +7,11 @@ public class CDinoVehicle : CBaseVehicle
 	/// </summary>
 	protected override string GetFactionToDriver(CDriver driver)
 	{
-		if ((bool)driver.GetComponent<CHeroActor>())
+		if (driver.GetComponent<CHeroActor>())
 		{
 			return EFactions.ENEMY_TARGETS.ToString();
 		}
-		if ((bool)driver.GetComponent<CEnemyActor>())
+		if (driver.GetComponent<CEnemyActor>())
 		{
 			return EFactions.ENEMIES.ToString();
 		}

@@ -27,7 +27,7 @@ public class CDriver : CActorComponent
 
 	public void Disembark()
 	{
-		if ((bool)m_currentVehicle)
+		if (m_currentVehicle)
 		{
 			m_currentVehicle.EjectDriver();
 		}
@@ -36,7 +36,7 @@ public class CDriver : CActorComponent
 
 	public void Eject()
 	{
-		if ((bool)m_currentVehicle)
+		if (m_currentVehicle)
 		{
 			m_currentVehicle.EjectDriver();
 		}

@@ -83,8 +83,8 @@ public class CGPCanGrab : CBaseBrainTool
 
     public void Grab(CGrabbableActor grabActor)
     {
-        // The bool cast is Unity's destroyed-object check, so a destroyed target is rejected too.
-        if (!(bool)grabActor)
+        // The bool conversion is Unity's destroyed-object check, so a destroyed target is rejected too.
+        if (!grabActor)
         {
             return;
         }
@@ -112,7 +112,7 @@ public class CGPCanGrab : CBaseBrainTool
         Actor.TriggerEvent(EEvents.ON_GRAB_DEPLOY, m_grabbedObject);
 
         // The object may have been destroyed during the delay, and in that case no sync is sent.
-        if ((bool)m_grabbedObject)
+        if (m_grabbedObject)
         {
             CNetwork.Call("SyncGrab", this, RPCMode.All, m_grabbedObject);
             m_bundle = CallAsync(m_posGrabWaitFrames, EndGrab);
