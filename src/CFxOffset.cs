@@ -266,8 +266,8 @@ public class CFxOffset : CCriticalComponent
 			return true;
 		}
 
-		int num = m_components.Count;
-		for(int i = 0; i < num; ++i)
+		int count = m_components.Count;
+		for(int i = 0; i < count; ++i)
 		{
 			if(m_components[i].isPlaying())
 			{
@@ -300,8 +300,8 @@ public class CFxOffset : CCriticalComponent
 			m_surrogate = null;
 		}
 
-		int num = m_components.Count;
-		for(int i = 0; i < num; ++i)
+		int count = m_components.Count;
+		for(int i = 0; i < count; ++i)
 		{
 			m_components[i].Stop();
 		}
