@@ -22,9 +22,9 @@ public class CFxPackPool : IFxPackManager
 		m_prefab = p_prefab;
 		m_prefabOffset = m_prefab.GetComponent<CFxOffset>();
 
-        const int num = 5;
+        const int initialCapacity = 5;
 		// 5 is only the starting capacity; the Stack grows as needed.
-		m_pool = new Stack(num);
+		m_pool = new Stack(initialCapacity);
 	}
 	/// <summary>
 	/// パーティクル組み合わせリソースを新規作成
