@@ -20,16 +20,16 @@ public class CDinoVehicle : CBaseVehicle
 
 	protected override bool ShouldTakeAiDriver(CActor actor)
 	{
-		CEnemyActor cEnemyActor = actor as CEnemyActor;
-		if (cEnemyActor == null)
+		CEnemyActor enemy = actor as CEnemyActor;
+		if (enemy == null)
 		{
 			return false;
 		}
 		// Gnoll commanders are never taken as riders, even when other checks would allow it.
-		if (cEnemyActor is CGnollCommanderEnemyActor)
+		if (enemy is CGnollCommanderEnemyActor)
 		{
 			return false;
 		}
-		return cEnemyActor.IsBasicEnemy();
+		return enemy.IsBasicEnemy();
 	}
 }
