@@ -42,13 +42,13 @@ public class CDMSpecialsSpawner : CDMModule
             return;
         }
 
-        CDMMain cDMMain = CDMMain.GetDMModule<CDMMain>();
-        if (cDMMain == null)
+        CDMMain dmMain = CDMMain.GetDMModule<CDMMain>();
+        if (dmMain == null)
         {
             return;
         }
 
-        if (cDMMain.CanSpawnSpecials(m_globalMaxSpecials))
+        if (dmMain.CanSpawnSpecials(m_globalMaxSpecials))
         {
             m_count += Time.deltaTime;
 
