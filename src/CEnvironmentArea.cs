@@ -43,9 +43,9 @@ public class CEnvironmentArea : CCriticalComponent {
 	/// </summary>
 	private void SendTheEvent(Collider col, EEvents ev)
 	{
-		CBaseEventEngine eE = col.GetComponent<CBaseEventEngine>();
-		if(eE != null){
-			eE.TriggerEvent(ev, this);
+		CBaseEventEngine eventEngine = col.GetComponent<CBaseEventEngine>();
+		if(eventEngine != null){
+			eventEngine.TriggerEvent(ev, this);
 		}
 	}
 }
