@@ -78,8 +78,7 @@ public class CGameplayJoystick
     public virtual Vector3 GetDirection()
     {
         Vector2 reference = m_inputProvider().GetAxis(EInputAxis.AXIS_1);
-        Vector3 v = new Vector3(reference.x, 0, reference.y);
-        return v;
+        return new Vector3(reference.x, 0, reference.y);
     }
 
     #region Base Button Events
