@@ -412,8 +412,7 @@ public class CGameDirector : CCriticalComponent
         int block = CMatchController.GetInstance().IsInMatch() ? CMatchController.GetInstance().GetCurrentBlock() : 0;
         // Spawn lists skip null transforms, so indices here can differ from
         // m_playersSpawnPositions when some entries are empty.
-        CStartBlockInfo info = new CStartBlockInfo(positions, forwards, null, block);
-        return info;
+        return new CStartBlockInfo(positions, forwards, null, block);
     }
 
     private void BuildBot(CGameSeat seat, Vector3 pos)
