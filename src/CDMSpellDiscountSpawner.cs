@@ -11,12 +11,12 @@ public class CDMSpellDiscountSpawner : CDMSpellCard, IRangedFeedbackCard
     public override bool Use(CDMActor source, CDMCursor cursor)
     {
         // A prefab without a CharacterController falls back to a clearance radius of 3.
-        CharacterController daCharControl = m_monsterPrefab.GetComponent <CharacterController>();
+        CharacterController charControl = m_monsterPrefab.GetComponent <CharacterController>();
         float charControlRadius = 3.0f;
 
-        if (daCharControl)
+        if (charControl)
         {
-            charControlRadius = daCharControl.radius;
+            charControlRadius = charControl.radius;
         }
 
         // The card fails and returns false when the cursor spot cannot hold a body of that radius,
