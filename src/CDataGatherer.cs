@@ -34,10 +34,10 @@ public class CDataGatherer : CCriticalComponent
 
         CGameEventEngine.GetInstance().RegisterCallback(EInteractiveGameEvent.ELITE_ENEMY_DEATH, new DIntereactiveGameEvent((id, source, target, data) =>
         {
-            CHeroActor hoss = source as CHeroActor;
-            if (hoss)
+            CHeroActor hero = source as CHeroActor;
+            if (hero)
             {
-                CAchievement.GetInstance().GetEquipmentAchievmentManager().TestCourage(hoss);
+                CAchievement.GetInstance().GetEquipmentAchievmentManager().TestCourage(hero);
             }
         }));
     }
