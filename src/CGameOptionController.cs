@@ -25,8 +25,8 @@ public class CGameOptionController : CCriticalComponent
 
             if (files.Length > 0)
             {
-                string text = File.ReadAllText(files[0]);
-                m_currentOptions = JsonConvert.DeserializeObject<CGameOptionDTO>(text);
+                string json = File.ReadAllText(files[0]);
+                m_currentOptions = JsonConvert.DeserializeObject<CGameOptionDTO>(json);
                 if (m_currentOptions == null)
                 {
                     m_currentOptions = new CGameOptionDTO();
