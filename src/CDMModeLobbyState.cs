@@ -318,9 +318,9 @@ public class CDMModeLobbyState : CBaseGameState
 				else if (m_lobby.GetComponentInChildren<CDMDeckBuildGUI>().m_bossRenderAdapter.m_worldObjects[0] == ev.GetNew())
 				{
 					EDMCommander boss = m_deck.DMDeck.Boss;
-					// Enum value 0 means no commander, and then no tooltip is shown. The same
+					// NONE means no commander, and then no tooltip is shown. The same
 					// holds for the trait.
-					if (boss != 0)
+					if (boss != EDMCommander.NONE)
 					{
 						helpKey = boss.ToString() + "_HELP";
 					}
@@ -329,7 +329,7 @@ public class CDMModeLobbyState : CBaseGameState
 			else
 			{
 				EDMTrait trait = m_deck.DMDeck.Trait;
-				if (trait != 0)
+				if (trait != EDMTrait.NONE)
 				{
 					helpKey = trait.ToString() + "_HELP";
 				}
