@@ -7,10 +7,10 @@ public class CDMTrapActor : CActor
     /// <summary>
     /// Only player layers trigger traps; enemies walk over them.
     /// </summary>
-    void OnTriggerEnter(Collider obj)
+    void OnTriggerEnter(Collider col)
     {
         // Only activate if it is a player.
-        if (CUnityUtils.CompatibleLayer(obj.gameObject.layer, CGameDirector.GetInstance().GetLayerRepository().m_playerLayers))
+        if (CUnityUtils.CompatibleLayer(col.gameObject.layer, CGameDirector.GetInstance().GetLayerRepository().m_playerLayers))
         {
             CDMActor actor = CDMMain.GetDMModule<CDMMain>().GetDMActor();
             if (actor && actor.m_dmTrait == EDMTrait.STEALTH_TRAPS)
