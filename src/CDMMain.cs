@@ -173,7 +173,7 @@ public class CDMMain : CDMModule {
 			return null;
 		}
 		
-		GameObject obj = null;
+		GameObject spawned = null;
 		// Cap-exempt origins skip both the DM population cap and the per-kind global max.
 		bool noCapModify = ShouldIgnoreEnemyCap(origin);
 
@@ -195,8 +195,8 @@ public class CDMMain : CDMModule {
 		
 		if(canSpawn){
 			// The spawn cost is not charged here. Counts change only through ChangeCreepCount.
-			obj = (GameObject)CNetwork.Instantiate(creep, position, rot);
-			CEnemyActor actor = obj.GetComponent<CEnemyActor>();
+			spawned = (GameObject)CNetwork.Instantiate(creep, position, rot);
+			CEnemyActor actor = spawned.GetComponent<CEnemyActor>();
 			if(actor){
 				actor.MarkType(origin);
 
@@ -206,7 +206,7 @@ public class CDMMain : CDMModule {
 			}
 		}
 		
-		return obj;
+		return spawned;
 	}
 	
 	public List<GameObject> SpawnMonsterGroup(ESpawnOrigin origin, Vector3 pos, int budget, float specialChance)
@@ -228,18 +228,18 @@ public class CDMMain : CDMModule {
 			
 			Vector3 nValue = CUnityUtils.ProjectOnFloor(formation.m_positions[i]);
 			
-			GameObject obj = null;
+			GameObject spawned = null;
 			// Falls back to the formation center when a slot is blocked, so units can stack at the
 			// center.
 			if(CUnityUtils.IsValidPosition(formation.m_positions[i], squad[i].transform.lossyScale.x/2)) {
-				obj = SpawnCreep(origin, squad[i], formation.m_positions[i], Quaternion.identity);
+				spawned = SpawnCreep(origin, squad[i], formation.m_positions[i], Quaternion.identity);
 			} else {
-				obj = SpawnCreep(origin, squad[i], formation.GetCenterPos(), Quaternion.identity);		
+				spawned = SpawnCreep(origin, squad[i], formation.GetCenterPos(), Quaternion.identity);		
 			}
 		
 			
-			if(obj)
-				finalSpawnedSquad.Add(obj);
+			if(spawned)
+				finalSpawnedSquad.Add(spawned);
 
 		}
 
@@ -260,18 +260,18 @@ public class CDMMain : CDMModule {
 			
 			Vector3 nValue = CUnityUtils.ProjectOnFloor(formation.m_positions[i]);
 			
-			GameObject obj = null;
+			GameObject spawned = null;
 			// This overload tests only for floor under the slot, not for free space as the other
 			// overload does.
 			if(nValue != Vector3.zero){
-				obj = SpawnCreep(origin, squad[i], formation.m_positions[i], Quaternion.identity);
+				spawned = SpawnCreep(origin, squad[i], formation.m_positions[i], Quaternion.identity);
 			}else{
-				obj = SpawnCreep(origin, squad[i], formation.GetCenterPos(), Quaternion.identity);
+				spawned = SpawnCreep(origin, squad[i], formation.GetCenterPos(), Quaternion.identity);
 			}
 
 
-			if(obj)
-				finalSpawnedSquad.Add(obj);
+			if(spawned)
+				finalSpawnedSquad.Add(spawned);
 
 		}
 
@@ -736,17 +736,17 @@ public class CDMMain : CDMModule {
 		return specialCount < max;
 	}
 	
-	public bool CanSpawnCap(GameObject obj)
+	public bool CanSpawnCap(GameObject creep)
 	{
-		if(IgnoreMonsterCap(obj) ) {
+		if(IgnoreMonsterCap(creep) ) {
 			return true;
 		}
 		return  m_currentCap < m_monsterPopCap;
 	}
 	
-	private bool IgnoreMonsterCap(GameObject obj)
+	private bool IgnoreMonsterCap(GameObject creep)
 	{
-		CActor actor = obj.GetComponent<CActor>();
+		CActor actor = creep.GetComponent<CActor>();
 		// An object without CActor counts as exempt from the cap.
 		if(!actor)
 			return true;
@@ -784,8 +784,8 @@ public class CDMMain : CDMModule {
 		return CanSpawn(act);
 	}
 
-	public bool CanSpawn(GameObject obj){
-		CActor act = obj.GetComponent<CActor>();
+	public bool CanSpawn(GameObject creep){
+		CActor act = creep.GetComponent<CActor>();
 		if(!act)
 			return false;
 		
