@@ -25,11 +25,11 @@ public class CGUIStampManager : MonoBehaviour
     /// Only one stamp plays at a time; later stamps wait on a stack, so the most recent one plays
     /// next (last in, first out).
     /// </summary>
-    public void Show(EGUIStamps num)
+    public void Show(EGUIStamps stampType)
     {
-        // num must index within m_guiStamps; the same texture queued twice is re-enabled each time
+        // stampType must index within m_guiStamps; the same texture queued twice is re-enabled each time
         // it comes off the stack.
-        CGUIGameTexture stamp = m_guiStamps[(int)num];
+        CGUIGameTexture stamp = m_guiStamps[(int)stampType];
         if (!m_isPlaying)
         {
             stamp.enabled = true;
@@ -41,10 +41,10 @@ public class CGUIStampManager : MonoBehaviour
         }
     }
 
-    public void Show(EGUIStamps num, Vector3 pos)
+    public void Show(EGUIStamps stampType, Vector3 pos)
     {
         // The lock position is set right away, even when the stamp is only queued.
-        CGUIGameTexture stamp = m_guiStamps[(int)num];
+        CGUIGameTexture stamp = m_guiStamps[(int)stampType];
         stamp.SetLockPosition(pos);
         if (!m_isPlaying)
         {
