@@ -53,8 +53,8 @@ public class CFloorBasedLineMovement : CActorComponent {
 
 		if (((1 << p_other.gameObject.layer) & CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue()) != 0) {
 
-			Vector3 v = p_other.ClosestPointOnBounds(transform.position);
-			Vector3 dir = v - transform.position;
+			Vector3 closestPoint = p_other.ClosestPointOnBounds(transform.position);
+			Vector3 dir = closestPoint - transform.position;
 			dir.Normalize();
 			float angle = Vector3.Angle(transform.forward, dir);
 			
