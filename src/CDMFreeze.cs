@@ -19,10 +19,10 @@ public class CDMFreeze : IPossessionAbilityState {
 	}
 	
 	public void Deploy(CActor actor) {
-		// Despite the name, this is the list of hostile actors within 15 units; each is frozen for
+		// This is the list of hostile actors within 15 units; each is frozen for
 		// 2.
-		IList<CActor> allies = actor.GetFaction().GetAllIHitInRange(actor.transform.position, 15);
-		foreach (var hit in allies) {
+		IList<CActor> targets = actor.GetFaction().GetAllIHitInRange(actor.transform.position, 15);
+		foreach (var hit in targets) {
 			hit.ExternalExecute(new CDMFreezeCmd(actor, 2));
 			m_targetedActors.Add(new CTuple<CActor, float>(hit, Time.time));
 		}
