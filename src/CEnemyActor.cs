@@ -358,7 +358,7 @@ public abstract class CEnemyActor : CInteractiveActor
             && !IsSpecialEnemy()
             && m_lifeBoostStatus == null)
         {
-            m_lifeBoostStatus = AddStatus(new CStatusLifeBoost(this, (int)(m_possessionLifeBoost), true));
+            m_lifeBoostStatus = AddStatus(new CStatusLifeBoost(this, m_possessionLifeBoost, true));
         }
     }
 
