@@ -226,7 +226,7 @@ public class CDMMain : CDMModule {
 		List<GameObject> finalSpawnedSquad = new List<GameObject>();
 		for(int i = 0; i < squad.Count; i++)	{
 			
-			Vector3 nValue = CUnityUtils.ProjectOnFloor(formation.m_positions[i]);
+			Vector3 floorPosition = CUnityUtils.ProjectOnFloor(formation.m_positions[i]);
 			
 			GameObject spawned = null;
 			// Falls back to the formation center when a slot is blocked, so units can stack at the
@@ -258,12 +258,12 @@ public class CDMMain : CDMModule {
 		List<GameObject> finalSpawnedSquad = new List<GameObject>();
 		for(int i = 0; i < squad.Count; i++)	{
 			
-			Vector3 nValue = CUnityUtils.ProjectOnFloor(formation.m_positions[i]);
+			Vector3 floorPosition = CUnityUtils.ProjectOnFloor(formation.m_positions[i]);
 			
 			GameObject spawned = null;
 			// This overload tests only for floor under the slot, not for free space as the other
 			// overload does.
-			if(nValue != Vector3.zero){
+			if(floorPosition != Vector3.zero){
 				spawned = SpawnCreep(origin, squad[i], formation.m_positions[i], Quaternion.identity);
 			}else{
 				spawned = SpawnCreep(origin, squad[i], formation.GetCenterPos(), Quaternion.identity);
