@@ -28,8 +28,8 @@ public class CDamageFromAreaCmd : CBaseCmd
         if(m_collider != null && m_collider is SphereCollider)
         {
             SphereCollider sphereCol = (SphereCollider)m_collider;
-            Vector3 tmp = sphereCol.transform.TransformPoint(sphereCol.center);
-            float realDist = Vector3.Distance(tmp,actor.transform.position);
+            Vector3 sphereCenter = sphereCol.transform.TransformPoint(sphereCol.center);
+            float realDist = Vector3.Distance(sphereCenter,actor.transform.position);
 
             // Uses the largest local scale axis, so non-uniform scaling is treated as a sphere of
             // the biggest axis; parent scale is ignored.
