@@ -76,8 +76,8 @@ public class CElasticLabel : CLabel
     /// </summary>
     private void SetFont(int i, int size)
     {
-        int aux = i + 1;
-        if (aux==size)
+        int lineNumber = i + 1;
+        if (lineNumber==size)
         {
             m_label.m_fontSize = m_footerFontSize;
             
@@ -85,7 +85,7 @@ public class CElasticLabel : CLabel
             m_guiStyle.fontStyle = m_footerFontStyle;
             m_guiStyle.fontSize = (int)Mathf.Max(1f, m_footerFontSize * ScaleY);
         }
-        else if(aux == 1)
+        else if(lineNumber == 1)
         {
             m_label.m_fontSize = m_headerFontSize;
 
