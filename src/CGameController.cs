@@ -223,8 +223,8 @@ public class CGameController : CBackEndComponent {
                 seat.Profile = p;
             }
 
-            var ret =  seat.Profile;
-            CProfileController.GetInstance().WriteToDisk(ret);
+            var seatProfile =  seat.Profile;
+            CProfileController.GetInstance().WriteToDisk(seatProfile);
     }
 
 
@@ -500,9 +500,9 @@ public class CGameController : CBackEndComponent {
         if(!IsValidSeatIndex(seat)) {
             return;
         }
-        var ret = RequestSyncSeats();
-        ret.OnCompletion = (r)=>{
-            if(ret.Value) {
+        var syncFuture = RequestSyncSeats();
+        syncFuture.OnCompletion = (r)=>{
+            if(syncFuture.Value) {
                 BackEndEvents.RemotePlayerActivated.Trigger(m_seats[seat]);
             }
         };
