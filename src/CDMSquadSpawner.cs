@@ -527,12 +527,12 @@ public class CDMSquadSpawner : CDMModule
     /// </summary>
     public void SetSpawnPoints(GameObject spawnPoints)
     {
-        List<Transform> temp = new List<Transform>(spawnPoints.GetComponentsInChildren<Transform>());
-        if (temp.Contains(spawnPoints.transform))
+        List<Transform> points = new List<Transform>(spawnPoints.GetComponentsInChildren<Transform>());
+        if (points.Contains(spawnPoints.transform))
         {
-            temp.Remove(spawnPoints.transform);
+            points.Remove(spawnPoints.transform);
         }
-        SetSpawnPoints(temp.ToArray());
+        SetSpawnPoints(points.ToArray());
     }
     public void SetSpawnPoints(Transform[] spawnPoints)
     {
