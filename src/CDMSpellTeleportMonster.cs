@@ -16,15 +16,15 @@ public class CDMSpellTeleportMonster : CDMSpellCard {
 
             if (actor) {
                 Vector3 pos = cursor.transform.position + Random.insideUnitSphere * m_radius;
-                Vector3 res = CUnityUtils.ProjectOnFloor(pos);
+                Vector3 destination = CUnityUtils.ProjectOnFloor(pos);
 
                 // A zero result is taken as a failed floor projection, so the enemy falls back to
                 // the floor under the cursor itself.
-                if (res == Vector3.zero) {
-                    res = CUnityUtils.ProjectOnFloor(cursor.transform.position);    
+                if (destination == Vector3.zero) {
+                    destination = CUnityUtils.ProjectOnFloor(cursor.transform.position);    
                 }
     
-                actor.ExternalExecute(new CSetPositionCmd(source, res));
+                actor.ExternalExecute(new CSetPositionCmd(source, destination));
             }
         }
 
