@@ -11,8 +11,8 @@ public class CFakeRoomProvider : IRoomProvider
         // Builds 7000 rooms for testing the list. The challenge and slot counts follow the index,
         // for example room 5 gets 1 challenge and 3 filled slots, while the other fields are
         // random on every call.
-        IRoomWrap[] res = new IRoomWrap[7000];
-        for (int i = 0; i < res.Length; ++i)
+        IRoomWrap[] rooms = new IRoomWrap[7000];
+        for (int i = 0; i < rooms.Length; ++i)
         {
             CRoomInfo roomInfo = new CRoomInfo();
             roomInfo.Challenges = i % 4;
@@ -24,9 +24,9 @@ public class CFakeRoomProvider : IRoomProvider
             roomInfo.MaxSlots = 3;
             roomInfo.PlayThru = (EPlayThru)Random.Range(0, 4);
             roomInfo.IsInGamePlay = (Random.Range(0, 2) == 0);
-            res[i] = new CFakeRoom(roomInfo);
+            rooms[i] = new CFakeRoom(roomInfo);
         }
-        return res;
+        return rooms;
     }
 
     public void StartFetch(System.Action p_callback)
