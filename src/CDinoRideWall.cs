@@ -92,22 +92,22 @@ public class CDinoRideWall : CActor
 		Collider col = (Collider)data;
 		if (data == null)
 			return;
-		// Saws farther than 999 units are never chosen; with no saws k stays -1 and nothing plays.
+		// Saws farther than 999 units are never chosen; with no saws nearestSaw stays -1 and nothing plays.
 		float dist = 999.0f;
-		int k = -1;
+		int nearestSaw = -1;
 		for (int i = 0; i < m_saws.Length; i++)
 		{
 			float d = Vector3.Distance(m_saws[i].transform.position, col.transform.position);
 			if (d < dist)
 			{
 				dist = d;
-				k = i;
+				nearestSaw = i;
 			}
 		}
-		if (k != -1)
+		if (nearestSaw != -1)
 		{
 			TriggerEvent(EEvents.SAW_WALL_HIT_PLAYER);
-			m_saws[k].AnimateHit();
+			m_saws[nearestSaw].AnimateHit();
 		}
 	}
 	/// <summary>
