@@ -24,11 +24,11 @@ public class CFollowTarget : CCriticalComponent {
 			transform.position += transform.forward * Time.deltaTime * m_speed;
 			
 			if (m_minDistTargets) {
-				float k = Vector3.Distance (m_minDistTargets.transform.position, transform.position);
-				if (k < m_minDist) {
+				float dist = Vector3.Distance (m_minDistTargets.transform.position, transform.position);
+				if (dist < m_minDist) {
 					// Pushes the object back out along the separating direction by exactly the
 					// shortfall.
-					transform.position = transform.position + (transform.position - m_minDistTargets.transform.position).normalized * (m_minDist - k);
+					transform.position = transform.position + (transform.position - m_minDistTargets.transform.position).normalized * (m_minDist - dist);
 				}
 			}
 		}
