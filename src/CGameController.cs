@@ -236,14 +236,14 @@ public class CGameController : CBackEndComponent {
     }
 
     private IEnumerator ForceSyncCo(CPendingRSVP<bool> pending) {
-        var f = SyncAllBuilds();
-        var f2 = SyncAllProfiles();
+        var buildsFuture = SyncAllBuilds();
+        var profilesFuture = SyncAllProfiles();
 
-        while(!f.IsReady()) {
+        while(!buildsFuture.IsReady()) {
             yield return new WaitForSeconds(0.1f);
         }
 
-        while(!f2.IsReady()) {
+        while(!profilesFuture.IsReady()) {
             yield return new WaitForSeconds(0.1f);
         }
 
