@@ -15,11 +15,11 @@ public class CDMSquadSpawnCard : CDMCard, IRangedFeedbackCard
     {
         CharacterController cc = m_monsterPrefab.GetComponent<CharacterController>();
         // Without a CharacterController the clearance check uses a radius of 3.
-        float dumbValue = 3;
+        float clearanceRadius = 3;
         if (cc)
-            dumbValue = cc.radius;
+            clearanceRadius = cc.radius;
 
-        if (!CUnityUtils.IsValidPosition(cursor.transform.position, dumbValue))
+        if (!CUnityUtils.IsValidPosition(cursor.transform.position, clearanceRadius))
             return false;
         
         int squadSize = 1;
@@ -37,7 +37,7 @@ public class CDMSquadSpawnCard : CDMCard, IRangedFeedbackCard
             squadSize = (int)((float)squadSize * 1.5f);
         }
 
-        GameObject g = null;
+        GameObject spawned = null;
 
         CMonsterFormation formation = CDMMain.GetDMModule<CDMMain>().GenerateFormation(EMonsterFormations.SQUARE, cursor.transform.position, squadSize, 5);
 
@@ -56,10 +56,10 @@ public class CDMSquadSpawnCard : CDMCard, IRangedFeedbackCard
             }
             
             // Blocked slots fall back to the formation centre, so the full squad always spawns.
-            if (CUnityUtils.IsValidPosition(formation.m_positions[i], dumbValue))
-                g = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.DM_SQUAD, espawn, formation.m_positions[i], Quaternion.identity);
+            if (CUnityUtils.IsValidPosition(formation.m_positions[i], clearanceRadius))
+                spawned = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.DM_SQUAD, espawn, formation.m_positions[i], Quaternion.identity);
             else
-                g = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.DM_SQUAD, espawn, formation.GetCenterPos(), Quaternion.identity);
+                spawned = CDMMain.GetDMModule<CDMMain>().SpawnCreep(ESpawnOrigin.DM_SQUAD, espawn, formation.GetCenterPos(), Quaternion.identity);
         }
 
         return true;
