@@ -8,9 +8,9 @@ public class CExpelRidersCmd : CBaseCmd {
 	public CExpelRidersCmd(CActor source) : base(source) {}
 	
 	public override void Execute(CActor actor) {
-		CVehicle a = actor.GetComponent<CVehicle>();
-		if (a!=null) {
-			a.GetDriver().Eject();
+		CVehicle vehicle = actor.GetComponent<CVehicle>();
+		if (vehicle!=null) {
+			vehicle.GetDriver().Eject();
 		}
 	}
 }
