@@ -50,11 +50,11 @@ public class CGnollCommanderEnemyActor : CEnemyActor
     protected override void SpecificPossessChanges()
     {
         base.SpecificPossessChanges();
-        CMeleeAttack a = GetComponent<CMeleeAttack>();
-        if (a)
+        CMeleeAttack meleeAttack = GetComponent<CMeleeAttack>();
+        if (meleeAttack)
         {
-            a.m_range *= 1.5f;
-            a.SetCooldown(0.0f);
+            meleeAttack.m_range *= 1.5f;
+            meleeAttack.SetCooldown(0.0f);
         }
     }
 
