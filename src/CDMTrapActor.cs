@@ -103,8 +103,8 @@ public class CDMTrapMonsterTeleportActor : CDMTrapActor
             for (int i = 0; i < enemies.Length; ++i)
             {
                 // Teleport them to random positions
-                CActor a = enemies[i].GetComponent<CActor>();
-                if (a)
+                CActor enemy = enemies[i].GetComponent<CActor>();
+                if (enemy)
                 {
                     // Random point within m_radius in 3D; projected to the floor next.
                     Vector3 newP = transform.position + Random.insideUnitSphere * m_radius;
@@ -117,7 +117,7 @@ public class CDMTrapMonsterTeleportActor : CDMTrapActor
                         newPProy = CUnityUtils.ProjectOnFloor(transform.position);
                     }
 
-                    a.ExternalExecute(new CSetPositionCmd(CDMMain.GetDMModule<CDMMain>().GetDMActor(), newPProy ));
+                    enemy.ExternalExecute(new CSetPositionCmd(CDMMain.GetDMModule<CDMMain>().GetDMActor(), newPProy ));
                 }
             }
             // Disapear.
