@@ -1003,7 +1003,7 @@ public class CDMMain : CDMModule {
 		if(m_enemyInfo == null)
 			return null;
 
-		GameObject r = null;
+		GameObject cheapest = null;
 		int minCost = 9999;
 		int minIndex = -1;
 		for(int i = 0; i < m_enemyInfo.Count; i++){
@@ -1018,9 +1018,9 @@ public class CDMMain : CDMModule {
 		}
 
 		if(minIndex != -1)
-			r = m_enemyInfo[minIndex].m_prefab;
+			cheapest = m_enemyInfo[minIndex].m_prefab;
 
-		return r;
+		return cheapest;
 	}
 
 	public string GetMonsterCapString() {
