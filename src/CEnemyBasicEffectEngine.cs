@@ -68,10 +68,10 @@ public class CEnemyBasicEffectEngine : CEnemyEffectEngine
 		}
 		else if (data is CStunnedStatus) 
 		{
-			CStunnedStatus e = (CStunnedStatus)data;
+			CStunnedStatus stun = (CStunnedStatus)data;
 			// Ice stuns use the freeze effect and every other stun type uses the stun effect;
 			// removal must use the same split.
-			if (e.m_stunType == EDamageType.ICE)
+			if (stun.m_stunType == EDamageType.ICE)
 			{
 				StopAndClear(ref m_freezeFx);
 				m_freezeFx = CFxManager.GetInstance().PlayLink(this, "OnFreezed", EFxControl.NetworkedWithControl);
@@ -92,8 +92,8 @@ public class CEnemyBasicEffectEngine : CEnemyEffectEngine
 		}
 		else if (data is CStunnedStatus) 
 		{
-			CStunnedStatus e = (CStunnedStatus)data;
-			if (e.m_stunType == EDamageType.ICE)
+			CStunnedStatus stun = (CStunnedStatus)data;
+			if (stun.m_stunType == EDamageType.ICE)
 			{
 				StopAndClear(ref m_freezeFx);
 			}
