@@ -370,10 +370,10 @@ public class CGameplayUtilities
   /// </summary>
   public static IList<CActor> SortDistancesBottomUp(Vector3 pos, IList<CActor> actors)
   {
-    CActor[] tempArray2 = new CActor[actors.Count];
-    actors.CopyTo(tempArray2, 0);
+    CActor[] sorted = new CActor[actors.Count];
+    actors.CopyTo(sorted, 0);
 
-    Array.Sort(tempArray2, 
+    Array.Sort(sorted, 
       (CActor c1, CActor c2) => {
         float dist1 = Vector3.Distance(pos, c1.transform.position);
         float dist2 = Vector3.Distance(pos, c2.transform.position);
@@ -384,7 +384,7 @@ public class CGameplayUtilities
         return 0;
       });
 
-    return new List<CActor>(tempArray2);
+    return new List<CActor>(sorted);
   }
 
   /// <summary>
@@ -410,10 +410,10 @@ public class CGameplayUtilities
   /// </summary>
   public static IList<CActor> SortDistancesUpDown(Vector3 pos, IList<CActor> actors)
   {
-    CActor[] tempArray2 = new CActor[actors.Count];
-    actors.CopyTo(tempArray2, 0);
+    CActor[] sorted = new CActor[actors.Count];
+    actors.CopyTo(sorted, 0);
 
-    Array.Sort(tempArray2, 
+    Array.Sort(sorted, 
       (CActor c1, CActor c2) => {
         float dist1 = Vector3.Distance(pos, c1.transform.position);
         float dist2 = Vector3.Distance(pos, c2.transform.position);
@@ -424,7 +424,7 @@ public class CGameplayUtilities
         return 0;
       });
 
-    return new List<CActor>(tempArray2);
+    return new List<CActor>(sorted);
   }
 
   /// <summary>
