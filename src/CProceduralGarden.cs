@@ -20,7 +20,7 @@ public class CProceduralGarden : CCriticalComponent{
 		}
 		
 		// Starting at a random child spreads the falling removal odds evenly across the children.
-		int baseIndex = UnityEngine.Random.Range(0, (int)m_objectRoot.transform.GetChildCount());
+		int baseIndex = UnityEngine.Random.Range(0, m_objectRoot.transform.GetChildCount());
 		int bound = m_objectRoot.transform.GetChildCount();
 		float curPerc = 1.0f;
 		int index;
@@ -37,7 +37,7 @@ public class CProceduralGarden : CCriticalComponent{
 			}
 			else
 			{
-				float perc = (float)UnityEngine.Random.value;
+				float perc = UnityEngine.Random.value;
 				if(perc < curPerc)
 				{
 					m_objectRoot.transform.GetChild(baseIndex).gameObject.SetActiveRecursively( false );
