@@ -49,9 +49,9 @@ public class CProfileSelectionController : CCriticalComponent
 		yield return null;
 		yield return null;
 		
-		GameObject screenPrefab = (GameObject) Resources.Load(s_profileScreenPath) as GameObject;
+		GameObject screenPrefab = (GameObject) Resources.Load(s_profileScreenPath);
 		GameObject go = (GameObject) Instantiate( screenPrefab );
-		m_profilePopUp = (CWidget) go.GetComponentInChildren<CWidget>();
+		m_profilePopUp = go.GetComponentInChildren<CWidget>();
 		
 		CPageSelection page = m_profilePopUp.GetComponentInChildren<CPageSelection>();
 		
@@ -111,9 +111,9 @@ public class CProfileSelectionController : CCriticalComponent
 	
 	protected void CButtonEvent_btnCreateNewProfile( CButtonEvent btn )
 	{
-		GameObject screenPrefab = (GameObject) Resources.Load(s_createNewProfileScreenPath) as GameObject;
+		GameObject screenPrefab = (GameObject) Resources.Load(s_createNewProfileScreenPath);
 		GameObject go = (GameObject) Instantiate( screenPrefab );
-		m_createPopUp = (CWidget) go.GetComponentInChildren<CWidget>();
+		m_createPopUp = go.GetComponentInChildren<CWidget>();
 		m_createPopUp.AddEventListener( GetInstance() );   
 		
 		CTextBox tbox = m_createPopUp.GetComponentInChildren<CTextBox>();
@@ -216,7 +216,7 @@ public class CProfileSelectionController : CCriticalComponent
 		CProfileInfoHolder profile = null;
 		
 		// The lister is taken from the cursor's widget and refreshed after deletion.
-		CNewProfileLister lister = (CNewProfileLister) cur.NavigableWidget.GetComponentInChildren<CNewProfileLister>();
+		CNewProfileLister lister = cur.NavigableWidget.GetComponentInChildren<CNewProfileLister>();
 		if(page != null)
 			profile = page.GetChild(page.CurrentSelection).GetComponentInChildren<CProfileInfoHolder>();
 		else
