@@ -35,9 +35,9 @@ public class CProfileSelectionController : CCriticalComponent
 	{
 		if(m_instance == null)
 		{
-			GameObject obj = new GameObject("CProfileSelectionController");
-			DontDestroyOnLoad(obj);
-			m_instance = obj.AddComponent<CProfileSelectionController>();
+			GameObject go = new GameObject("CProfileSelectionController");
+			DontDestroyOnLoad(go);
+			m_instance = go.AddComponent<CProfileSelectionController>();
 		}
 		
 		return m_instance;
@@ -59,22 +59,22 @@ public class CProfileSelectionController : CCriticalComponent
 		{
 			// Select and Delete are only active while the page has a selection.
 			page.OnSelection += delegate{
-				m_profilePopUp.ExecuteOnTagged<CWidget>("btnSelect", delegate(CWidget obj) {
-					obj.Activate();
+				m_profilePopUp.ExecuteOnTagged<CWidget>("btnSelect", delegate(CWidget button) {
+					button.Activate();
 				});
 				
-				m_profilePopUp.ExecuteOnTagged<CWidget>("btnDelete", delegate(CWidget obj) {
-					obj.Activate();
+				m_profilePopUp.ExecuteOnTagged<CWidget>("btnDelete", delegate(CWidget button) {
+					button.Activate();
 				});
 			};
 			
 			page.OnUnselection += delegate{
-				m_profilePopUp.ExecuteOnTagged<CWidget>("btnSelect", delegate(CWidget obj) {
-					obj.Deactivate();
+				m_profilePopUp.ExecuteOnTagged<CWidget>("btnSelect", delegate(CWidget button) {
+					button.Deactivate();
 				});
 				
-				m_profilePopUp.ExecuteOnTagged<CWidget>("btnDelete", delegate(CWidget obj) {
-					obj.Deactivate();
+				m_profilePopUp.ExecuteOnTagged<CWidget>("btnDelete", delegate(CWidget button) {
+					button.Deactivate();
 				});
 			};
 		}
