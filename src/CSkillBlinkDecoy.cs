@@ -12,27 +12,27 @@ public class CSkillBlinkDecoy : CSuperSkill2
 	protected override void OnDeploy()
 	{
 		base.OnDeploy();
-		if ((bool)m_decoyPrefab)
+		if (m_decoyPrefab)
 		{
-			GameObject obj = (GameObject)CNetwork.Instantiate(m_decoyPrefab, base.transform.position, base.transform.rotation);
-			obj.GetComponent<CDelayedDestroy>().Activate(m_decoyDuration);
+			GameObject decoy = (GameObject)CNetwork.Instantiate(m_decoyPrefab, base.transform.position, base.transform.rotation);
+			decoy.GetComponent<CDelayedDestroy>().Activate(m_decoyDuration);
 			// The decoy is left at the start point before the actor jumps forward.
-			CFxManager.StaticPlay("Players/Rogue/DummyDoll/Spawn", obj.gameObject);
+			CFxManager.StaticPlay("Players/Rogue/DummyDoll/Spawn", decoy.gameObject);
 		}
 		Actor.RemoveStatus<CDMFreezeStatus>();
 		this.InstantTurnToMouse();
-		Vector3 vector = base.transform.position + base.transform.forward * m_range;
+		Vector3 destination = base.transform.position + base.transform.forward * m_range;
 		RaycastHit hitInfo;
 		// A blink that hits a wall or door obstacle stops 3 units short of it, so the actor does
 		// not end up inside it.
 		if (Physics.Raycast(base.transform.position, base.transform.forward, out hitInfo, m_range, CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue()))
 		{
-			vector = hitInfo.point - base.transform.forward * 3f;
+			destination = hitInfo.point - base.transform.forward * 3f;
 		}
 		else if (Physics.Raycast(base.transform.position, base.transform.forward, out hitInfo, m_range, 1 << LayerMask.NameToLayer("DoorObstacles")))
 		{
-			vector = hitInfo.point - base.transform.forward * 3f;
+			destination = hitInfo.point - base.transform.forward * 3f;
 		}
-		base.transform.Translate(vector - base.transform.position, Space.World);
+		base.transform.Translate(destination - base.transform.position, Space.World);
 	}
 }
