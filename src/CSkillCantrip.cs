@@ -34,22 +34,22 @@ public class CSkillCantrip : CCooldownSkill2
 	protected override void OnDeploy()
 	{
 		base.OnDeploy();
-		GameObject obj = (GameObject)CNetwork.Instantiate(m_area, base.transform.position, Quaternion.identity);
-		obj.GetComponent<CDelayedDestroy>().Activate(m_areaDuration);
-		CCommandHolder[] componentsInChildren = obj.GetComponentsInChildren<CCommandHolder>();
+		GameObject area = (GameObject)CNetwork.Instantiate(m_area, base.transform.position, Quaternion.identity);
+		area.GetComponent<CDelayedDestroy>().Activate(m_areaDuration);
+		CCommandHolder[] componentsInChildren = area.GetComponentsInChildren<CCommandHolder>();
 		for (int i = 0; i < componentsInChildren.Length; i++)
 		{
 			componentsInChildren[i].SetCommandSource(Actor);
 		}
 		// The jump goes backwards, away from the facing. A wall on the way shortens it to 2 units
 		// off the wall along its normal.
-		Vector3 vector = base.transform.position - base.transform.forward * m_distanceToJump;
-		RaycastHit raycastHit = CUnityUtils.WallsBetweenHit(base.transform.position, vector);
+		Vector3 jumpTarget = base.transform.position - base.transform.forward * m_distanceToJump;
+		RaycastHit raycastHit = CUnityUtils.WallsBetweenHit(base.transform.position, jumpTarget);
 		if (raycastHit.point != Vector3.zero)
 		{
-			vector = raycastHit.point + raycastHit.normal * 2f;
+			jumpTarget = raycastHit.point + raycastHit.normal * 2f;
 		}
-		m_jumpDir = vector - base.transform.position;
+		m_jumpDir = jumpTarget - base.transform.position;
 		// The speed covers the distance within m_endDelay, and OnEnd takes the same vector away
 		// again.
 		m_jumpVel = m_jumpDir.magnitude / m_endDelay;
