@@ -7,14 +7,14 @@ public class CSkillEnergyCrate : CSuperSkill2
 	protected override void OnDeploy()
 	{
 		base.OnDeploy();
-		Vector3 vector = CUnityUtils.ProjectOnFloor(base.transform.position + base.transform.forward * 4f);
+		Vector3 position = CUnityUtils.ProjectOnFloor(base.transform.position + base.transform.forward * 4f);
 		// A zero result from ProjectOnFloor means no floor was found, so the crate is placed at
 		// the actor.
-		if (vector == Vector3.zero)
+		if (position == Vector3.zero)
 		{
-			vector = base.transform.position;
+			position = base.transform.position;
 		}
-		GameObject obj = (GameObject)CNetwork.Instantiate(m_crate, vector, Quaternion.LookRotation(base.transform.forward));
-		obj.GetComponent<CRogueCrateActor>().SetCommand(new CInstantNextCooldownCmd(Actor));
+		GameObject crate = (GameObject)CNetwork.Instantiate(m_crate, position, Quaternion.LookRotation(base.transform.forward));
+		crate.GetComponent<CRogueCrateActor>().SetCommand(new CInstantNextCooldownCmd(Actor));
 	}
 }
