@@ -58,33 +58,33 @@ public class CSkillExplosiveArrow : CCooldownSkill2, IRangedTool
 	protected override void OnDeploy()
 	{
 		Quaternion rotation;
-		Vector3 vector = Vector3.zero;
-		vector = ((!(m_spawnPoint != null)) ? base.transform.position : m_spawnPoint.transform.position);
+		Vector3 spawnPosition = Vector3.zero;
+		spawnPosition = ((!(m_spawnPoint != null)) ? base.transform.position : m_spawnPoint.transform.position);
 		if (m_autoAimMode != EAutoAimMode.NONE)
 		{
-			rotation = CGameplayUtilities.GetAutoAimDirection(m_autoAimMode, base.transform, m_projectileRange, vector, m_autoAimLayers.value);
+			rotation = CGameplayUtilities.GetAutoAimDirection(m_autoAimMode, base.transform, m_projectileRange, spawnPosition, m_autoAimLayers.value);
 		}
 		else
 		{
 			rotation = base.transform.rotation;
 		}
-		GameObject obj = (GameObject)CNetwork.Instantiate(m_projectile, vector, rotation);
-		CCommandHolder requiredComponent = obj.GetRequiredComponent<CCommandHolder>();
+		GameObject projectile = (GameObject)CNetwork.Instantiate(m_projectile, spawnPosition, rotation);
+		CCommandHolder commandHolder = projectile.GetRequiredComponent<CCommandHolder>();
 		CBaseCmd command = new CExplosiveShotCmd(Actor, m_damage, m_explosiveDamage, m_explosiveRadius, m_explosiveLayers, m_explosiveClock, m_explosiveMaxKills, m_tagHit, m_explosionHit);
-		requiredComponent.SetCommand(command);
+		commandHolder.SetCommand(command);
 		// Speed and range are set only when the projectile moves in a straight line.
-		CStraightLineMovement component = obj.GetComponent<CStraightLineMovement>();
-		if ((bool)component)
+		CStraightLineMovement movement = projectile.GetComponent<CStraightLineMovement>();
+		if (movement)
 		{
-			component.SetSpeed(m_projectileSpeed);
-			component.SetDistance(m_projectileRange);
+			movement.SetSpeed(m_projectileSpeed);
+			movement.SetDistance(m_projectileRange);
 		}
-		CDamageSynergyObject component2 = obj.GetComponent<CDamageSynergyObject>();
-		if ((bool)component2)
+		CDamageSynergyObject damageSynergy = projectile.GetComponent<CDamageSynergyObject>();
+		if (damageSynergy)
 		{
-			component2.m_faction = Actor.GetFaction().GetName();
-			component2.m_source = Actor;
-			component2.m_damageType = EDamageType.NORMAL;
+			damageSynergy.m_faction = Actor.GetFaction().GetName();
+			damageSynergy.m_source = Actor;
+			damageSynergy.m_damageType = EDamageType.NORMAL;
 		}
 		m_turnSemaphore.Unlock();
 	}
