@@ -112,11 +112,11 @@ public class CSkillFatPhoenixJump : CClockedBrainTool, INeedTarget
 		m_turnSem.Lock();
 		Actor.m_motorEngine.AddMoveVector(-base.transform.forward * m_speedCount);
 		m_speedCount = 0f;
-		float num = Vector3.Distance(base.transform.position, m_target);
-		num = Mathf.Max(m_minJumpDist, Mathf.Min(m_maxJumpDist, num));
-		float num2 = num / m_flightTime;
-		Actor.m_motorEngine.AddMoveVector(base.transform.forward * num2);
-		m_speedCount = num2;
+		float jumpDistance = Vector3.Distance(base.transform.position, m_target);
+		jumpDistance = Mathf.Max(m_minJumpDist, Mathf.Min(m_maxJumpDist, jumpDistance));
+		float jumpSpeed = jumpDistance / m_flightTime;
+		Actor.m_motorEngine.AddMoveVector(base.transform.forward * jumpSpeed);
+		m_speedCount = jumpSpeed;
 	}
 
 	private void JumpImpact()
