@@ -23,8 +23,8 @@ public class CSkillFatPhoenixMorph : CClockedBrainTool
 		base.OnDeploy();
 		// The small phoenix is spawned before this actor dies, and the server gets the current
 		// life, origin and possession state to carry them over.
-		GameObject obj = (GameObject)CNetwork.Instantiate(m_smallPhoenixPrefab, base.transform.position, base.transform.rotation);
-		CNetwork.Call("Reborn", obj.GetComponent<CPhoenixSmallActor>(), RPCMode.Server, GetComponent<CGPLife>().GetLife(), ((CEnemyActor)Actor).GetOrigin(), ((CEnemyActor)Actor).IsDMPossessed());
+		GameObject smallPhoenix = (GameObject)CNetwork.Instantiate(m_smallPhoenixPrefab, base.transform.position, base.transform.rotation);
+		CNetwork.Call("Reborn", smallPhoenix.GetComponent<CPhoenixSmallActor>(), RPCMode.Server, GetComponent<CGPLife>().GetLife(), ((CEnemyActor)Actor).GetOrigin(), ((CEnemyActor)Actor).IsDMPossessed());
 		Actor.Die();
 	}
 }
