@@ -48,8 +48,7 @@ public class CSkillFatPhoenixJump : CClockedBrainTool, INeedTarget
 			return;
 		}
 		m_jumpTimer += Time.deltaTime;
-		CAnimatedVelocity[] animatedJumpVelocity = m_animatedJumpVelocity;
-		foreach (CAnimatedVelocity cAnimatedVelocity in animatedJumpVelocity)
+		foreach (CAnimatedVelocity cAnimatedVelocity in m_animatedJumpVelocity)
 		{
 			// Frames are counted at 24 per second. For example, frame 12 fires 0.5 s into the
 			// jump.
@@ -78,8 +77,7 @@ public class CSkillFatPhoenixJump : CClockedBrainTool, INeedTarget
 		m_jumpTimer = 0f;
 		m_speedCount = 0f;
 		Actor.m_motorEngine.RaiseCollider(true);
-		CAnimatedVelocity[] animatedJumpVelocity = m_animatedJumpVelocity;
-		foreach (CAnimatedVelocity cAnimatedVelocity in animatedJumpVelocity)
+		foreach (CAnimatedVelocity cAnimatedVelocity in m_animatedJumpVelocity)
 		{
 			if (cAnimatedVelocity.m_done)
 			{
@@ -129,8 +127,7 @@ public class CSkillFatPhoenixJump : CClockedBrainTool, INeedTarget
 		// Removes the flight speed added in SetJumpSpeed so the actor stops on landing.
 		Actor.m_motorEngine.AddMoveVector(-base.transform.forward * m_speedCount);
 		m_speedCount = 0f;
-		CAnimatedVelocity[] animatedJumpVelocity = m_animatedJumpVelocity;
-		foreach (CAnimatedVelocity cAnimatedVelocity in animatedJumpVelocity)
+		foreach (CAnimatedVelocity cAnimatedVelocity in m_animatedJumpVelocity)
 		{
 			if (cAnimatedVelocity.m_done)
 			{
