@@ -57,14 +57,13 @@ public class CSkillGroundSlam : CCooldownSkill2, IRangedTool
 
         // Several colliders can belong to one actor; the list keeps each GameObject to one hit
         // set.
-        Collider[] array = Physics.OverlapSphere(base.transform.position, this.m_radius, this.m_layers.value);
+        Collider[] colliders = Physics.OverlapSphere(base.transform.position, this.m_radius, this.m_layers.value);
         List<GameObject> list = new List<GameObject>();
         // Seeding with our own object keeps the caster out of its own slam.
         list.Add(base.gameObject);
-        Collider[] array2 = array;
-        for (int i = 0; i < array2.Length; i++)
+        for (int i = 0; i < colliders.Length; i++)
         {
-            Collider collider = array2[i];
+            Collider collider = colliders[i];
             CActor component = collider.GetComponent<CActor>();
             if (component && !list.Contains(collider.gameObject))
             {
@@ -95,9 +94,9 @@ public class CSkillGroundSlam : CCooldownSkill2, IRangedTool
 
         GameObject damageSynergyPrefab = CGameDirector.GetInstance().SynergyFactory.GetDamagePrefab();
         // Spawned through CNetwork so the synergy object exists for every peer.
-        GameObject obj = (GameObject)CNetwork.Instantiate(damageSynergyPrefab, base.transform.position, transform.rotation);
+        GameObject synergyGo = (GameObject)CNetwork.Instantiate(damageSynergyPrefab, base.transform.position, transform.rotation);
 
-        CDamageSynergyObject dmgObj = obj.GetComponent<CDamageSynergyObject>();
+        CDamageSynergyObject dmgObj = synergyGo.GetComponent<CDamageSynergyObject>();
         dmgObj.m_source = this.Actor;
         dmgObj.m_faction = this.Actor.GetFaction().GetName();
         dmgObj.m_oneShot = true;
