@@ -21,10 +21,10 @@ public class CSkillHolyBomb : CSuperSkill2
 	protected override void OnDeploy()
 	{
 		base.OnDeploy();
-		GameObject obj = (GameObject)CNetwork.Instantiate(m_bombPrefab, transform.position + transform.forward, Quaternion.identity);
+		GameObject bomb = (GameObject)CNetwork.Instantiate(m_bombPrefab, transform.position + transform.forward, Quaternion.identity);
 		// The timed area effects are turned off so the bomb does not go off by itself while the
 		// caster is holding it.
-		CTimedAreaInteraction[] areaInteractions = obj.GetComponents<CTimedAreaInteraction>();
+		CTimedAreaInteraction[] areaInteractions = bomb.GetComponents<CTimedAreaInteraction>();
 		for(int i = 0; i < areaInteractions.Length; ++i)
 		{
 			if(areaInteractions[i])
@@ -32,12 +32,12 @@ public class CSkillHolyBomb : CSuperSkill2
 				areaInteractions[i].enabled = false;	
 			}
 		}
-		CGrabbableActor act = obj.GetRequiredComponent<CGrabbableActor>();
+		CGrabbableActor act = bomb.GetRequiredComponent<CGrabbableActor>();
 		// The bomb is made to look airborne and the caster is made to interact with it, so it goes
 		// straight into the caster's hands.
 		act.FakeInTheAir();
 		act.ExternalExecute(new CInteractCmd(Actor));
-		obj.GetComponent<CRogueBombActor>().GetBaseCommandHolder().SetCommand(new CRogueHolyBombCmd(Actor, m_damage, m_playersHeal, m_hitIntensity));
+		bomb.GetComponent<CRogueBombActor>().GetBaseCommandHolder().SetCommand(new CRogueHolyBombCmd(Actor, m_damage, m_playersHeal, m_hitIntensity));
 	}
 	
 	/// <summary>
