@@ -17,14 +17,14 @@ public class CSkillSuperBomb : CSuperSkill2
 	protected override void OnDeploy()
 	{
 		base.OnDeploy();
-		GameObject obj = (GameObject)CNetwork.Instantiate(m_bombPrefab, transform.position + transform.forward, Quaternion.identity);
-		((Behaviour)obj.GetComponent<CTimedAreaInteraction>()).enabled = false;
-		CGrabbableActor act = obj.GetRequiredComponent<CGrabbableActor>();
+		GameObject bomb = (GameObject)CNetwork.Instantiate(m_bombPrefab, transform.position + transform.forward, Quaternion.identity);
+		bomb.GetComponent<CTimedAreaInteraction>().enabled = false;
+		CGrabbableActor act = bomb.GetRequiredComponent<CGrabbableActor>();
 		act.FakeInTheAir();
 		act.ExternalExecute(new CInteractCmd(Actor));
         // Damage to players is scaled by the difficulty's monster multiplier and truncated. For
         // example, 40 at a multiplier of 1.5 gives 60.
-        obj.GetComponent<CRogueBombActor>().
+        bomb.GetComponent<CRogueBombActor>().
             GetBaseCommandHolder().
             SetCommand(new CRogueBombCmd(Actor,
                 m_damage,
