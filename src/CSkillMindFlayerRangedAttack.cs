@@ -41,7 +41,7 @@ public class CSkillMindFlayerRangedAttack : CCooldownSkill2
 			//Spawns projectiles
 			for(int i = 0; i < m_projCount; ++i)
 			{
-				GameObject obj = (GameObject)CNetwork.Instantiate(m_projectile,
+				GameObject projectile = (GameObject)CNetwork.Instantiate(m_projectile,
 				                                                  transform.position+
 				                                                  transform.up*1.0f,
 				                                        
@@ -51,14 +51,14 @@ public class CSkillMindFlayerRangedAttack : CCooldownSkill2
 					0.0f));
 
 			
-				obj.GetComponent<CCommandHolder>().SetCommand(
+				projectile.GetComponent<CCommandHolder>().SetCommand(
 					m_commandHolder.GetComponent<CBaseCmdUnity>().GetCommand(Actor));
 
-				obj.transform.position += obj.transform.forward*2.0f;
+				projectile.transform.position += projectile.transform.forward*2.0f;
 
 				// The dice value is sent with the call so that every client picks the same kind of
 				// movement.
-				CNetwork.Call("SetupMovement", this, RPCMode.AllBuffered, obj, dice);
+				CNetwork.Call("SetupMovement", this, RPCMode.AllBuffered, projectile, dice);
 			}
 		}
 		else
