@@ -84,9 +84,9 @@ public class CSkillPush : CCooldownSkill2, IRangedTool
 
         //Synery
         GameObject pushSynergyPrefab = CGameDirector.GetInstance().SynergyFactory.GetPushPrefab();
-        GameObject obj = (GameObject)CNetwork.Instantiate(pushSynergyPrefab, base.transform.position, transform.rotation);
+        GameObject synergyGo = (GameObject)CNetwork.Instantiate(pushSynergyPrefab, base.transform.position, transform.rotation);
 
-        CPushSynergyObject pushObj = obj.GetComponent<CPushSynergyObject>();
+        CPushSynergyObject pushObj = synergyGo.GetComponent<CPushSynergyObject>();
         pushObj.m_source = this.Actor;
         pushObj.m_pushPower = m_pushPower;
         pushObj.m_pushFriction = m_friction;
