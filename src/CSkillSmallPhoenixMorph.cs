@@ -8,7 +8,7 @@ public class CSkillSmallPhoenixMorph : CClockedBrainTool
 
 	private IRulesSemaphore m_semMorph;
 
-	private bool m_xunxu;
+	private bool m_morphed;
 
 	protected override void Awake()
 	{
@@ -27,16 +27,16 @@ public class CSkillSmallPhoenixMorph : CClockedBrainTool
 		base.OnDeploy();
 		// Spawns the fat form on the server and passes along life, origin, possession and bounty
 		// state.
-		GameObject obj = (GameObject)CNetwork.Instantiate(m_fatPhoenixPrefab, base.transform.position, base.transform.rotation);
-		CNetwork.Call("Born", obj.GetComponent<CPhoenixFatActor>(), RPCMode.Server, GetComponent<CGPLife>().GetLife(), ((CEnemyActor)Actor).GetOrigin(), ((CEnemyActor)Actor).IsDMPossessed(), ((CEnemyActor)Actor).HasDMBountyOn());
+		GameObject fatPhoenix = (GameObject)CNetwork.Instantiate(m_fatPhoenixPrefab, base.transform.position, base.transform.rotation);
+		CNetwork.Call("Born", fatPhoenix.GetComponent<CPhoenixFatActor>(), RPCMode.Server, GetComponent<CGPLife>().GetLife(), ((CEnemyActor)Actor).GetOrigin(), ((CEnemyActor)Actor).IsDMPossessed(), ((CEnemyActor)Actor).HasDMBountyOn());
 		// The flag is set before Die so it is already true when death is handled.
-		m_xunxu = true;
+		m_morphed = true;
 		Actor.Die();
 	}
 
 	public bool Xunxo()
 	{
-		return m_xunxu;
+		return m_morphed;
 	}
 
 	public override bool CanUse()
