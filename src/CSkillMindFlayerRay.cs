@@ -56,7 +56,7 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 				Interrupt();
 			}
 		}
-		else if ((bool)m_link)
+		else if (m_link)
 		{
 			// The link is still alive without an active ray, so every peer is told to drop its
 			// copy of the beam.
@@ -94,7 +94,7 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		{
 			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(m_timeBeam, base.transform.position, Quaternion.identity);
 			m_link = gameObject.GetComponent<CTargetScaleInterpolate>();
-			if ((bool)m_spawnPoint)
+			if (m_spawnPoint)
 			{
 				m_link.RPC_SetTargets(m_spawnPoint.transform, temp.transform);
 			}
@@ -115,13 +115,13 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		{
 			m_raySoundLoop.FadeOut(0.5f);
 		}
-		if ((bool)m_target)
+		if (m_target)
 		{
 			m_target.ExternalExecute(new CRemoveTimeWarpCmd(Actor));
 		}
 		CallAll(delegate
 		{
-			if ((bool)m_link)
+			if (m_link)
 			{
 				UnityEngine.Object.Destroy(m_link.gameObject);
 				m_link = null;
@@ -137,13 +137,13 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		{
 			m_raySoundLoop.FadeOut(0.5f);
 		}
-		if ((bool)m_target)
+		if (m_target)
 		{
 			m_target.ExternalExecute(new CRemoveTimeWarpCmd(Actor));
 		}
 		CallAll(delegate
 		{
-			if ((bool)m_link)
+			if (m_link)
 			{
 				UnityEngine.Object.Destroy(m_link.gameObject);
 				m_link = null;
@@ -184,11 +184,10 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		{
 			rangeFactor = 0.8f;
 		}
-		Collider[] array = players;
-		foreach (Collider collider in array)
+		foreach (Collider collider in players)
 		{
 			CActor component = collider.GetComponent<CActor>();
-			if ((bool)component && Vector3.Distance(component.transform.position, base.transform.position) < m_range * rangeFactor)
+			if (component && Vector3.Distance(component.transform.position, base.transform.position) < m_range * rangeFactor)
 			{
 				list.Add(component);
 			}
