@@ -92,8 +92,8 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		CActor temp = m_target;
 		CallAll(delegate
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(m_timeBeam, base.transform.position, Quaternion.identity);
-			m_link = gameObject.GetComponent<CTargetScaleInterpolate>();
+			GameObject beam = (GameObject)UnityEngine.Object.Instantiate(m_timeBeam, base.transform.position, Quaternion.identity);
+			m_link = beam.GetComponent<CTargetScaleInterpolate>();
 			if (m_spawnPoint)
 			{
 				m_link.RPC_SetTargets(m_spawnPoint.transform, temp.transform);
@@ -166,8 +166,8 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		{
 			return false;
 		}
-		Collider[] p_array = Physics.OverlapSphere(base.transform.position, 15f, 1 << LayerMask.NameToLayer("Enemy"));
-		p_array = CGameplayUtilities.GetAliveActors(p_array);
+		Collider[] nearbyEnemies = Physics.OverlapSphere(base.transform.position, 15f, 1 << LayerMask.NameToLayer("Enemy"));
+		nearbyEnemies = CGameplayUtilities.GetAliveActors(nearbyEnemies);
 		return base.CanUse();
 	}
 
@@ -195,14 +195,14 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		CActor result = null;
 		if (list.Count > 0)
 		{
-			float num = CLinearAlgebra.PlanifiedAngle(Actor.transform.forward, (list[0].transform.position - base.transform.position).normalized);
+			float bestAngle = CLinearAlgebra.PlanifiedAngle(Actor.transform.forward, (list[0].transform.position - base.transform.position).normalized);
 			result = list[0];
 			foreach (CActor item in list)
 			{
-				float num2 = CLinearAlgebra.PlanifiedAngle(Actor.transform.forward, (item.transform.position - base.transform.position).normalized);
-				if (num2 < num)
+				float angle = CLinearAlgebra.PlanifiedAngle(Actor.transform.forward, (item.transform.position - base.transform.position).normalized);
+				if (angle < bestAngle)
 				{
-					num = num2;
+					bestAngle = angle;
 					result = item;
 				}
 			}
