@@ -23,10 +23,9 @@ public class CSkillMindFlayerVortex : CCooldownSkill2
 
 	protected override void OnDeploy()
 	{
-		CActor[] array = FindTargets();
+		CActor[] targets = FindTargets();
 		Actor.TriggerEvent(EEvents.MIND_FLAYER_VORTEX_DEPLOY);
-		CActor[] array2 = array;
-		foreach (CActor cActor in array2)
+		foreach (CActor cActor in targets)
 		{
 			// The pull strength and distance both equal the current distance to the actor, so
 			// farther players are pulled harder.
@@ -50,8 +49,8 @@ public class CSkillMindFlayerVortex : CCooldownSkill2
 		// With a commander fragment the skill can be used even when no player is in range.
 		if (!GetComponent<CDMCommanderFrag>())
 		{
-			CActor[] array = FindTargets();
-			if (array.Length == 0)
+			CActor[] targets = FindTargets();
+			if (targets.Length == 0)
 			{
 				return false;
 			}
@@ -67,12 +66,11 @@ public class CSkillMindFlayerVortex : CCooldownSkill2
 	{
 		Collider[] players = CGameDirector.GetInstance().GetPartySystem().GetPlayers();
 		List<CActor> list = new List<CActor>();
-		Collider[] array = players;
-		foreach (Collider collider in array)
+		foreach (Collider collider in players)
 		{
 			CActor component = collider.GetComponent<CActor>();
-			float num = Vector3.Distance(component.transform.position, base.transform.position);
-			if ((bool)component && !component.IsDead() && num > m_minRange && num < m_maxRange)
+			float distance = Vector3.Distance(component.transform.position, base.transform.position);
+			if (component && !component.IsDead() && distance > m_minRange && distance < m_maxRange)
 			{
 				list.Add(component);
 			}
