@@ -200,7 +200,7 @@ public class CRules
 
             foreach (CanRule func in m_rules[t])
             {
-                object obj = func.Target;
+                object target = func.Target;
                 // Each callback is invoked twice, once here and once again when printed, so
                 // callbacks with side effects run twice.
                 ERulesReturn result = func(t);
@@ -208,7 +208,7 @@ public class CRules
                 if (result == ERulesReturn.NO)
                     aggregated = false;
 
-                sb.Append("  ").Append(obj).Append(" : ").Append(func(t)).Append("\n");
+                sb.Append("  ").Append(target).Append(" : ").Append(func(t)).Append("\n");
             }
             sb.Append("Result: " + aggregated + "\n\n");
         }
