@@ -15,9 +15,9 @@ public abstract class CRemapComponent : CBaseWidgetComponent<CWidget>
 	{
 		this.m_remapDialogPrefab = (Resources.Load(CRemapComponent.s_remapDialogPath) as GameObject);
 		this.Widget.AddEventListener(this);
-		this.Widget.ExecuteOn<CLabel>(delegate(CLabel obj)
+		this.Widget.ExecuteOn<CLabel>(delegate(CLabel label)
 		{
-			obj.TextCode = this;
+			label.TextCode = this;
 		});
 	}
 
