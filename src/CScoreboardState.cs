@@ -383,8 +383,8 @@ public class CScoreboardState : CBaseGameState
         if (m_scoreboard != null)
         {
             CWidget w = m_scoreboard.GetComponentInChildren<CWidget>();
-            w.ExecuteOnTagged<CLabel>("partialTime", delegate(CLabel obj) { obj.TextCode = "<" + CUnityUtils.TimeToString(partialTimeValue); });
-            w.ExecuteOnTagged<CLabel>("totalTime", delegate(CLabel obj) { obj.TextCode = "<" + CUnityUtils.TimeToString(totalTimeValue); });
+            w.ExecuteOnTagged<CLabel>("partialTime", delegate(CLabel label) { label.TextCode = "<" + CUnityUtils.TimeToString(partialTimeValue); });
+            w.ExecuteOnTagged<CLabel>("totalTime", delegate(CLabel label) { label.TextCode = "<" + CUnityUtils.TimeToString(totalTimeValue); });
         }
     }
 
