@@ -74,13 +74,13 @@ public class CServerListController : CBaseWidgetComponent<CWidget>
         m_isConnecting = true;
         var l_connectionScreenPrefab = (GameObject)Resources.Load(s_connectingScreen);
         m_connectionScreen = ((GameObject)GameObject.Instantiate(l_connectionScreenPrefab)).GetComponent<CWidget>();
-        m_connectionScreen.ExecuteOnTagged<CLabel>("lblMsg", (obj) =>
+        m_connectionScreen.ExecuteOnTagged<CLabel>("lblMsg", (label) =>
         {
-            obj.TextCode = new CTextDotAnimation("ServerListing_ConnectingMsg", 1f, 3);
+            label.TextCode = new CTextDotAnimation("ServerListing_ConnectingMsg", 1f, 3);
         });
-        m_connectionScreen.ExecuteOnTagged<CLabel>("lblMsgSize", (obj) =>
+        m_connectionScreen.ExecuteOnTagged<CLabel>("lblMsgSize", (label) =>
         {
-            obj.TextCode = "ServerListing_ConnectingMsg<...";
+            label.TextCode = "ServerListing_ConnectingMsg<...";
         });
         CWidgetDrawer.PromoteWidgetToTopLayer(m_connectionScreen);
         // Only the host GUID is kept, because the list is fetched again and the room must be found
