@@ -37,8 +37,8 @@ public abstract class CRemapComponent : CBaseWidgetComponent<CWidget>
 
 	protected CTypedFuture<IInputCollection> CreateDialog(string msg)
 	{
-		GameObject gameObject = this.m_remapDialogPrefab as GameObject;
-		this.m_dialog = (UnityEngine.Object.Instantiate(gameObject) as GameObject).GetComponentInChildren<CWidget>();
+		GameObject dialogPrefab = this.m_remapDialogPrefab as GameObject;
+		this.m_dialog = (UnityEngine.Object.Instantiate(dialogPrefab) as GameObject).GetComponentInChildren<CWidget>();
 		// The component also listens on the dialog, so the dialog's cancel button event can reach
 		// it.
 		this.m_dialog.AddEventListener(this);
