@@ -54,15 +54,15 @@ public class CRendererListAdapter : CBaseWidgetComponent<CRenderTarget> {
     
     private bool MouseOver( Vector2 pos ) {
         Rect screenRect;
-        GameObject gameObject = Check( pos, false, out screenRect );
+        GameObject hoveredObject = Check( pos, false, out screenRect );
         // Events fire only on change, including the change to null when the pointer leaves every
         // object.
-        if ( gameObject != m_oldRenderer ) {
-            OnSelectionChanged( m_oldRenderer, gameObject, screenRect );
-            m_oldRenderer = gameObject;
+        if ( hoveredObject != m_oldRenderer ) {
+            OnSelectionChanged( m_oldRenderer, hoveredObject, screenRect );
+            m_oldRenderer = hoveredObject;
         }
         // The widget counts as hovered only over an object.
-        return gameObject != null;
+        return hoveredObject != null;
     }
 
     private GameObject Check( Vector2 point, bool gui, out Rect screenRect ) {
