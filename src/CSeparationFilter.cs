@@ -40,7 +40,7 @@ public class CSeparationFilter : CSensorFilter
     public override void HandleInformation(Collider[] p_colliders)
     {
 
-        Vector3 vector3 = Vector3.zero;
+        Vector3 separationSum = Vector3.zero;
         foreach (Collider c in p_colliders)
         {
             bool ignoreMe = false;
@@ -55,11 +55,11 @@ public class CSeparationFilter : CSensorFilter
             }
             if (ignoreMe)
                 continue;
-            vector3 += NormalDirection(c);
+            separationSum += NormalDirection(c);
         }
         // Flattened before normalizing so the separation stays horizontal; a zero sum stays zero.
-        vector3.y = 0f;
-        Actor.SaveOnBlackboard(this.GetType(), vector3.normalized);
+        separationSum.y = 0f;
+        Actor.SaveOnBlackboard(this.GetType(), separationSum.normalized);
     }
 
     public override void HandleInformation(RaycastHit p_hit)
