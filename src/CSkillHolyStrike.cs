@@ -37,16 +37,16 @@ public class CSkillHolyStrike : CCooldownSkill2, IRangedTool
         // parenting below.
         if (CNetwork.IsMine(this))
         {
-            GameObject temp = CNetwork.Instantiate(this.m_damageAreaPrefab);
+            GameObject damageArea = CNetwork.Instantiate(this.m_damageAreaPrefab);
             this.CallAll(delegate
             {
-                temp.transform.parent = base.transform;
+                damageArea.transform.parent = base.transform;
                 // The area sits 3 units ahead of the caster in local space.
-                temp.transform.localPosition = Vector3.zero + Vector3.forward * 3f;
-                temp.transform.localRotation = Quaternion.identity;
-                temp.SetActiveRecursively(false);
+                damageArea.transform.localPosition = Vector3.zero + Vector3.forward * 3f;
+                damageArea.transform.localRotation = Quaternion.identity;
+                damageArea.SetActiveRecursively(false);
             });
-            this.m_instantiatedDamageArea = temp;
+            this.m_instantiatedDamageArea = damageArea;
 
             if (CNetwork.IsConnected())
             {
