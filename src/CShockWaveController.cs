@@ -38,7 +38,7 @@ public class CShockWaveController : CCriticalComponent {
 	
    void Update()
    {
-      float a = 1;
+      float alpha = 1;
       // Nothing moves until SetHitPoint has run, so m_time only starts counting from the hit.
       if(!m_init) return;
 
@@ -56,11 +56,11 @@ public class CShockWaveController : CCriticalComponent {
       {
          // Linear fade from 1 to 0. With lifeTime 2 and fadeTime 2 the fade covers the whole life:
          // at t = 1.5 alpha is 0.25.
-         a = 1 - (m_time -(m_lifeTime - m_fadeTime))/m_fadeTime;
+         alpha = 1 - (m_time -(m_lifeTime - m_fadeTime))/m_fadeTime;
       }
 
       m_walker += Time.deltaTime * m_speed * m_direction;
-      SetValues(m_walker, a);
+      SetValues(m_walker, alpha);
    }
 
    void SetValues(Vector4 p_position, float p_alpha)
