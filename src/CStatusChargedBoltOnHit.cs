@@ -33,12 +33,12 @@ public class CStatusChargedBoltOnHit : CTimeBasedStatus
             // Random point within 4 units, raised 5, then projected to the floor and lifted 1.
             Vector3 position = this.m_actor.transform.position + UnityEngine.Random.insideUnitSphere * 4f + Vector3.up * 5f;
             position = CUnityUtils.ProjectOnFloor(position) + Vector3.up * 1f;
-            GameObject gameObject = (GameObject)CNetwork.Instantiate(this.m_proj, position, Quaternion.identity);
-            CDamageCmdUnity component = gameObject.GetComponent<CCommandHolder>().m_commandInfo.GetComponent<CDamageCmdUnity>();
+            GameObject bolt = (GameObject)CNetwork.Instantiate(this.m_proj, position, Quaternion.identity);
+            CDamageCmdUnity damageCmd = bolt.GetComponent<CCommandHolder>().m_commandInfo.GetComponent<CDamageCmdUnity>();
             // Scales the prefab's damage by the actor's multiplier plus bonus; example 10*1.5+5 =
             // 20.
-            component.m_damage = (int)((float)component.m_damage * this.m_actor.GetDamageMultiplier() + this.m_actor.GetDamageBonus());
-            gameObject.transform.RotateAround(this.m_proj.transform.up, UnityEngine.Random.Range(0f, 360f));
+            damageCmd.m_damage = (int)((float)damageCmd.m_damage * this.m_actor.GetDamageMultiplier() + this.m_actor.GetDamageBonus());
+            bolt.transform.RotateAround(this.m_proj.transform.up, UnityEngine.Random.Range(0f, 360f));
         }
     }
 }
