@@ -373,8 +373,8 @@ public class CSpawnerActor : CActor
         var buffs = m_buffs.ToArray();
         for (int i = 0; i < cnt; i++)
         {
-            int b = (int)buffs[i];
-            bts.Serialize(ref b);
+            int buffId = (int)buffs[i];
+            bts.Serialize(ref buffId);
         }
     }
 
@@ -386,9 +386,9 @@ public class CSpawnerActor : CActor
         m_buffs.Clear();
         for (int i = 0; i < cnt; i++)
         {
-            var b = 0;
-            bts.Serialize(ref b);
-            m_buffs.Add((EBuffs)b);
+            var buffId = 0;
+            bts.Serialize(ref buffId);
+            m_buffs.Add((EBuffs)buffId);
         }
     }
 
