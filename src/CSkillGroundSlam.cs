@@ -64,8 +64,8 @@ public class CSkillGroundSlam : CCooldownSkill2, IRangedTool
         for (int i = 0; i < colliders.Length; i++)
         {
             Collider collider = colliders[i];
-            CActor component = collider.GetComponent<CActor>();
-            if (component && !list.Contains(collider.gameObject))
+            CActor hitActor = collider.GetComponent<CActor>();
+            if (hitActor && !list.Contains(collider.gameObject))
             {
                 list.Add(collider.gameObject);
 
@@ -74,19 +74,19 @@ public class CSkillGroundSlam : CCooldownSkill2, IRangedTool
                 // shield break, all with the same origin.
                 pcmd = new CDamageCmd(this.Actor, this.m_damage, EDamageType.NORMAL, true, this.m_hit);
                 pcmd.Origin = base.transform.position;
-                component.ExternalExecute(pcmd);
+                hitActor.ExternalExecute(pcmd);
 
                 pcmd = new CStunCmd(this.Actor, false, this.m_stunTime, false, EDamageType.NORMAL);
                 pcmd.Origin = base.transform.position;
-                component.ExternalExecute(pcmd);
+                hitActor.ExternalExecute(pcmd);
 
                 pcmd = new CPushCmd(this.Actor, this.m_pushPower, 20f, EPushHitType.RADIAL_PUSH);
                 pcmd.Origin = base.transform.position;
-                component.ExternalExecute(pcmd);
+                hitActor.ExternalExecute(pcmd);
 
                 pcmd = new CShieldBreakCmd(this.Actor);
                 pcmd.Origin = base.transform.position;
-                component.ExternalExecute(pcmd);
+                hitActor.ExternalExecute(pcmd);
             }
         }
 
