@@ -60,25 +60,25 @@ public class CSkillPush : CCooldownSkill2, IRangedTool
             if (go == null)
                 continue;
 
-            CActor component = go.GetComponent<CActor>();
-            if (component != null)
+            CActor hitActor = go.GetComponent<CActor>();
+            if (hitActor != null)
             {
                 CBaseCmd cmd = new CDamageCmd(this.Actor, this.m_damage, EDamageType.NORMAL, true, this.m_hit);
                 cmd.Origin = base.transform.position;
-                component.ExternalExecute(cmd);
+                hitActor.ExternalExecute(cmd);
 
                 cmd = new CStunCmd(Actor, false, this.m_stunTime, false, EDamageType.NORMAL);
                 cmd.Origin = base.transform.position;
-                component.ExternalExecute(cmd);
+                hitActor.ExternalExecute(cmd);
 
                 // FORWARD pushes along the caster's facing rather than away from the origin.
                 cmd = new CPushCmd(this.Actor, this.m_pushPower, this.m_friction, EPushHitType.FORWARD);
                 cmd.Origin = base.transform.position;
-                component.ExternalExecute(cmd);
+                hitActor.ExternalExecute(cmd);
 
                 cmd = new CShieldBreakCmd(this.Actor);
                 cmd.Origin = base.transform.position;
-                component.ExternalExecute(cmd);
+                hitActor.ExternalExecute(cmd);
             }
         }
 
