@@ -186,10 +186,10 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		}
 		foreach (Collider collider in players)
 		{
-			CActor component = collider.GetComponent<CActor>();
-			if (component && Vector3.Distance(component.transform.position, base.transform.position) < m_range * rangeFactor)
+			CActor player = collider.GetComponent<CActor>();
+			if (player && Vector3.Distance(player.transform.position, base.transform.position) < m_range * rangeFactor)
 			{
-				list.Add(component);
+				list.Add(player);
 			}
 		}
 		CActor result = null;
