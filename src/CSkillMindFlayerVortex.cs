@@ -68,11 +68,11 @@ public class CSkillMindFlayerVortex : CCooldownSkill2
 		List<CActor> list = new List<CActor>();
 		foreach (Collider collider in players)
 		{
-			CActor component = collider.GetComponent<CActor>();
-			float distance = Vector3.Distance(component.transform.position, base.transform.position);
-			if (component && !component.IsDead() && distance > m_minRange && distance < m_maxRange)
+			CActor player = collider.GetComponent<CActor>();
+			float distance = Vector3.Distance(player.transform.position, base.transform.position);
+			if (player && !player.IsDead() && distance > m_minRange && distance < m_maxRange)
 			{
-				list.Add(component);
+				list.Add(player);
 			}
 		}
 		return list.ToArray();
