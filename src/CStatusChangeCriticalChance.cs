@@ -14,10 +14,10 @@ public class CStatusChangeCriticalChance : CTimeBasedStatus
 
     public override void OnEnterFocus()
     {
-        CHeroInputBrain component = this.m_actor.GetComponent<CHeroInputBrain>();
-        if (component)
+        CHeroInputBrain inputBrain = this.m_actor.GetComponent<CHeroInputBrain>();
+        if (inputBrain)
         {
-            CBaseBrainTool attackTool = component.m_attackTool;
+            CBaseBrainTool attackTool = inputBrain.m_attackTool;
             // Exit repeats the same checks, so if the tool changes meanwhile the reversal may not
             // match.
             if (attackTool && attackTool is ICriticalTool)
@@ -29,10 +29,10 @@ public class CStatusChangeCriticalChance : CTimeBasedStatus
 
     public override void OnExitFocus()
     {
-        CHeroInputBrain component = this.m_actor.GetComponent<CHeroInputBrain>();
-        if (component)
+        CHeroInputBrain inputBrain = this.m_actor.GetComponent<CHeroInputBrain>();
+        if (inputBrain)
         {
-            CBaseBrainTool attackTool = component.m_attackTool;
+            CBaseBrainTool attackTool = inputBrain.m_attackTool;
             if (attackTool && attackTool is ICriticalTool)
             {
                 ((ICriticalTool)attackTool).ChangeCriticalChance(-this.m_criticalBonus);
