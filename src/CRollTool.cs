@@ -151,7 +151,7 @@ public class CRollTool : CBaseBrainTool {
 
         // Rolls started within 1.5 seconds of the previous one build up penalties; a longer gap
         // resets them.
-        if (Time.time - m_lastRoll <= 1.5f) {
+        if (Time.time - m_lastRoll <= CGlobalDesignVariables.K_SAFE_ROLL_INTERVAL) {
             m_rollPenaltys++;
         } else {
             m_rollPenaltys = 0;
@@ -182,8 +182,8 @@ public class CRollTool : CBaseBrainTool {
         if (m_rollPenaltys >= CGlobalDesignVariables.K_MAX_ROLLS_BEFORE_TIRED) {
             m_rollPenaltys = 0;
             Actor.TriggerEvent(EEvents.ON_HERO_TIRED_START);
-            Actor.AddStatus(new CStatusTired(Actor, 1.5f, 0.5f, false));
-            CallAsync(1.5f, delegate () {
+            Actor.AddStatus(new CStatusTired(Actor, CGlobalDesignVariables.K_TIRED_DURATION, CGlobalDesignVariables.K_TIRED_SLOW_POWER, false));
+            CallAsync(CGlobalDesignVariables.K_TIRED_DURATION, delegate () {
                 Actor.TriggerEvent(EEvents.ON_HERO_TIRED_END);
             });
         }
