@@ -29,7 +29,7 @@ public class CReviveCounter : CCriticalComponent {
 				}
 				// Counts up from the revive timer and is capped at 10; with ReviveTimer 4.5 the
 				// label shows 7.
-				int val = Mathf.Min (Mathf.FloorToInt (12f - m_actor.ReviveTimer), 10);
+				int val = Mathf.Min (Mathf.FloorToInt (CGlobalDesignVariables.K_RESS_TIME - m_actor.ReviveTimer), 10);
 				if (val != m_number.Value) {
 					m_number.SetValue (val);
 					if (val <= 10) {
