@@ -36,10 +36,10 @@ public class CSkillCantrip : CCooldownSkill2
 		base.OnDeploy();
 		GameObject area = (GameObject)CNetwork.Instantiate(m_area, base.transform.position, Quaternion.identity);
 		area.GetComponent<CDelayedDestroy>().Activate(m_areaDuration);
-		CCommandHolder[] componentsInChildren = area.GetComponentsInChildren<CCommandHolder>();
-		for (int i = 0; i < componentsInChildren.Length; i++)
+		CCommandHolder[] commandHolders = area.GetComponentsInChildren<CCommandHolder>();
+		for (int i = 0; i < commandHolders.Length; i++)
 		{
-			componentsInChildren[i].SetCommandSource(Actor);
+			commandHolders[i].SetCommandSource(Actor);
 		}
 		// The jump goes backwards, away from the facing. A wall on the way shortens it to 2 units
 		// off the wall along its normal.
