@@ -161,8 +161,8 @@ public class CSkillMindFlayerRay : CCooldownSkill2
 		{
 			return false;
 		}
-		CActor cActor = FindBestTarget(true);
-		if (cActor == null)
+		CActor bestTarget = FindBestTarget(true);
+		if (bestTarget == null)
 		{
 			return false;
 		}
