@@ -25,13 +25,13 @@ public class CSkillMindFlayerVortex : CCooldownSkill2
 	{
 		CActor[] targets = FindTargets();
 		Actor.TriggerEvent(EEvents.MIND_FLAYER_VORTEX_DEPLOY);
-		foreach (CActor cActor in targets)
+		foreach (CActor target in targets)
 		{
 			// The pull strength and distance both equal the current distance to the actor, so
 			// farther players are pulled harder.
-			CBaseCmd cBaseCmd = new CPushCmd(Actor, Vector3.Distance(cActor.transform.position, base.transform.position), Vector3.Distance(cActor.transform.position, base.transform.position), EPushHitType.RADIAL_PULL);
-			cBaseCmd.Origin = base.transform.position;
-			cActor.ExternalExecute(cBaseCmd);
+			CBaseCmd pullCmd = new CPushCmd(Actor, Vector3.Distance(target.transform.position, base.transform.position), Vector3.Distance(target.transform.position, base.transform.position), EPushHitType.RADIAL_PULL);
+			pullCmd.Origin = base.transform.position;
+			target.ExternalExecute(pullCmd);
 		}
 		base.OnDeploy();
 	}
