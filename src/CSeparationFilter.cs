@@ -33,8 +33,7 @@ public class CSeparationFilter : CSensorFilter
         // A point inside or on the bounds gives zero magnitude, so that collider contributes nothing.
         if (direction.sqrMagnitude == 0f)
             return Vector3.zero;
-        Vector3 seperation = direction / Mathf.Pow(direction.magnitude, (int)m_SeparationMethod);
-        return seperation;
+        return direction / Mathf.Pow(direction.magnitude, (int)m_SeparationMethod);
     }
 
     public override void HandleInformation(Collider[] p_colliders)
