@@ -266,8 +266,7 @@ public class CProfileController
 
         override public int GetHashCode()
         {
-            int hash = GetGUID().GetHashCode();
-            return hash;
+            return GetGUID().GetHashCode();
         }
 
         public override string ToString()
@@ -945,8 +944,7 @@ public class CProfileController
     private string GetProfileDirectory() {
         string steamID = CSteam.GetSteamId();
         if (steamID == string.Empty) steamID = "default";
-        string location = Path.Combine(s_profileDir, steamID);
-        return location;
+        return Path.Combine(s_profileDir, steamID);
     }
     // Populates the profile array with all the saved profile from the disk
     private void ReadAllProfilesFromDisk()
