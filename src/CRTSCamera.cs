@@ -113,12 +113,12 @@ public class CRTSCamera : CCriticalComponent {
 		// Projects the camera's view of a point just above the ball onto the ball's ground plane
 		// to get a flat forward direction.
 		Plane hit = new Plane(Vector3.up, m_ball.transform.position);
-		Vector3 up = camT.right;
+		Vector3 right = camT.right;
 		Ray ray = new Ray(camT.position, m_ball.transform.position + camT.up - camT.position);
 		hit.Raycast(ray, out dist);
 		Vector3 front = (ray.GetPoint(dist) - m_ball.transform.position).normalized;
 
-		return up * axis.x - front * axis.y;
+		return right * axis.x - front * axis.y;
 		}
 	}
 	
