@@ -24,25 +24,25 @@ public class CBasePendingRSVP
 
 public class CPendingRSVP<T>
 {
-    private CBasePendingRSVP m_motherfucker;
+    private CBasePendingRSVP m_basePending;
 
-    public CPendingRSVP(CBasePendingRSVP p_motherfucker)
+    public CPendingRSVP(CBasePendingRSVP p_basePending)
     {
-        m_motherfucker = p_motherfucker;
+        m_basePending = p_basePending;
     }
 
     public void Answer(T returnValue)
     {
         // A null base means no pending call exists, so there is nothing to answer.
-        if (m_motherfucker == null)
+        if (m_basePending == null)
         {
             UnityEngine.Debug.LogWarning("Someone called Answer on a CPendingRSVP, while outside a RSVP!");
             return;
         }
-        UnityEngine.Debug.Log("Answering pending RSVP " + m_motherfucker.m_ticket);
+        UnityEngine.Debug.Log("Answering pending RSVP " + m_basePending.m_ticket);
 
         // Caller, ticket and group route the return value back to the waiting remote call.
-        CNetwork.AnswerRSVP(m_motherfucker.m_caller, m_motherfucker.m_ticket, m_motherfucker.m_group, m_motherfucker.m_def, returnValue);
+        CNetwork.AnswerRSVP(m_basePending.m_caller, m_basePending.m_ticket, m_basePending.m_group, m_basePending.m_def, returnValue);
     }
 }
 
