@@ -221,7 +221,7 @@ public class CRangedAttack2 : CClockedBrainTool, IRangedTool, ICriticalTool, INe
             Vector3 target;
             // Target priority for arcing shots: a point set by SetTarget, then the blackboard
             // target, then straight ahead at GetRange.
-            Transform auxTransform = Actor.GetFromBlackboard<Transform>(typeof(CFindTargetFilter));
+            Transform blackboardTarget = Actor.GetFromBlackboard<Transform>(typeof(CFindTargetFilter));
             if (m_useDmRange)
             {
                 // The override is consumed by one shot; later shots fall back to the other
@@ -229,18 +229,18 @@ public class CRangedAttack2 : CClockedBrainTool, IRangedTool, ICriticalTool, INe
                 m_useDmRange = false;
                 target = transform.forward * m_dmRange + transform.position;
             }
-            else if (auxTransform != null)
+            else if (blackboardTarget != null)
             {
                 if (m_aimOnFeet)
                 {
                     // Aiming on feet lands the arc on the floor under the target instead of at its
                     // collider centre.
-                    target = CUnityUtils.ProjectOnFloor(auxTransform.transform.position);
+                    target = CUnityUtils.ProjectOnFloor(blackboardTarget.transform.position);
                 }
                 else
                 {
                     // The blackboard target must have a collider here.
-                    target = auxTransform.collider.bounds.center;
+                    target = blackboardTarget.collider.bounds.center;
                 }
             }
             else
