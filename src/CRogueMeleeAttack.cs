@@ -200,7 +200,7 @@ public class CRogueMeleeAttack : CClockedBrainTool, IRangedTool {
             });
         } else {
             int maxTargets = m_maxTargets;
-            Collider[] aux = Physics.OverlapSphere(GetHitPosition(), m_radius, m_layers.value);
+            Collider[] hitColliders = Physics.OverlapSphere(GetHitPosition(), m_radius, m_layers.value);
 
             CBaseCmdUnity[] cmdUnities = m_attackHitInfo.GetComponents<CBaseCmdUnity>();
             List<CBaseCmd> commands = new List<CBaseCmd>();
@@ -211,9 +211,9 @@ public class CRogueMeleeAttack : CClockedBrainTool, IRangedTool {
 
             m_alreadyHitted.Clear();
             // Nearest colliders first, so the m_maxTargets limit keeps the closest actors.
-            aux = CGameplayUtilities.SortDistancesBottomUp(transform.position, aux);
+            hitColliders = CGameplayUtilities.SortDistancesBottomUp(transform.position, hitColliders);
         
-            foreach (Collider actColl in aux) {
+            foreach (Collider actColl in hitColliders) {
                 if (maxTargets <= 0) {
                     break;
                 }
