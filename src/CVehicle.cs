@@ -35,10 +35,10 @@ public abstract class CVehicle : CActorComponent
 		// with it.
 		if (m_driver != null)
 		{
-			Transform transform = m_driver.transform;
-			if (transform != null)
+			Transform driverTransform = m_driver.transform;
+			if (driverTransform != null)
 			{
-				transform.parent = null;
+				driverTransform.parent = null;
 			}
 		}
 		CNetwork.Destroy(gameObject);
@@ -79,18 +79,18 @@ public abstract class CVehicle : CActorComponent
 		// other actor type keeps its own control.
 		if (p_from is CHeroActor)
 		{
-			CBaseInputBrain component = p_from.GetComponent<CBaseInputBrain>();
-			CBaseInputBrain component2 = GetComponent<CBaseInputBrain>();
-			component2.SetProfile(component.GetRelatedProfile());
-			component2.enabled = true;
-			component.enabled = false;
+			CBaseInputBrain driverBrain = p_from.GetComponent<CBaseInputBrain>();
+			CBaseInputBrain vehicleBrain = GetComponent<CBaseInputBrain>();
+			vehicleBrain.SetProfile(driverBrain.GetRelatedProfile());
+			vehicleBrain.enabled = true;
+			driverBrain.enabled = false;
 		}
 		else if (p_from is CEnemyActor)
 		{
-			CNewBaseAiBrain component3 = p_from.GetComponent<CNewBaseAiBrain>();
-			CNewBaseAiBrain component4 = GetComponent<CNewBaseAiBrain>();
-			component4.Running = true;
-			component3.Running = false;
+			CNewBaseAiBrain driverBrain = p_from.GetComponent<CNewBaseAiBrain>();
+			CNewBaseAiBrain vehicleBrain = GetComponent<CNewBaseAiBrain>();
+			vehicleBrain.Running = true;
+			driverBrain.Running = false;
 		}
 	}
 
@@ -98,17 +98,17 @@ public abstract class CVehicle : CActorComponent
 	{
 		if (p_from is CHeroActor)
 		{
-			CBaseInputBrain component = p_from.GetComponent<CBaseInputBrain>();
-			CBaseInputBrain component2 = GetComponent<CBaseInputBrain>();
-			component2.enabled = false;
-			component.enabled = true;
+			CBaseInputBrain driverBrain = p_from.GetComponent<CBaseInputBrain>();
+			CBaseInputBrain vehicleBrain = GetComponent<CBaseInputBrain>();
+			vehicleBrain.enabled = false;
+			driverBrain.enabled = true;
 		}
 		else if (p_from is CEnemyActor)
 		{
-			CNewBaseAiBrain component3 = p_from.GetComponent<CNewBaseAiBrain>();
-			CNewBaseAiBrain component4 = GetComponent<CNewBaseAiBrain>();
-			component4.Running = false;
-			component3.Running = true;
+			CNewBaseAiBrain driverBrain = p_from.GetComponent<CNewBaseAiBrain>();
+			CNewBaseAiBrain vehicleBrain = GetComponent<CNewBaseAiBrain>();
+			vehicleBrain.Running = false;
+			driverBrain.Running = true;
 		}
 		Actor.StopMoving();
 	}
@@ -120,10 +120,10 @@ public abstract class CVehicle : CActorComponent
 			CNetwork.Destroy(gameObject);
 			return;
 		}
-		CBaseEffectEngine component = GetComponent<CBaseEffectEngine>();
-		if (component != null)
+		CBaseEffectEngine effectEngine = GetComponent<CBaseEffectEngine>();
+		if (effectEngine != null)
 		{
-			component.VanishMesh(true);
+			effectEngine.VanishMesh(true);
 		}
 		// Non-owners cannot destroy the network object, so they hide the mesh and ask all peers to
 		// disable colliders; the owner's copy destroys it on receipt.
@@ -138,9 +138,8 @@ public abstract class CVehicle : CActorComponent
 			CNetwork.Destroy(gameObject);
 			return;
 		}
-		Collider[] componentsInChildren = GetComponentsInChildren<Collider>();
-		Collider[] array = componentsInChildren;
-		foreach (Collider collider in array)
+		Collider[] colliders = GetComponentsInChildren<Collider>();
+		foreach (Collider collider in colliders)
 		{
 			collider.enabled = false;
 		}
@@ -153,17 +152,17 @@ public abstract class CVehicle : CActorComponent
 		{
 			return;
 		}
-		Transform transform = p_driver.transform;
-		transform.parent = ParentLocation();
-		transform.localPosition = Vector3.zero;
-		transform.localRotation = Quaternion.identity;
+		Transform driverTransform = p_driver.transform;
+		driverTransform.parent = ParentLocation();
+		driverTransform.localPosition = Vector3.zero;
+		driverTransform.localRotation = Quaternion.identity;
 		p_driver.GetComponent<CBaseMotorEngine>().SetFloorAttached(false);
 		// Smoothers are turned off so they don't fight the parent transform while riding.
 		ToggleRemoteMovement(p_driver, false);
-		CharacterController component = p_driver.GetComponent<CharacterController>();
+		CharacterController driverController = p_driver.GetComponent<CharacterController>();
 		// Collision between the rider and the vehicle is ignored while parented, and restored on
 		// release.
-		Physics.IgnoreCollision(component, base.collider, true);
+		Physics.IgnoreCollision(driverController, base.collider, true);
 	}
 
 	[CriticalRPC]
@@ -173,40 +172,40 @@ public abstract class CVehicle : CActorComponent
 		{
 			return;
 		}
-		Transform transform = p_driver.transform;
-		transform.parent = null;
+		Transform driverTransform = p_driver.transform;
+		driverTransform.parent = null;
 		p_driver.GetComponent<CBaseMotorEngine>().SetFloorAttached(true);
 		ToggleRemoteMovement(p_driver, true);
-		CharacterController component = p_driver.GetComponent<CharacterController>();
-		Physics.IgnoreCollision(component, base.collider, false);
+		CharacterController driverController = p_driver.GetComponent<CharacterController>();
+		Physics.IgnoreCollision(driverController, base.collider, false);
 		if (m_exitPosition != null)
 		{
-			transform.position = m_exitPosition.position;
-			transform.forward = m_exitPosition.forward;
+			driverTransform.position = m_exitPosition.position;
+			driverTransform.forward = m_exitPosition.forward;
 		}
 	}
 
-	private void ToggleRemoteMovement(CDriver driver, bool val)
+	private void ToggleRemoteMovement(CDriver driver, bool enable)
 	{
 		if (driver == null)
 		{
 			return;
 		}
-		CActor component = driver.GetComponent<CActor>();
-		if (component is CEnemyActor)
+		CActor actor = driver.GetComponent<CActor>();
+		if (actor is CEnemyActor)
 		{
-			CMobSmoother component2 = driver.GetComponent<CMobSmoother>();
-			if ((bool)component2)
+			CMobSmoother mobSmoother = driver.GetComponent<CMobSmoother>();
+			if (mobSmoother)
 			{
-				component2.enabled = val;
+				mobSmoother.enabled = enable;
 			}
 		}
 		else
 		{
-			CTransformSmoother component3 = driver.GetComponent<CTransformSmoother>();
-			if ((bool)component3)
+			CTransformSmoother transformSmoother = driver.GetComponent<CTransformSmoother>();
+			if (transformSmoother)
 			{
-				component3.enabled = val;
+				transformSmoother.enabled = enable;
 			}
 		}
 	}
@@ -239,32 +238,32 @@ public abstract class CVehicle : CActorComponent
 	/// </summary>
 	public static CVehicle SpawnVehicle(CVehicleState state, CVehicle original)
 	{
-		CVehicle cVehicle;
+		CVehicle vehicle;
 		if (CNetwork.IsMine(original))
 		{
-			cVehicle = original;
-			cVehicle.m_promisedUntil = 0f;
+			vehicle = original;
+			vehicle.m_promisedUntil = 0f;
 		}
 		else
 		{
 			original.NetworkAwareDestroy();
-			GameObject gameObject = SpawnVehiclePrefab(original, state.m_prefabPath);
-			cVehicle = gameObject.GetComponent<CVehicle>();
-			cVehicle.ApplyState(state);
-			CEnemyActor component = gameObject.GetComponent<CEnemyActor>();
-			if (component != null)
+			GameObject spawned = SpawnVehiclePrefab(original, state.m_prefabPath);
+			vehicle = spawned.GetComponent<CVehicle>();
+			vehicle.ApplyState(state);
+			CEnemyActor enemyActor = spawned.GetComponent<CEnemyActor>();
+			if (enemyActor != null)
 			{
-				component.MarkType(ESpawnOrigin.OWNERSHIP_CHANGE);
+				enemyActor.MarkType(ESpawnOrigin.OWNERSHIP_CHANGE);
 			}
 		}
-		return cVehicle;
+		return vehicle;
 	}
 
 	public static GameObject SpawnVehiclePrefab(CVehicle original, string prefabPath)
 	{
 		Vector3 position = original.transform.position;
 		Quaternion rotation = original.transform.rotation;
-		GameObject original2 = (GameObject)Resources.Load(prefabPath);
-		return (GameObject)CNetwork.Instantiate(original2, position, rotation);
+		GameObject prefab = (GameObject)Resources.Load(prefabPath);
+		return (GameObject)CNetwork.Instantiate(prefab, position, rotation);
 	}
 }
