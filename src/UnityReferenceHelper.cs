@@ -33,11 +33,10 @@ public class UnityReferenceHelper : MonoBehaviour
 			UnityEngine.Debug.Log("Created new GUID - " + this.guid);
 			return;
 		}
-		UnityReferenceHelper[] array = UnityEngine.Object.FindObjectsOfType(typeof(UnityReferenceHelper)) as UnityReferenceHelper[];
-		UnityReferenceHelper[] array2 = array;
-		for (int i = 0; i < array2.Length; i++)
+		UnityReferenceHelper[] helpers = UnityEngine.Object.FindObjectsOfType(typeof(UnityReferenceHelper)) as UnityReferenceHelper[];
+		for (int i = 0; i < helpers.Length; i++)
 		{
-			UnityReferenceHelper unityReferenceHelper = array2[i];
+			UnityReferenceHelper unityReferenceHelper = helpers[i];
 			if (unityReferenceHelper != this && this.guid == unityReferenceHelper.guid)
 			{
 				this.guid = Pathfinding.Util.Guid.NewGuid().ToString();
