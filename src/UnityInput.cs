@@ -713,18 +713,18 @@ public class CUnityCompositeAxis4way : IInputCollection, IInputElement, IInputAx
 	/// </summary>
 	public Vector2 Value()
 	{
-		float val = Right.Value().x - Left.Value().x;
-		float val2 = Down.Value().x - Up.Value().x;
+		float x = Right.Value().x - Left.Value().x;
+		float y = Down.Value().x - Up.Value().x;
 
-		return new Vector2( val, val2 );
+		return new Vector2( x, y );
 	}
 
 	public Vector2 RawValue()
 	{
-		float val = Right.RawValue().x - Left.RawValue().x;
-		float val2 = Down.RawValue().x - Up.RawValue().x;
+		float x = Right.RawValue().x - Left.RawValue().x;
+		float y = Down.RawValue().x - Up.RawValue().x;
 		
-		return new Vector2( val, val2 );
+		return new Vector2( x, y );
 	}
 
 	public IInputAxis Left
