@@ -82,8 +82,8 @@ public class CVariableAnimator : MonoBehaviour {
     /// Searches the object and its children; a null tag matches every animator.
     /// </summary>
     private static void ExecuteOnTagged(GameObject p_go, String p_tagName, Action<CVariableAnimator> p_action) {
-        CVariableAnimator[] component = p_go.GetComponentsInChildren<CVariableAnimator>();
-        foreach (CVariableAnimator comp in component) {
+        CVariableAnimator[] animators = p_go.GetComponentsInChildren<CVariableAnimator>();
+        foreach (CVariableAnimator comp in animators) {
             if (p_tagName == null || comp.m_tag == p_tagName) {
                 p_action(comp);
             }
