@@ -86,17 +86,17 @@ public abstract class CTurret : CCriticalComponent
         // point.
         Vector3 direction = target - (spawnPoint + FireOffset);
 
-        GameObject obj = (GameObject) CNetwork.Instantiate(m_projectile, spawnPoint, Quaternion.LookRotation(direction));
+        GameObject projectile = (GameObject) CNetwork.Instantiate(m_projectile, spawnPoint, Quaternion.LookRotation(direction));
 
-        CStraightLineMovement scr1 = obj.GetComponent<CStraightLineMovement>();
-		CQuadraticMovement scr2 = obj.GetComponent<CQuadraticMovement>();
-		var ico = obj.GetComponent<CInteractOnCollison>();
-		var ecoi = obj.GetComponent<CExplodeOnCollisionInteract>();
-        if (scr1)
-			scr1.SetDistance(m_range);
+        CStraightLineMovement straightMovement = projectile.GetComponent<CStraightLineMovement>();
+		CQuadraticMovement quadraticMovement = projectile.GetComponent<CQuadraticMovement>();
+		var ico = projectile.GetComponent<CInteractOnCollison>();
+		var ecoi = projectile.GetComponent<CExplodeOnCollisionInteract>();
+        if (straightMovement)
+			straightMovement.SetDistance(m_range);
 
-		if(scr2)
-			scr2.SetTarget(floorTarget);
+		if(quadraticMovement)
+			quadraticMovement.SetTarget(floorTarget);
 
 		// The parent is ignored and given the hit layers so the projectile does not strike its own
 		// mount.
@@ -112,14 +112,14 @@ public abstract class CTurret : CCriticalComponent
 			ecoi.m_interactLayers = m_layers;
 		}
 
-        obj.GetRequiredComponent<CCommandHolder>().SetCommand(Actor, m_attackInfo);
+        projectile.GetRequiredComponent<CCommandHolder>().SetCommand(Actor, m_attackInfo);
 
         if (EventEngine)
         {
             EventEngine.TriggerEvent(EEvents.ON_START_ATTACKING);
         }
 
-		OnFire(obj);
+		OnFire(projectile);
 		return true;
     }
 }
