@@ -173,9 +173,9 @@ public class CPositionSmoother
         Vector3 gP = p_wantedPos - p_initialPos;
         // -2(gS + 2 iS) ±  sqrt(4 gS^2 + 24 maxacc (gP - iP)
         Vector3 a = -2 * (p_wantedSpeed + 2 * p_initialSpeed);
-        Vector3 Ifitno = p_wantedPos - p_initialPos;
+        Vector3 displacement = p_wantedPos - p_initialPos;
         // f1 is the Newton start and the duration of the move. p_maxAcc must be nonzero.
-        float f1 = (a.magnitude + Mathf.Sqrt(a.sqrMagnitude + 24.0f * p_maxAcc * Ifitno.magnitude)) / (2 * p_maxAcc); // score +
+        float f1 = (a.magnitude + Mathf.Sqrt(a.sqrMagnitude + 24.0f * p_maxAcc * displacement.magnitude)) / (2 * p_maxAcc); // score +
 
         // this is the biquadratic equation we need to solve
         Vector4 func = new Vector4(-m_maxAcceleration * m_maxAcceleration, 4 * gS.sqrMagnitude, -24 * Vector3.Dot(gP, gS), 36 * gP.sqrMagnitude);
