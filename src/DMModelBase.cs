@@ -131,7 +131,7 @@ public class CDMCardModel : CDMModelBase, IImageBoxModel
             path = "FakeCards/" + card.GetType().ToString();
         }
         
-        m_texture = (Texture2D)Resources.Load(path, typeof(Texture2D)) as Texture2D;
+        m_texture = (Texture2D)Resources.Load(path, typeof(Texture2D));
 
         // A cost of zero draws no number overlay. Other costs need a matching texture under
         // Fonts/Numbers, and a missing one is just skipped when drawn.
@@ -239,7 +239,7 @@ public class CDMTraitsModel : CDMModelBase, IImageBoxModel
         Trait = trait;
         string path = "FakeCards/" + Trait.ToString();
         
-        m_texture = (Texture2D)Resources.Load(path, typeof(Texture2D)) as Texture2D;
+        m_texture = (Texture2D)Resources.Load(path, typeof(Texture2D));
     }
 
     public EDMTrait Trait
@@ -333,7 +333,7 @@ public class CDMPossessionAbilityModel : CDMModelBase, IImageBoxModel
         PossessionAbility = possession;
         string path = "FakeCards/" + PossessionAbility.ToString();
         
-        m_texture = (Texture2D)Resources.Load(path, typeof(Texture2D)) as Texture2D;
+        m_texture = (Texture2D)Resources.Load(path, typeof(Texture2D));
     }
 
     public EDMPossessionAbilities PossessionAbility
@@ -425,7 +425,7 @@ public class CDMCommanderModel : CDMModelBase, IImageBoxModel
         Commander = commander;
         string path = "FakeCards/" + Commander.ToString();
         
-        m_texture = (Texture2D)Resources.Load(path, typeof(Texture2D)) as Texture2D;
+        m_texture = (Texture2D)Resources.Load(path, typeof(Texture2D));
     }
 
     public EDMCommander Commander
