@@ -56,7 +56,7 @@ public class CTreantLogTool : CCooldownSkill2
         GameObject commander;
         Quaternion rotation = transform.rotation;
         GameObject prefab = (m_onBerserk)? m_berserkProjectile : m_projectile;
-        commander = (GameObject)CNetwork.Instantiate(prefab, m_spawnPoint.transform.position, rotation) as GameObject;
+        commander = (GameObject)CNetwork.Instantiate(prefab, m_spawnPoint.transform.position, rotation);
         // A fresh list per log, so logs never share command instances.
         List<CBaseCmd> m_cmdList = new List<CBaseCmd>();
         CBaseCmdUnity[] commandsUnity = m_commandHolder.GetComponents<CBaseCmdUnity>();
