@@ -29,7 +29,7 @@ public class CTrapManager : CCriticalComponent {
         foreach (GameObject p in m_random)
         {
             // The integer Range excludes its top value, so any child can be chosen.
-            int v = (int)Random.Range(0, transform.GetChildCount());
+            int v = Random.Range(0, transform.GetChildCount());
             GameObject ob = transform.GetChild(v).gameObject;
             CTrapModule module = ob.GetComponent<CTrapModule>();
             
