@@ -197,7 +197,7 @@ public class CNetworkedGameState : CBaseGameState
         Pause(false);
 
         CHeroInputBrain brain = CUnityUtils.GetInputBrain(p);
-        if ((bool)brain)
+        if (brain)
         {
             CGameplayMouseKeyboard keyboard = brain.GetGameplayJoystick() as CGameplayMouseKeyboard;
             if (keyboard != null)
