@@ -400,11 +400,11 @@ public class CWidgetDrawer : MonoBehaviour
                 List<CWidget> widgets = entry.Value;
                 for (int i = 0; i < widgets.Count; i++)
                 {
-                    var danadinha = widgets[i];
+                    var widget = widgets[i];
                     if (m_listDebug)
-                        m_debugWidgets[wid++] = danadinha;
+                        m_debugWidgets[wid++] = widget;
 
-                    if (m_disabledTypes.Contains(danadinha.m_typeHint))
+                    if (m_disabledTypes.Contains(widget.m_typeHint))
                     {
                         continue;
                     }
@@ -414,11 +414,11 @@ public class CWidgetDrawer : MonoBehaviour
                     m_screenRect.y = 0;
                     m_screenRect.width = Screen.width;
                     m_screenRect.height = Screen.height;
-                    if (danadinha.m_SetFullScreenIfNoParent)
+                    if (widget.m_SetFullScreenIfNoParent)
                     {
-                        danadinha.SetArea(ref m_screenRect);
+                        widget.SetArea(ref m_screenRect);
                     }
-                    danadinha.BeginDraw(ref m_screenRect);
+                    widget.BeginDraw(ref m_screenRect);
                 }
             
                 if (m_drawDebugArea)
