@@ -123,10 +123,10 @@ public class CDMScoreboardState : CBaseGameState
     void OnMatchQuit()
     {
         // The 0.1 second wait runs before the disconnect and the main menu load.
-        StartCoroutine(Delaysinho());
+        StartCoroutine(QuitToMainMenuAfterDelay());
     }
 
-    IEnumerator Delaysinho()
+    IEnumerator QuitToMainMenuAfterDelay()
     {
         yield return new WaitForSeconds(0.1f);
 
