@@ -175,14 +175,14 @@ public class CNetworkedGameState : CBaseGameState
 
     private void TakeABreakCallback(IProfile p)
     {
-        StartCoroutine(Delaysinhyo(p));
+        StartCoroutine(TakeABreakNextFrame(p));
     }
 
     /// <summary>
     /// Waits one frame before benching the hero, so the pause-menu callback has finished before the
     /// brain changes state.
     /// </summary>
-    private IEnumerator Delaysinhyo(IProfile p)
+    private IEnumerator TakeABreakNextFrame(IProfile p)
     {
         yield return null;
         CHeroInputBrain ib = CUnityUtils.GetInputBrain(p);
