@@ -27,11 +27,9 @@ public class CTuple<T, K, I> {
 /// </summary>
 public static class CTuple {
     public static CTuple<T, K> New<T, K>(T first, K second) {
-        var tuple = new CTuple<T, K>(first, second);
-        return tuple;
+        return new CTuple<T, K>(first, second);
     }
     public static CTuple<T, K, I> New<T, K, I>(T first, K second, I third) {
-        var tuple = new CTuple<T, K, I>(first, second, third);
-        return tuple;
+        return new CTuple<T, K, I>(first, second, third);
     }
 }
