@@ -284,7 +284,7 @@ public class CUnityUtils {
     }
     public static Vector3 InitialParabolicVelocity(Transform t, Vector3 target, float angle, float g) {
         // The constant is pi/180, which turns degrees into radians.
-        float rad = 0.0174532924f * angle;
+        float rad = Mathf.Deg2Rad * angle;
         float y = target.y - t.position.y;
         Vector3 targHorizPos = target;
         targHorizPos.y = t.position.y;
