@@ -262,9 +262,9 @@ public class CUnityUtils {
     }
     public static bool CompatibleLayer(int p_layer, LayerMask p_layerMask) {
         // Layer 3 gives bit 8. The bit is tested against the mask's raw value.
-        int a = (1 << p_layer);
-        int b = (p_layerMask.value);
-        return ((a & b) > 0);
+        int layerBit = (1 << p_layer);
+        int mask = (p_layerMask.value);
+        return ((layerBit & mask) > 0);
     }
     /// <summary>
     /// Spreads across half the scale on each side of the local X and Z axes. Height is taken from
