@@ -11,10 +11,10 @@ public class CTreantLogProjectileActor : CActor
     {
         if (CUnityUtils.CompatibleLayer(other.gameObject.layer, CGameDirector.GetInstance().GetLayerRepository().GetWallLayersValue()) || other.GetComponent<CJezzWallActor>())
         {
-            Vector3 col = other.ClosestPointOnBounds(transform.position);
+            Vector3 closestPoint = other.ClosestPointOnBounds(transform.position);
 
             // For example, with a lossyScale.x of 4 the closest point must be within 0.6 units.
-            if(Vector3.Distance(col, transform.position) < (transform.lossyScale.x / 2.0f) * 0.3f  )
+            if(Vector3.Distance(closestPoint, transform.position) < (transform.lossyScale.x / 2.0f) * 0.3f  )
             {
                 EventEngine.TriggerEvent(EEvents.STRAIGHT_LINE_MOVE_END);
                 CNetwork.Destroy(gameObject);
