@@ -874,7 +874,7 @@ public abstract class CWidget : CCriticalComponent, IComparable<CWidget>,IDebugg
 		return false;
 	}
 
-	private static bool ReflectionEventHandlers( IEvent e, object o, string methodName, int num ) {
+	private static bool ReflectionEventHandlers( IEvent e, object o, string methodName, int number ) {
 		if ( e.IsSkipped() ) {
 			return true;
 		}
@@ -905,7 +905,7 @@ public abstract class CWidget : CCriticalComponent, IComparable<CWidget>,IDebugg
 				mInfo.Invoke( o, new object[] { e } );
 				return true;
 			case 2:
-				mInfo.Invoke( o, new object[] { e, num } );
+				mInfo.Invoke( o, new object[] { e, number } );
 				return true;
 		}
 		return false;
