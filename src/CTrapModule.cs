@@ -39,10 +39,10 @@ public class CTrapModule : CCriticalComponent
         // the new parent.
         for (int i = m_trapsInfo.Count-1; i >= 0; i--)
         {
-            GameObject obj = (GameObject)Instantiate(m_trapsInfo[i].m_prefab);
-            obj.transform.parent = t;
-            obj.transform.localPosition = m_trapsInfo[i].m_object.transform.localPosition;
-            obj.transform.localRotation = m_trapsInfo[i].m_object.transform.localRotation;
+            GameObject trap = (GameObject)Instantiate(m_trapsInfo[i].m_prefab);
+            trap.transform.parent = t;
+            trap.transform.localPosition = m_trapsInfo[i].m_object.transform.localPosition;
+            trap.transform.localRotation = m_trapsInfo[i].m_object.transform.localRotation;
         }
     }
 
