@@ -87,12 +87,12 @@ public class CTauntSoundSystem : CCriticalComponent {
 
         if(gameObjects.Length > 0)
         {
-            GameObject obj = gameObjects[UnityEngine.Random.Range(0, gameObjects.Length)];
+            GameObject enemy = gameObjects[UnityEngine.Random.Range(0, gameObjects.Length)];
 
             // Only mind flayers have a taunt effect. Other types still return true and so still
             // enter cooldown.
             if(type == typeof(CMindFlayerActor))
-                CFxManager.StaticPlay("Enemies/MindFlayer/Taunt", obj);
+                CFxManager.StaticPlay("Enemies/MindFlayer/Taunt", enemy);
 
             return true;
         }
