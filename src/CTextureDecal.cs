@@ -20,17 +20,17 @@ public class CTextureDecal : MonoBehaviour {
 		int drops = Random.Range(m_minDrops, m_maxDrops);
 		for(int i = 1; i <= drops; i++)
 		{			
-			RaycastHit mhit;
+			RaycastHit hit;
 			// Offset of splat to make dripping look more realistic			
-			if (Physics.Raycast(transform.position, dir, out mhit, Mathf.Infinity, 1 << layer.value))
+			if (Physics.Raycast(transform.position, dir, out hit, Mathf.Infinity, 1 << layer.value))
 			{
 				// Lifted 0.05 along the normal and turned to match the surface.
-				CFadeOutPlane decal = (CFadeOutPlane)GameObject.Instantiate(m_drop, mhit.point + mhit.normal*0.05f, Quaternion.FromToRotation(Vector3.up, mhit.normal));
+				CFadeOutPlane decal = (CFadeOutPlane)GameObject.Instantiate(m_drop, hit.point + hit.normal*0.05f, Quaternion.FromToRotation(Vector3.up, hit.normal));
 			 	decal.GetComponent<MeshRenderer>().material.mainTexture = m_textures[Random.Range(0, m_textures.Length)];
 				decal.transform.localScale = new Vector3 (decal.transform.localScale.x*m_size, decal.transform.localScale.y, decal.transform.localScale.z*m_size);
 			// Rotation of splat effect
-			    int chance = Random.Range(0, 359);
-			    decal.transform.RotateAround(mhit.point, mhit.normal, chance);
+			    int angle = Random.Range(0, 359);
+			    decal.transform.RotateAround(hit.point, hit.normal, angle);
 				GameObject.Destroy(decal.gameObject, m_lifeTime);
 			}
 		}
