@@ -101,7 +101,7 @@ public class CTowerRayCast : CCriticalComponent
             CBaseCmd cmd = holder.GetCommand();
             // The origin is set to the tower position before sorting.
             cmd.Origin = transform.position;
-            cols = SortByCommand(cols, cmd);
+            cols = FilterByCommand(cols, cmd);
             if (cols.Length > 0)
                 return cols[0];
         }
@@ -109,9 +109,9 @@ public class CTowerRayCast : CCriticalComponent
     }
 
     /// <summary>
-    /// Despite the name this only filters; the result keeps OverlapSphere's order.
+    /// Only filters; the result keeps OverlapSphere's order.
     /// </summary>
-    Collider[] SortByCommand(Collider[] cols, CBaseCmd cmd)
+    Collider[] FilterByCommand(Collider[] cols, CBaseCmd cmd)
     {
         if (cols.Length == 0)
             return cols;
