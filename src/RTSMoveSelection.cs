@@ -61,11 +61,11 @@ internal class RTSMoveSelection : IRTSTesterState {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
             // A zero-size rect at the cursor, in GUI coordinates, finds the unit under the mouse.
-            List<CRtsSelection> aux = m_selector.GetSelection(new Rect(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 0, 0));
+            List<CRtsSelection> underCursor = m_selector.GetSelection(new Rect(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 0, 0));
             List<CRtsSelection> sel = m_owner.GetSelectionStack().Peek();
 
             // Clicking a unit takes priority over clicking the floor.
-            if (aux.Count > 0)
+            if (underCursor.Count > 0)
             {
 
                 foreach (CRtsSelection rts in sel)
@@ -84,7 +84,7 @@ internal class RTSMoveSelection : IRTSTesterState {
                         nba.ClearCommandQueue();
                         // Assumes the clicked collider holds a CActor, which the provider
                         // guarantees.
-                        nba.SetForcedTarget(aux[0].m_col.GetComponent<CActor>());
+                        nba.SetForcedTarget(underCursor[0].m_col.GetComponent<CActor>());
                     }
                 }
 
