@@ -181,8 +181,8 @@ public class CUnityUtils {
     public static Vector3 FleeVector(Collider[] colliders, Vector3 pos) {
         Vector3 flee = new Vector3();
         foreach (Collider coll in colliders) {
-            Vector3 tmp = pos - coll.transform.position;
-            flee += tmp / tmp.magnitude;
+            Vector3 away = pos - coll.transform.position;
+            flee += away / away.magnitude;
         }
         return flee;
     }
