@@ -29,9 +29,9 @@ public class CTrapManager : CCriticalComponent {
         foreach (GameObject p in m_random)
         {
             // The integer Range excludes its top value, so any child can be chosen.
-            int v = Random.Range(0, transform.GetChildCount());
-            GameObject ob = transform.GetChild(v).gameObject;
-            CTrapModule module = ob.GetComponent<CTrapModule>();
+            int childIndex = Random.Range(0, transform.GetChildCount());
+            GameObject child = transform.GetChild(childIndex).gameObject;
+            CTrapModule module = child.GetComponent<CTrapModule>();
             
             module.IntantiateModule(p.transform);
         }
