@@ -33,8 +33,8 @@ public class CWarriorActor : CHeroActor
 	public override void TakeDamage(int damage, bool useArmor)
 	{
 		// Damage direction comes from the origin of the command currently being handled.
-		Vector3 dirtotake = this.GetCurrentCmd().Origin;
-		if (!IsShieldProtected(dirtotake))
+		Vector3 damageOrigin = this.GetCurrentCmd().Origin;
+		if (!IsShieldProtected(damageOrigin))
 		{
 			base.TakeDamage(damage, useArmor); 
 			if(HasStatus<CStatusWarriorTaunt>())
