@@ -20,8 +20,8 @@ public class CTreantLogProjectile : CCriticalComponent
             if (m_areaCount > m_areaCooldown)
             {
                 // The area is lifted 0.6 units above the floor and faces along the log's heading.
-                var gameObject = (GameObject)CNetwork.Instantiate(m_damageArea, CUnityUtils.ProjectOnFloor(transform.position) + 0.6f*Vector3.up, Quaternion.LookRotation(transform.forward));
-                gameObject.GetComponent<CDelayedDestroy>().Activate(8);
+                var damageArea = (GameObject)CNetwork.Instantiate(m_damageArea, CUnityUtils.ProjectOnFloor(transform.position) + 0.6f*Vector3.up, Quaternion.LookRotation(transform.forward));
+                damageArea.GetComponent<CDelayedDestroy>().Activate(8);
                 m_areaCount = 0;
             }
         }
