@@ -128,13 +128,13 @@ public class CScoreboardState : CBaseGameState
 
     void OnMatchQuit()
     {
-        StartCoroutine(Delaysinho());
+        StartCoroutine(QuitToMainMenuAfterDelay());
     }
 
     /// <summary>
     /// Waits 0.1 s before disconnecting and loading the main menu.
     /// </summary>
-    IEnumerator Delaysinho()
+    IEnumerator QuitToMainMenuAfterDelay()
     {
         yield return new WaitForSeconds(0.1f);
 
