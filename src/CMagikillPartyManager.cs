@@ -118,11 +118,11 @@ public class CMagikillPartyManager :CCriticalComponent
 	void WaitingForStart()
 	{
 		List<GameObject> players=m_activationArea.GetWhowsInside();
-		int num=CGameplayUtilities.GetAliveActors(players).Length;
-		// Starts only when every living party member is inside the area; num>0 keeps an empty or
+		int numInside=CGameplayUtilities.GetAliveActors(players).Length;
+		// Starts only when every living party member is inside the area; numInside>0 keeps an empty or
 		// all-dead party from starting it.
 		int numPlayers=CGameplayUtilities.GetAliveActors<Collider>(CGameDirector.GetInstance().GetPartySystem().GetPlayers()).Length;
-		if (num>0 &&num==numPlayers)
+		if (numInside>0 &&numInside==numPlayers)
 		{
 			m_currentState=CMagikillPartyManager.EStates.PUZZLE_LOAD;
 			m_entranceDoor.Close();
