@@ -66,8 +66,7 @@ public class CMindFlayerEffectEngine : CEnemyMiniBossEffectEngine
     {
         // The event data must be a boxed int; any other type throws on the cast. Values outside 0
         // to 2 play nothing.
-        int num = (int)p_data;
-        switch (num)
+        switch ((int)p_data)
         {
             case 0:
                 PlaySound("Sounds/Enemies/AK/MindFlayer/Jump");
