@@ -55,7 +55,6 @@ public class CIconCooldown : CIcon
         {
             return 1f;
         }
-        float val = m_tool.GetCurrentTime()/m_tool.GetCooldown();
-        return val;
+        return m_tool.GetCurrentTime()/m_tool.GetCooldown();
     }
 }
