@@ -16,8 +16,7 @@ public class CInteractCmd : CBaseCmd
             return false;
         }
 
-        bool v = i.STCanInteract(Source);
-        return v;
+        return i.STCanInteract(Source);
     }
     /// <summary>
     /// Plays only the local prediction for the source. Targets that are not interactive do nothing.
