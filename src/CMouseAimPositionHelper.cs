@@ -41,8 +41,7 @@ public class CMouseAimPositionHelper : MonoBehaviour {
     {
         GameObject newGameObject = new GameObject();
         newGameObject.name = "Mouse Aim";
-        CMouseAimPositionHelper component = newGameObject.AddComponent<CMouseAimPositionHelper>();
-		return component;
+		return newGameObject.AddComponent<CMouseAimPositionHelper>();
 	} 
 
 	/// <summary>
