@@ -30,8 +30,7 @@ internal partial class CNativeJoystickInput : CUnityInput
             FillAll();
         }
 
-        var ret = new List<IInputButton>(m_allNativeButtons);
-        return ret;
+        return new List<IInputButton>(m_allNativeButtons);
     }
 
     public override IList<IInputAxis> GetMyAxis()
