@@ -30,6 +30,6 @@ public class CParticleFader : MonoBehaviour {
             yield return new WaitForSeconds(m_time / m_smoothness);
         }
 
-        emmiter.minEnergy = emmiter.minEmission = emmiter.minSize = (float)(emmiter.maxEnergy = emmiter.maxEmission = emmiter.maxSize = 0);
+        emmiter.minEnergy = emmiter.minEmission = emmiter.minSize = emmiter.maxEnergy = emmiter.maxEmission = emmiter.maxSize = 0;
     }
 }
