@@ -461,13 +461,13 @@ public class CItemController
 
     public static void GetItemColor(string itemId, ref Color basic, ref Color secondary, ref Color detail)
     {
-        CTuple<int, int, int> val;
+        CTuple<int, int, int> paletteIndices;
         // Unknown ids leave all three ref colors unchanged, so callers must set defaults first.
-        if (s_itemBasicColors.TryGetValue(itemId, out val))
+        if (s_itemBasicColors.TryGetValue(itemId, out paletteIndices))
         {
-            basic = s_colorPallete[val.First];
-            secondary = s_colorPallete[val.Second];
-            detail = s_colorPallete[val.Third];
+            basic = s_colorPallete[paletteIndices.First];
+            secondary = s_colorPallete[paletteIndices.Second];
+            detail = s_colorPallete[paletteIndices.Third];
         }
     }
 }
