@@ -73,10 +73,10 @@ public class CLifeTicketHUDController : CBaseWidgetComponent<CHorizontalOrganize
 
         if (downedHero != null) {
             // Shows 12 minus the timer, capped at 10, e.g. timer 3.4 gives floor(8.6) = 8; because
-            // of the cap the val > 10 branch never returns.
-            int val = Mathf.Min(Mathf.FloorToInt(12f - downedHero.ReviveTimer), 10);
-            m_LastTicketAlert.SetActivity( downedHero != null && val <= 10);
-            if (val > 10) {
+            // of the cap the secondsLeft > 10 branch never returns.
+            int secondsLeft = Mathf.Min(Mathf.FloorToInt(12f - downedHero.ReviveTimer), 10);
+            m_LastTicketAlert.SetActivity( downedHero != null && secondsLeft <= 10);
+            if (secondsLeft > 10) {
                 return;
             }
 
@@ -94,8 +94,8 @@ public class CLifeTicketHUDController : CBaseWidgetComponent<CHorizontalOrganize
             m_LastTicketAlert.ExecuteOnTagged<CNumericLabel>("lblDownedCounter", delegate(CNumericLabel lbl) {
                 // Sets the counter and plays its pulse only when the shown number changes, not
                 // every frame.
-                if (val != lbl.Value) {
-                    lbl.SetValue(val);
+                if (secondsLeft != lbl.Value) {
+                    lbl.SetValue(secondsLeft);
                     CVariableAnimator.Play(lbl.gameObject, "ValueChanged");
                 }
             });
