@@ -789,15 +789,15 @@ public class CNetwork : CCriticalComponent
 	///  Sobreposição do Instatiate do Unity.
 	///</summary>
 	public static UnityEngine.Object Instantiate(GameObject prefab, Vector3 pos, Quaternion rot) {
-		UnityEngine.Object obj;
+		UnityEngine.Object instance;
 		if (!IsConnected()) 	//  modo off line
-			obj = UnityEngine.Object.Instantiate( prefab, pos, rot );
+			instance = UnityEngine.Object.Instantiate( prefab, pos, rot );
 		else {
-			obj = Network.Instantiate( prefab, pos, rot, GROUP_INSTANTIATE );		
-			MarkNetworkInstantiation( obj as GameObject );
+			instance = Network.Instantiate( prefab, pos, rot, GROUP_INSTANTIATE );		
+			MarkNetworkInstantiation( instance as GameObject );
 
 		}
-		return obj;
+		return instance;
 	}
 
 	///<summary>
