@@ -28,10 +28,10 @@ public abstract class CHeroEquipmentDefinition : CBaseEquipmentDefinition
 		CAttachment[] attachments = GetComponents<CAttachment>();
 		foreach(CAttachment attach in attachments)
 		{
-			GameObject obj = attach.Attach(actor);
+			GameObject attachedObj = attach.Attach(actor);
 			// The list only grows, across every Apply call on this definition.
-			if(obj)
-				m_attachObjs.Add(obj);
+			if(attachedObj)
+				m_attachObjs.Add(attachedObj);
 		}
 	}
 	
