@@ -71,9 +71,9 @@ public class CImpTankEffectEngine : CEnemyBasicEffectEngine
     [CriticalRPC]
     protected void RemoteBreakShield()
     {
-        foreach (GameObject obj in m_shields)
+        foreach (GameObject shield in m_shields)
         {
-            Object.Destroy(obj);
+            Object.Destroy(shield);
         }
     }
 
