@@ -288,9 +288,9 @@ public class CPCGLevelCell
 
     public void HideAllArrows()
     {
-        foreach( KeyValuePair<EPCGDirection, GameObject> obj in m_directionArrows )
+        foreach( KeyValuePair<EPCGDirection, GameObject> arrowEntry in m_directionArrows )
         {
-           m_pcgGrid.NetworkSetActive( obj.Value, false );
+           m_pcgGrid.NetworkSetActive( arrowEntry.Value, false );
         }
     }
 
