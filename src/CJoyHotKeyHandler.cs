@@ -10,7 +10,7 @@ public class CJoyHotKeyHandler : CBaseWidgetComponent<CWidget> {
 
   EHotKey m_lastHotKeyTypeSetted;
   Dictionary<EInputButtons, IJoyHotKeyRegister> m_registered = new Dictionary<EInputButtons, IJoyHotKeyRegister>();
-  Dictionary<KeyCode, IJoyHotKeyRegister> m_registered2 = new Dictionary<KeyCode, IJoyHotKeyRegister>();
+  Dictionary<KeyCode, IJoyHotKeyRegister> m_registeredKeys = new Dictionary<KeyCode, IJoyHotKeyRegister>();
 
   Dictionary<EInputButtons, IJoyHotKeyRegister> m_holdButtons = new Dictionary<EInputButtons, IJoyHotKeyRegister>();
 
@@ -38,7 +38,7 @@ public class CJoyHotKeyHandler : CBaseWidgetComponent<CWidget> {
       foreach (var key in m_registered) {
         key.Value.SetHotKeyType(m_lastHotKeyTypeSetted);
       }
-      foreach (var key in m_registered2) {
+      foreach (var key in m_registeredKeys) {
         key.Value.SetHotKeyType(m_lastHotKeyTypeSetted);
       }
       foreach (var key in m_holdButtons) {
@@ -75,11 +75,11 @@ public class CJoyHotKeyHandler : CBaseWidgetComponent<CWidget> {
 
   public void Register(KeyCode button, IJoyHotKeyRegister register)
   {
-    if(m_registered2.ContainsKey(button))
+    if(m_registeredKeys.ContainsKey(button))
     {
       Debug.LogError(@"Multiple Hot Keys register for: "+button.ToString()+" at "+this.gameObject.name);        
     }
-    m_registered2[button] = register;
+    m_registeredKeys[button] = register;
     register.SetHotKeyType(m_lastHotKeyTypeSetted);
   }
 
@@ -108,7 +108,7 @@ public class CJoyHotKeyHandler : CBaseWidgetComponent<CWidget> {
   public void Unregister(IJoyHotKeyRegister register)
   {
     RemoveValues(m_registered, register);
-    RemoveValues(m_registered2, register);
+    RemoveValues(m_registeredKeys, register);
   }
 
   public void Unregister(EInputButtons button)
@@ -118,11 +118,11 @@ public class CJoyHotKeyHandler : CBaseWidgetComponent<CWidget> {
 
   public void Unregister(KeyCode key)
   {
-    m_registered2.Remove(key);
+    m_registeredKeys.Remove(key);
   }
 
   /// <summary>
-  /// Only m_registered buttons are triggered here; keyboard entries in m_registered2 are only
+  /// Only m_registered buttons are triggered here; keyboard entries in m_registeredKeys are only
   /// updated by UpdateHotKeyTypes.
   /// </summary>
   public void CInputInteractEvent(CInputInteractEvent ev)
