@@ -28,10 +28,10 @@ public class CHolyStrikeCmd : CBaseCmd
         for (int i = 0; i < players.Length; i++)
         {
             // Party entries are colliders, and ones without a CActor component are skipped.
-            CActor actor2 = players[i].GetComponent<CActor>();
-            if (actor2)
+            CActor playerActor = players[i].GetComponent<CActor>();
+            if (playerActor)
             {
-                actor2.ExternalExecute(new CHealCmd(Source, m_heal));
+                playerActor.ExternalExecute(new CHealCmd(Source, m_heal));
             }
         }
     }
