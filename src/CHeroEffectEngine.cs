@@ -843,9 +843,9 @@ public class CHeroEffectEngine : CBaseEffectEngine
 			{
 				// A CTrailDelay on the trail handles enabling itself, so the renderer is only
 				// toggled directly when none is present.
-				CTrailDelay t1 = t.gameObject.GetComponent<CTrailDelay>();
-				if ( t1 )
-					t1.ActiveTrail();
+				CTrailDelay trailDelay = t.gameObject.GetComponent<CTrailDelay>();
+				if ( trailDelay )
+					trailDelay.ActiveTrail();
 				else
 					t.enabled = true;
 			}
@@ -862,9 +862,9 @@ public class CHeroEffectEngine : CBaseEffectEngine
 			TrailRenderer[] tr = m_weaponObjs[i].GetComponentsInChildren<TrailRenderer>();
 			foreach ( TrailRenderer t in tr )
 			{
-				CTrailDelay t1 = t.gameObject.GetComponent<CTrailDelay>();
-				if ( t1 )
-					t1.DeactiveTrail();
+				CTrailDelay trailDelay = t.gameObject.GetComponent<CTrailDelay>();
+				if ( trailDelay )
+					trailDelay.DeactiveTrail();
 				else
 					t.enabled = false;
 			}
