@@ -30,19 +30,19 @@ public class CLifeDropItem : CGPDropItem {
 				if (pActor != null)
 				{
 					// m_power is a fraction of max life, e.g. 0.25 on 200 max heals 50.
-					CBaseCmd cmd = new CHealCmd((CActor)CGameDirector.GetInstance().GetEnviromentActor(), (int)(((Component)pActor).GetComponent<CGPLife>().GetMaxLife() * m_power));
+					CBaseCmd cmd = new CHealCmd(CGameDirector.GetInstance().GetEnviromentActor(), (int)(pActor.GetComponent<CGPLife>().GetMaxLife() * m_power));
 					pActor.ExternalExecute(cmd);
 
 					// A ridden mount is healed by the same fraction of its own max life.
 					if (pActor.CanRideComponent.IsRiding())
 					{
-						CRideActor ra = (CRideActor)pActor.CanRideComponent.GetRideActor();
+						CRideActor ra = pActor.CanRideComponent.GetRideActor();
 						if (ra)
 						{
-                            CGPLife lc = ((Component)ra).GetComponent<CGPLife>();
+                            CGPLife lc = ra.GetComponent<CGPLife>();
                             if (lc)
                             {
-                                cmd = new CHealCmd((CActor)CGameDirector.GetInstance().GetEnviromentActor(), (int)(lc.GetMaxLife() * m_power));
+                                cmd = new CHealCmd(CGameDirector.GetInstance().GetEnviromentActor(), (int)(lc.GetMaxLife() * m_power));
                                 ra.ExternalExecute(cmd);
                             }
 						}
