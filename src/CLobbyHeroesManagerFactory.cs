@@ -557,7 +557,7 @@ public static class CLobbyHeroesManagerFactory
 
             // Takes the class and model from the seat list entry at this position, rather than
             // from the activated seat itself, before handing the profile to the frame.
-            ILobbyHeroEntry otherSeat = (ILobbyHeroEntry)SeatFeed()[seat.ServerPos];
+            ILobbyHeroEntry otherSeat = SeatFeed()[seat.ServerPos];
 
             m_frames[seat.ServerPos].CurrentClass = (int)otherSeat.BuildDefinition.CharacterClass;
             CMenuBuildController controller = m_frames[seat.ServerPos].m_controller;
