@@ -70,7 +70,7 @@ public class CItemTabAdapter
 
     public CImageModelBoxOrganizer SelectedList
     {
-        get { return ((CImageModelBoxOrganizer)m_tabOrganizer.SelectedWidget.GetComponentInChildren<CImageModelBoxOrganizer>()); }
+        get { return m_tabOrganizer.SelectedWidget.GetComponentInChildren<CImageModelBoxOrganizer>(); }
     }
 
     /// <summary>
