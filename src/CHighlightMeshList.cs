@@ -73,7 +73,7 @@ public class CHighlightMeshList : MonoBehaviour
     /// <summary>
     /// Leaves all materials as they are.
     /// </summary>
-    public void SetFloatProperty(string s, float f, bool b)
+    public void SetFloatProperty(string p_property, float p_value, bool p_beforeOthers)
     {
     }
 }
