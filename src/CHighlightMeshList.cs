@@ -18,20 +18,20 @@ public class CHighlightMeshList : MonoBehaviour
         SetOutline(p_putOutline, p_beforeOthers, m_defaultOutlineMaterial);
     }
 
-    public void SetOutline(bool p_putOutline, Material m_material)
+    public void SetOutline(bool p_putOutline, Material p_material)
     {
-        SetOutline(p_putOutline, false, m_material);
+        SetOutline(p_putOutline, false, p_material);
     }
 
-    public void SetOutline(bool p_putOutline, bool p_beforeOthers, Material m_material)
+    public void SetOutline(bool p_putOutline, bool p_beforeOthers, Material p_material)
     {
         foreach (var mesh in m_meshList)
         {
-            SetMeshOutline(mesh, m_material, p_putOutline, p_beforeOthers);
+            SetMeshOutline(mesh, p_material, p_putOutline, p_beforeOthers);
         }
     }
 
-    private void SetMeshOutline(Renderer p_renderer, Material m_material, bool p_putOutline, bool p_beforeOthers)
+    private void SetMeshOutline(Renderer p_renderer, Material p_material, bool p_putOutline, bool p_beforeOthers)
     {
         // Reading materials returns a copy; the edited array only takes effect when assigned back.
         Material[] lCurrent = p_renderer.materials;
@@ -43,12 +43,12 @@ public class CHighlightMeshList : MonoBehaviour
 
             if (p_beforeOthers)
             {
-                lMaterials[0] = m_material;
+                lMaterials[0] = p_material;
                 System.Array.Copy(lCurrent, 0, lMaterials, 1, lLen);
             }
             else
             {
-                lMaterials[lLen] = m_material;
+                lMaterials[lLen] = p_material;
                 System.Array.Copy(lCurrent, 0, lMaterials, 0, lLen);
             }
         }
