@@ -33,8 +33,8 @@ public class CPartySystem : CCriticalComponent {
 		}
 		
 		if(m_goldPrefab){
-			GameObject m_goldLabel = (GameObject)Instantiate(m_goldPrefab, Vector3.zero, Quaternion.identity);
-			m_goldWidget = m_goldLabel.GetComponentInChildren<CWidget>();    
+			GameObject goldLabel = (GameObject)Instantiate(m_goldPrefab, Vector3.zero, Quaternion.identity);
+			m_goldWidget = goldLabel.GetComponentInChildren<CWidget>();    
 			if (CMatchController.GetInstance().IsDMMachine()){
 				this.m_goldWidget.Deactivate();
 			}
