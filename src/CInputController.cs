@@ -173,12 +173,12 @@ public class CInputController : IUpdatatable
 
     public void ChangeDisconnectedInput(IInput input)
     {
-        IList<IProfile> p_actives = CProfileController.GetInstance().GetAllActiveProfiles();
-        IProfile p_profile = p_actives.FirstOrDefault(pfl => pfl.GetRelatedInput().Equals(input));
+        IList<IProfile> actives = CProfileController.GetInstance().GetAllActiveProfiles();
+        IProfile profile = actives.FirstOrDefault(pfl => pfl.GetRelatedInput().Equals(input));
 
-        if (p_profile != null)
+        if (profile != null)
         {
-            m_profilesWithoutInput.Push(p_profile);
+            m_profilesWithoutInput.Push(profile);
         }
 
         SetFree(input);
