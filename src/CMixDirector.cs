@@ -190,10 +190,10 @@ public class CMixDirector : CCriticalComponent
         }
     }
 
-    private static CSnapshot GetSnapshot(string m_mixName)
+    private static CSnapshot GetSnapshot(string p_mixName)
     {
         CSnapshot snapshot;
-        if (!m_instance.m_mixMap.TryGetValue(m_mixName.ToUpper(), out snapshot))
+        if (!m_instance.m_mixMap.TryGetValue(p_mixName.ToUpper(), out snapshot))
         {
             return null;
         }
@@ -207,9 +207,9 @@ public class CMixDirector : CCriticalComponent
     /// Public entry points work only on the server with an enabled instance; an empty name is
     /// ignored.
     /// </summary>
-    public static void LoadMainSnapshot(string m_mixName)
+    public static void LoadMainSnapshot(string p_mixName)
     {
-        if (m_mixName == string.Empty)
+        if (p_mixName == string.Empty)
         {
             return;
         }
@@ -221,14 +221,14 @@ public class CMixDirector : CCriticalComponent
 
         if (IsDebugging())
         {
-            Debug.Log("Load Main Snapshot " + m_mixName);
+            Debug.Log("Load Main Snapshot " + p_mixName);
         }
-        _LoadMainSnapshot(m_mixName);
+        _LoadMainSnapshot(p_mixName);
     }
 
-    private static void _LoadMainSnapshot(string m_mixName)
+    private static void _LoadMainSnapshot(string p_mixName)
     {
-        CSnapshot snap = GetSnapshot(m_mixName);
+        CSnapshot snap = GetSnapshot(p_mixName);
 
         if (snap == null)
         {
@@ -241,9 +241,9 @@ public class CMixDirector : CCriticalComponent
         m_instance.UpdateMixChain(snap.m_snapInfo.m_enterFadeTime);
     }
 
-    public static void LoadSubSnapshot(string m_mixName)
+    public static void LoadSubSnapshot(string p_mixName)
     {
-        if (m_mixName == string.Empty)
+        if (p_mixName == string.Empty)
         {
             return;
         }
@@ -255,15 +255,15 @@ public class CMixDirector : CCriticalComponent
 
         if (IsDebugging())
         {
-            Debug.Log("Load Sub Snapshot " + m_mixName);
+            Debug.Log("Load Sub Snapshot " + p_mixName);
         }
-        _LoadSubSnapshot(m_mixName);
+        _LoadSubSnapshot(p_mixName);
     }
 
 
-    private static void _LoadSubSnapshot(string m_mixName)
+    private static void _LoadSubSnapshot(string p_mixName)
     {
-        CSnapshot snap = GetSnapshot(m_mixName);
+        CSnapshot snap = GetSnapshot(p_mixName);
         
         if (snap == null)
         {
@@ -287,9 +287,9 @@ public class CMixDirector : CCriticalComponent
         m_instance.UpdateMixChain(snap.m_snapInfo.m_enterFadeTime);
     }
 
-    public static void RemoveSubSnapshot(string m_subSnapshotName)
+    public static void RemoveSubSnapshot(string p_subSnapshotName)
     {
-        if (m_subSnapshotName == string.Empty)
+        if (p_subSnapshotName == string.Empty)
         {
             return;
         }
@@ -301,14 +301,14 @@ public class CMixDirector : CCriticalComponent
 
         if (IsDebugging())
         {
-            Debug.Log("RemoveSub " + m_subSnapshotName);
+            Debug.Log("RemoveSub " + p_subSnapshotName);
         }
-        _RemoveSubMix(m_subSnapshotName);
+        _RemoveSubMix(p_subSnapshotName);
     }
 
-    private static void _RemoveSubMix(string m_mixName)
+    private static void _RemoveSubMix(string p_mixName)
     {
-        CSnapshot snap = GetSnapshot(m_mixName);
+        CSnapshot snap = GetSnapshot(p_mixName);
 
         if (snap == null)
         {
