@@ -253,9 +253,9 @@ public class RollingAverage
     bool m_firstFeed = true;
 
     float m_cachedAverage;
-    public RollingAverage(int m_entries)
+    public RollingAverage(int p_entries)
     {
-        m_values = new float[m_entries];
+        m_values = new float[p_entries];
         
         m_firstIndex = 0;
         m_lastIndex = 0;
