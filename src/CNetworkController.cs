@@ -177,9 +177,9 @@ public class CNetworkController : CBackEndComponent
         MasterServer.ClearHostList();
         //we could filter games at this level too
         MasterServer.RequestHostList( privateGames? K_PRIVATE_GAME_NAME : K_GAME_NAME );
-        float m_timer = 0;
+        float timer = 0;
         m_listReceived = false;
-        while (p.GetFuture().IsReady() == false && m_timer < 8)
+        while (p.GetFuture().IsReady() == false && timer < 8)
         {
             HostData[] data = MasterServer.PollHostList();
             if (data.Length >0 ||  m_listReceived)
@@ -191,7 +191,7 @@ public class CNetworkController : CBackEndComponent
                 yield break;
             }
             yield return new WaitForSeconds(0.1f);   
-            m_timer += 0.1f;
+            timer += 0.1f;
             if (asyncNetworkError != NetworkConnectionError.NoError)
                 break;
         }
