@@ -136,33 +136,33 @@ public class CInputController : IUpdatatable
 
         if (m_profilesWithoutInput.Count > 0)
         {
-            IProfile p_lostProfile = m_profilesWithoutInput.Pop();
-            CTypedFuture<IInput> p_future = CDialogsService.GetInstance().ShowSelectInputDialog(p_lostProfile, out m_reconnectDialog);
+            IProfile lostProfile = m_profilesWithoutInput.Pop();
+            CTypedFuture<IInput> future = CDialogsService.GetInstance().ShowSelectInputDialog(lostProfile, out m_reconnectDialog);
             // Drop-in stays blocked until the dialog completes, so the chosen input is not taken
             // by a joining player.
             BlockDropIn(true);
 
-            p_future.OnCompletion = (r) =>
+            future.OnCompletion = (r) =>
 
             {
                 if (r.IsSuccess())
                 {
-                    p_lostProfile.SetRelatedInput(p_future.Value);
-                    GetInstance().TakeInput(p_future.Value);
+                    lostProfile.SetRelatedInput(future.Value);
+                    GetInstance().TakeInput(future.Value);
                     m_reconnectDialog = null;
 
                 }
                 else
                 {
 
-                    CGameController p_gameController = CGameController.GetInstance();
+                    CGameController gameController = CGameController.GetInstance();
                     // Declining to pick a new input removes the seat, and the game resets if no
                     // local seat remains.
-                    p_gameController.DeactivateSeat(p_gameController.GetSeatByProfile(p_lostProfile), EDeactivationReason.INPUT_DISCONNECTION, true);
+                    gameController.DeactivateSeat(gameController.GetSeatByProfile(lostProfile), EDeactivationReason.INPUT_DISCONNECTION, true);
 
-                    if (!p_gameController.HasSomeoneLocalSeat())
+                    if (!gameController.HasSomeoneLocalSeat())
                     {
-                        p_gameController.ResetGame(true);
+                        gameController.ResetGame(true);
                     }
                 }
 
