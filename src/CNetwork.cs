@@ -96,7 +96,7 @@ public class CNetwork : CCriticalComponent
     public static void Call__ServerUseOnly(NetworkPlayer p_player, CCriticalComponent p_targetComponent, int p_group, DNetworkedDelegate p_delegate)
     {
         byte[] l_serializedPayload;
-        MulticastDelegate p_multicastDelegate = p_delegate as MulticastDelegate;
+        MulticastDelegate l_multicastDelegate = p_delegate as MulticastDelegate;
 
         if (m_singleton != null && m_singleton.m_debug)
             Debug.Log("Delegate enviado para " + p_player);
@@ -107,7 +107,7 @@ public class CNetwork : CCriticalComponent
             return;
         }
 
-        l_serializedPayload = SerializeDelegateParameters(p_multicastDelegate);
+        l_serializedPayload = SerializeDelegateParameters(l_multicastDelegate);
 
         Send(p_targetComponent.networkView, p_player, l_serializedPayload, m_nvidStack, p_group);
     }
@@ -141,7 +141,7 @@ public class CNetwork : CCriticalComponent
     public static void Call_WithGroup(RPCMode p_mode, CCriticalComponent p_targetComponent, int p_group, DNetworkedDelegate p_delegate)
     {
         byte[] l_serializedPayload;
-        MulticastDelegate p_multicastDelegate = p_delegate as MulticastDelegate;
+        MulticastDelegate l_multicastDelegate = p_delegate as MulticastDelegate;
 
         if (m_singleton != null && m_singleton.m_debug)
             Debug.Log("Delegate por modo " + p_mode + " enviado");
@@ -152,7 +152,7 @@ public class CNetwork : CCriticalComponent
             return;
         }
 
-        l_serializedPayload = SerializeDelegateParameters(p_multicastDelegate);
+        l_serializedPayload = SerializeDelegateParameters(l_multicastDelegate);
 
         Send(p_targetComponent.networkView, p_mode, l_serializedPayload, m_nvidStack, p_group);
     }
