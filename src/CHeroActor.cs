@@ -15,7 +15,7 @@ public abstract class CHeroActor : CInteractiveActor
 	/// Super charges start at 3 and are kept within 0 and m_superCountMax plus m_extraSuper by
 	/// ChangeSuperCount.
 	/// </summary>
-	protected int m_superCount = 3;
+	protected int m_superCount = CGlobalDesignVariables.K_START_SUPER_COUNT;
 	protected int m_superCountMax = 3;
 
 
@@ -263,7 +263,7 @@ public abstract class CHeroActor : CInteractiveActor
 			// Raise takes 4.2 seconds at multiplier 1; at a combined multiplier of 2 it ends after
 			// 2.1 seconds.
 			m_raiseTargetTimer += Time.deltaTime * m_raiseSpeedMultipler * CGameDirector.GetInstance().GetRaiseGlobalSpeedMultiplier();
-			SetRaiseProgress(m_raiseTargetTimer / 4.2f);
+			SetRaiseProgress(m_raiseTargetTimer / CGlobalDesignVariables.K_RAISE_PLAYER_TIME);
 			
 			// Fails if the raiser dies, is blocked from interacting, or drifts over 6 units from
 			// the target.
@@ -271,7 +271,7 @@ public abstract class CHeroActor : CInteractiveActor
 			{
 				FailRaising();
 			}
-			else if(m_raiseTargetTimer > 4.2f)
+			else if(m_raiseTargetTimer > CGlobalDesignVariables.K_RAISE_PLAYER_TIME)
 			{
 				SucceedRaising();
 				m_raiseTargetTimer = 0.0f;
@@ -289,7 +289,7 @@ public abstract class CHeroActor : CInteractiveActor
 			
 			// After 12 seconds of unfrozen countdown the fallen hero spends one party ticket; the
 			// countdown is turned off so it is spent once.
-			if (m_reviveTimer > 12f)
+			if (m_reviveTimer > CGlobalDesignVariables.K_RESS_TIME)
 			{
 				m_onReviveCountdown = false;
 				
@@ -394,7 +394,7 @@ public abstract class CHeroActor : CInteractiveActor
 	
 	public float GetReviveProg()
 	{
-		return m_raiseTargetTimer / 4.2f;
+		return m_raiseTargetTimer / CGlobalDesignVariables.K_RAISE_PLAYER_TIME;
 	}
 	
 	public override CBaseStatus Push(Vector3 dir, float power, float friction)
@@ -501,7 +501,7 @@ public abstract class CHeroActor : CInteractiveActor
 		if (statusSystem)
 		{
 			// Three seconds of invulnerability after every revive.
-			statusSystem.AddStatus(new CStatusInvincible(this, 3f, false));
+			statusSystem.AddStatus(new CStatusInvincible(this, CGlobalDesignVariables.K_AFTER_REVIVE_INVINCIBLE_TIME, false));
 		}
 	}
 	
