@@ -74,7 +74,7 @@ public class CLifeTicketHUDController : CBaseWidgetComponent<CHorizontalOrganize
         if (downedHero != null) {
             // Shows 12 minus the timer, capped at 10, e.g. timer 3.4 gives floor(8.6) = 8; because
             // of the cap the secondsLeft > 10 branch never returns.
-            int secondsLeft = Mathf.Min(Mathf.FloorToInt(12f - downedHero.ReviveTimer), 10);
+            int secondsLeft = Mathf.Min(Mathf.FloorToInt(CGlobalDesignVariables.K_RESS_TIME - downedHero.ReviveTimer), 10);
             m_LastTicketAlert.SetActivity( downedHero != null && secondsLeft <= 10);
             if (secondsLeft > 10) {
                 return;
