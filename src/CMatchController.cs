@@ -760,7 +760,7 @@ public class CMatchController : CCriticalComponent
 	public void SetCurrentLifes (int val)
 	{
 		// Lives are capped at 5 from above only. Negative values pass through unchanged.
-		m_currentMatch.CurrentLifes = Mathf.Min(val, 5);
+		m_currentMatch.CurrentLifes = Mathf.Min(val, CGlobalDesignVariables.K_TICKETS_CAP);
 		OnMatchValueChanged();
 	}
 	
