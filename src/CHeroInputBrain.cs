@@ -638,7 +638,7 @@ public class CHeroInputBrain : CBaseInputBrain, IHasGameplayJoystick
     protected CInteractiveActor[] FindInteractTargetCandidates()
     {
         List<CInteractiveActor> candidates = new List<CInteractiveActor>();
-        Collider[] colliders = Physics.OverlapSphere(transform.position, 6f);
+        Collider[] colliders = Physics.OverlapSphere(transform.position, CGlobalDesignVariables.K_INTERACT_RADIUS);
         foreach (Collider collider in colliders)
         {
             CInteractiveActor interactiveReference = collider.GetComponent<CInteractiveActor>();
