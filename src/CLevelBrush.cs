@@ -223,8 +223,8 @@ public class CLevelBrush : CCriticalComponent
 
                 int randomBrushIndex = Random.Range(0, barrelBrushes.Count);
                 int willAvenge = 0;
-                if (avengersChance < 0.00f)
-                    willAvenge = Random.Range(1,2);
+                if (avengersChance < CGlobalDesignVariables.K_AVENGER_BARRELS_PERCENTAGE)
+                    willAvenge = Random.Range(CGlobalDesignVariables.K_AVENGER_BARRELS_MIN,CGlobalDesignVariables.K_AVENGER_BARRELS_MAX);
 
                 barrelBrushes[randomBrushIndex].Activate(barrels, willAvenge);
                 barrelBrushes.RemoveAt(randomBrushIndex);
@@ -352,19 +352,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 0;
+                return CGlobalDesignVariables.K_IDLE_SMALL_SPAWNER_COUNT_MIN;
 
             case ERoomType.MEDIUM:
-                return 0;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_SPAWNER_COUNT_MIN;
 
             case ERoomType.BIG:
-                return 1;
+                return CGlobalDesignVariables.K_IDLE_BIG_SPAWNER_COUNT_MIN;
 
             case ERoomType.LOWKEY:
-                return 0;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_SPAWNER_COUNT_MIN;
 
             case ERoomType.HIGHKEY:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_SPAWNER_COUNT_MIN;
 
             default:
                 return 0;
@@ -376,19 +376,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 0;
+                return CGlobalDesignVariables.K_IDLE_SMALL_SPAWNER_COUNT_MAX;
 
             case ERoomType.MEDIUM:
-                return 1;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_SPAWNER_COUNT_MAX;
 
             case ERoomType.BIG:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_BIG_SPAWNER_COUNT_MAX;
 
             case ERoomType.LOWKEY:
-                return 0;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_SPAWNER_COUNT_MAX;
 
             case ERoomType.HIGHKEY:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_SPAWNER_COUNT_MAX;
 
             default:
                 return 0;
@@ -400,19 +400,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 0.5f;
+                return CGlobalDesignVariables.K_IDLE_SMALL_BARREL_PERCENTAGE;
 
             case ERoomType.MEDIUM:
-                return 0.5f;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_BARREL_PERCENTAGE;
 
             case ERoomType.BIG:
-                return 0.75f;
+                return CGlobalDesignVariables.K_IDLE_BIG_BARREL_PERCENTAGE;
 
             case ERoomType.LOWKEY:
-                return 1.00f;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_BARREL_PERCENTAGE;
 
             case ERoomType.HIGHKEY:
-                return 0.00f;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_BARREL_PERCENTAGE;
 
             default:
                 return 0.0f;
@@ -428,19 +428,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return Random.Range(1, 1);
+                return Random.Range(1, CGlobalDesignVariables.K_IDLE_SMALL_BARREL_GROUPS_MAX);
 
             case ERoomType.MEDIUM:
-                return Random.Range(1, 2);
+                return Random.Range(1, CGlobalDesignVariables.K_IDLE_MEDIUM_BARREL_GROUPS_MAX);
 
             case ERoomType.BIG:
-                return Random.Range(1, 2);
+                return Random.Range(1, CGlobalDesignVariables.K_IDLE_BIG_BARREL_GROUPS_MAX);
 
             case ERoomType.LOWKEY:
-                return Random.Range(1, 2);
+                return Random.Range(1, CGlobalDesignVariables.K_IDLE_LOWKEY_BARREL_GROUPS_MAX);
 
             case ERoomType.HIGHKEY:
-                return Random.Range(1, 0);
+                return Random.Range(1, CGlobalDesignVariables.K_IDLE_HIGHKEY_BARREL_GROUPS_MAX);
 
             default:
                 return 0;
@@ -452,19 +452,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_SMALL_BARREL_COUNT_MIN;
 
             case ERoomType.MEDIUM:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_BARREL_COUNT_MIN;
 
             case ERoomType.BIG:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_BIG_BARREL_COUNT_MIN;
 
             case ERoomType.LOWKEY:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_BARREL_COUNT_MIN;
 
             case ERoomType.HIGHKEY:
-                return 0;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_BARREL_COUNT_MIN;
 
             default:
                 return 0;
@@ -476,19 +476,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_SMALL_BARREL_COUNT_MAX;
 
             case ERoomType.MEDIUM:
-                return 5;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_BARREL_COUNT_MAX;
 
             case ERoomType.BIG:
-                return 5;
+                return CGlobalDesignVariables.K_IDLE_BIG_BARREL_COUNT_MAX;
 
             case ERoomType.LOWKEY:
-                return 5;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_BARREL_COUNT_MAX;
 
             case ERoomType.HIGHKEY:
-                return 0;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_BARREL_COUNT_MAX;
 
             default:
                 return 0;
@@ -527,19 +527,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_SMALL_MONSTER_COUNT_MIN;
 
             case ERoomType.MEDIUM:
-                return 4;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_MONSTER_COUNT_MIN;
 
             case ERoomType.BIG:
-                return 5;
+                return CGlobalDesignVariables.K_IDLE_BIG_MONSTER_COUNT_MIN;
 
             case ERoomType.LOWKEY:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_MONSTER_COUNT_MIN;
 
             case ERoomType.HIGHKEY:
-                return 5;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_MONSTER_COUNT_MIN;
 
             default:
                 return 0;
@@ -551,19 +551,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 0.2f;
+                return CGlobalDesignVariables.K_IDLE_SMALL_SHEEP_CHANCE;
 
             case ERoomType.MEDIUM:
-                return 0.25f;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_SHEEP_CHANCE;
 
             case ERoomType.BIG:
-                return 0.35f;
+                return CGlobalDesignVariables.K_IDLE_BIG_SHEEP_CHANCE;
 
             case ERoomType.LOWKEY:
-                return 1f;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_SHEEP_CHANCE;
 
             case ERoomType.HIGHKEY:
-                return 0.25f;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_SHEEP_CHANCE;
 
             default:
                 return 0;
@@ -575,19 +575,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 1;
+                return CGlobalDesignVariables.K_IDLE_SMALL_SHEEP_COUNT_MIN;
 
             case ERoomType.MEDIUM:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_SHEEP_COUNT_MIN;
 
             case ERoomType.BIG:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_BIG_SHEEP_COUNT_MIN;
 
             case ERoomType.LOWKEY:
-                return 1;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_SHEEP_COUNT_MIN;
 
             case ERoomType.HIGHKEY:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_SHEEP_COUNT_MIN;
 
             default:
                 return 0;
@@ -599,19 +599,19 @@ public class CLevelBrush : CCriticalComponent
         switch (type)
         {
             case ERoomType.SMALL:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_SMALL_SHEEP_COUNT_MAX;
 
             case ERoomType.MEDIUM:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_MEDIUM_SHEEP_COUNT_MAX;
 
             case ERoomType.BIG:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_BIG_SHEEP_COUNT_MAX;
 
             case ERoomType.LOWKEY:
-                return 2;
+                return CGlobalDesignVariables.K_IDLE_LOWKEY_SHEEP_COUNT_MAX;
 
             case ERoomType.HIGHKEY:
-                return 3;
+                return CGlobalDesignVariables.K_IDLE_HIGHKEY_SHEEP_COUNT_MAX;
 
             default:
                 return 0;
