@@ -190,7 +190,7 @@ public class CGrabbableActor : CInteractiveActor {
 
 		// Force reaches full strength at 0.3; for example 0.15 gives factor 0.5, which for TYPE_2
 		// is 45000 + 15000 * 0.5 = 52500.
-		float factor = Mathf.Min(1, throwForce / 0.3f);
+		float factor = Mathf.Min(1, throwForce / CGlobalDesignVariables.K_THROW_MAX_CHARGE_TIME);
 
 		// Direction is flattened, then lifted by the height value before normalizing; for a flat
 		// forward and 1.8 this gives about (0.49 up, 0.87 forward).
@@ -202,7 +202,7 @@ public class CGrabbableActor : CInteractiveActor {
 
 		rigidbody.drag = 0.1f;
 		rigidbody.AddForce(GetThrowForceAdjustment(factor) * throwDir);
-		rigidbody.AddTorque(1000 * Random.insideUnitSphere);
+		rigidbody.AddTorque(CGlobalDesignVariables.K_THROW_TORQUE_ADJUSTMENT * Random.insideUnitSphere);
 		
 		List<Collider> igColliders = new List<Collider>();
 
@@ -348,54 +348,54 @@ public class CGrabbableActor : CInteractiveActor {
 		{
 			if(m_grabbingActor is CWarriorActor)
 			{
-				first = 42000;
-				second = 46000;
+				first = CGlobalDesignVariables.K_THROW_WARRIOR_FORCE_ADJUSTMENT_TYPE1_MIN;
+				second = CGlobalDesignVariables.K_THROW_WARRIOR_FORCE_ADJUSTMENT_TYPE1_MAX;
 			}
 			else if(m_grabbingActor is CRogueActor)
 			{
-				first = 42000;
-				second = 46000;
+				first = CGlobalDesignVariables.K_THROW_ROGUE_FORCE_ADJUSTMENT_TYPE1_MIN;
+				second = CGlobalDesignVariables.K_THROW_ROGUE_FORCE_ADJUSTMENT_TYPE1_MAX;
 			}
 			else if(m_grabbingActor is CMageActor)
 			{
-				first = 42000;
-				second = 46000;
+				first = CGlobalDesignVariables.K_THROW_MAGE_FORCE_ADJUSTMENT_TYPE1_MIN;
+				second = CGlobalDesignVariables.K_THROW_MAGE_FORCE_ADJUSTMENT_TYPE1_MAX;
 			}
 		}
 		else if(m_throwType == EThrowType.TYPE_2)
 		{
 			if(m_grabbingActor is CWarriorActor)
 			{
-				first = 45000;
-				second = 60000;
+				first = CGlobalDesignVariables.K_THROW_WARRIOR_FORCE_ADJUSTMENT_TYPE2_MIN;
+				second = CGlobalDesignVariables.K_THROW_WARRIOR_FORCE_ADJUSTMENT_TYPE2_MAX;
 			}
 			else if(m_grabbingActor is CRogueActor)
 			{
-				first = 45000;
-				second = 60000;
+				first = CGlobalDesignVariables.K_THROW_ROGUE_FORCE_ADJUSTMENT_TYPE2_MIN;
+				second = CGlobalDesignVariables.K_THROW_ROGUE_FORCE_ADJUSTMENT_TYPE2_MAX;
 			}
 			else if(m_grabbingActor is CMageActor)
 			{
-				first = 45000;
-				second = 60000;
+				first = CGlobalDesignVariables.K_THROW_MAGE_FORCE_ADJUSTMENT_TYPE2_MIN;
+				second = CGlobalDesignVariables.K_THROW_MAGE_FORCE_ADJUSTMENT_TYPE2_MAX;
 			}
 		}
 		else
 		{
 			if(m_grabbingActor is CWarriorActor)
 			{
-				first = 60000;
-				second = 75000;
+				first = CGlobalDesignVariables.K_THROW_WARRIOR_FORCE_ADJUSTMENT_TYPE3_MIN;
+				second = CGlobalDesignVariables.K_THROW_WARRIOR_FORCE_ADJUSTMENT_TYPE3_MAX;
 			}
 			else if(m_grabbingActor is CRogueActor)
 			{
-				first = 60000;
-				second = 75000;
+				first = CGlobalDesignVariables.K_THROW_ROGUE_FORCE_ADJUSTMENT_TYPE3_MIN;
+				second = CGlobalDesignVariables.K_THROW_ROGUE_FORCE_ADJUSTMENT_TYPE3_MAX;
 			}
 			else if(m_grabbingActor is CMageActor)
 			{
-				first = 60000;
-				second = 75000;
+				first = CGlobalDesignVariables.K_THROW_MAGE_FORCE_ADJUSTMENT_TYPE3_MIN;
+				second = CGlobalDesignVariables.K_THROW_MAGE_FORCE_ADJUSTMENT_TYPE3_MAX;
 			}
 		}
 
@@ -408,45 +408,45 @@ public class CGrabbableActor : CInteractiveActor {
 		{
 			if(m_grabbingActor is CWarriorActor)
 			{
-				return 0.45f;
+				return CGlobalDesignVariables.K_THROW_WARRIOR_HEIGHT_ADJUSTMENT_TYPE1;
 			}
 			else if(m_grabbingActor is CRogueActor)
 			{
-				return 0.2f;
+				return CGlobalDesignVariables.K_THROW_ROGUE_HEIGHT_ADJUSTMENT_TYPE1;
 			}
 			else if(m_grabbingActor is CMageActor)
 			{
-				return 0.3f;
+				return CGlobalDesignVariables.K_THROW_MAGE_HEIGHT_ADJUSTMENT_TYPE1;
 			}
 		}
 		else if(m_throwType == EThrowType.TYPE_2)
 		{
 			if(m_grabbingActor is CWarriorActor)
 			{
-				return 1.8f;
+				return CGlobalDesignVariables.K_THROW_WARRIOR_HEIGHT_ADJUSTMENT_TYPE2;
 			}
 			else if(m_grabbingActor is CRogueActor)
 			{
-				return 1.4f;
+				return CGlobalDesignVariables.K_THROW_ROGUE_HEIGHT_ADJUSTMENT_TYPE2;
 			}
 			else if(m_grabbingActor is CMageActor)
 			{
-				return 1.6f;
+				return CGlobalDesignVariables.K_THROW_MAGE_HEIGHT_ADJUSTMENT_TYPE2;
 			}
 		}
 		else
 		{
 			if(m_grabbingActor is CWarriorActor)
 			{
-				return 1.8f;
+				return CGlobalDesignVariables.K_THROW_WARRIOR_HEIGHT_ADJUSTMENT_TYPE3;
 			}
 			else if(m_grabbingActor is CRogueActor)
 			{
-				return 2.1f;
+				return CGlobalDesignVariables.K_THROW_ROGUE_HEIGHT_ADJUSTMENT_TYPE3;
 			}
 			else if(m_grabbingActor is CMageActor)
 			{
-				return 1.6f;
+				return CGlobalDesignVariables.K_THROW_MAGE_HEIGHT_ADJUSTMENT_TYPE3;
 			}
 		}
 
