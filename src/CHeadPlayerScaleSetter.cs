@@ -8,8 +8,8 @@ public class CHeadPlayerScaleSetter : CScaleSetter
 {
     public override void Start()
     {
-        baseSize.x = 2880;
-        baseSize.y = 1620;
+        baseSize.x = CGlobalDesignVariables.K_UI_HEAD_PLAYER_SCALE_X_BASE;
+        baseSize.y = CGlobalDesignVariables.K_UI_HEAD_PLAYER_SCALE_Y_BASE;
         base.Start();
     }
 }
