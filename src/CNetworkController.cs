@@ -280,7 +280,7 @@ public class CNetworkController : CBackEndComponent
 
     void OnMasterServerEvent(MasterServerEvent msEvent)
     {
-        if (msEvent == MasterServerEvent.HostRegistered)
+        if (msEvent == MasterServerEvent.RegistrationSucceeded)
         {
             m_wasServerOnLastConnection = true;
         }

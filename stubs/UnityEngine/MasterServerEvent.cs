@@ -5,9 +5,6 @@ namespace UnityEngine
     {
         RegistrationFailedNoServer = 2,
         RegistrationSucceeded = 3,
-        HostListReceived = 4,
-
-        // The game names the registration confirmation HostRegistered; it is the same event.
-        HostRegistered = RegistrationSucceeded
+        HostListReceived = 4
     }
 }
