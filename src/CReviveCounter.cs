@@ -29,10 +29,10 @@ public class CReviveCounter : CCriticalComponent {
 				}
 				// Counts up from the revive timer and is capped at 10; with ReviveTimer 4.5 the
 				// label shows 7.
-				int val = Mathf.Min (Mathf.FloorToInt (CGlobalDesignVariables.K_RESS_TIME - m_actor.ReviveTimer), 10);
-				if (val != m_number.Value) {
-					m_number.SetValue (val);
-					if (val <= 10) {
+				int secondsLeft = Mathf.Min (Mathf.FloorToInt (CGlobalDesignVariables.K_RESS_TIME - m_actor.ReviveTimer), 10);
+				if (secondsLeft != m_number.Value) {
+					m_number.SetValue (secondsLeft);
+					if (secondsLeft <= 10) {
 						m_number.FadeIn(0.2f);
 					}
 				}
