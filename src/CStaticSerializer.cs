@@ -212,8 +212,8 @@ public class CStaticSerializer {
 	
 	//-------------------------------------------------------//
 	
-	public static void SerializeCBaseDTO(object p_dto, CCriticalBitStream p_bs) {
-		SerializeCBaseDTO((object)(CBaseDTO)p_dto, p_bs);
+	public static void SerializeCBaseDTO(object p_dto, CCriticalBitStream p_bs, Stack<NetworkViewID> p_stack) {
+		SerializeCBaseDTO((CBaseDTO)p_dto, p_bs, p_stack);
 	}
 	
 	public static void SerializeCBaseDTO(CBaseDTO p_dto, CCriticalBitStream p_bs, Stack<NetworkViewID> p_stack) {

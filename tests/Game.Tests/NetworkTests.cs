@@ -85,11 +85,17 @@ namespace Game.Tests
             Stack<NetworkViewID> stack = new Stack<NetworkViewID>();
 
             CStaticSerializer.SerializeCBaseDTO(sent, bits, stack);
-            CChatMessage back = (CChatMessage)CStaticSerializer.DeserializeCBaseDTO(new CCriticalBitStream(bits.Flush()), stack);
+            // The overload that takes the DTO as a plain object writes the same.
+            CStaticSerializer.SerializeCBaseDTO((object)sent, bits, stack);
+            CCriticalBitStream read = new CCriticalBitStream(bits.Flush());
+            CChatMessage back = (CChatMessage)CStaticSerializer.DeserializeCBaseDTO(read, stack);
+            CChatMessage again = (CChatMessage)CStaticSerializer.DeserializeCBaseDTO(read, stack);
 
             Assert.NotSame(sent, back);
             Assert.Equal(sent.m_msgString, back.m_msgString);
             Assert.Equal(sent.m_color, back.m_color);
+            Assert.Equal(sent.m_msgString, again.m_msgString);
+            Assert.Equal(sent.m_color, again.m_color);
         }
     }
 }
