@@ -11,11 +11,11 @@ public class CPathTestManager : MonoBehaviour {
 	// Runs specified tests
 	public void StartTests( Action<bool> endCallback )
 	{
-		// The coroutine runs up to its first yield before the callback is stored. If there are no
-		// tests, or a test finishes at once, m_endCallback is still null when it is called.
-		StartCoroutine(RunAllTests());
-		
+		// The callback is stored first: the coroutine runs up to its first yield at once, and with
+		// no tests, or a test that finishes at once, it calls the callback before StartCoroutine returns.
 		m_endCallback = endCallback;
+		
+		StartCoroutine(RunAllTests());
 	}
 
 	//determine what tests you want to run

@@ -97,6 +97,16 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PathTestManagerWithNothingToWaitForTellsItsCallerAtOnce()
+        {
+            CPathTestManager manager = new GameObject("Tests").AddComponent<CPathTestManager>();
+            bool? passed = null;
+
+            manager.StartTests(result => passed = result);
+            Assert.Equal(true, passed);
+        }
+
+        [Fact]
         public void ADesignActionTheAgentHasNoHandlerForHandsItsTickToTheAgent()
         {
             // A design (as the game's under Resources/Behave) whose first action no handler answers.
