@@ -471,12 +471,17 @@ public class CNetwork : CCriticalComponent
 
             CDTODefinition DTODef = CDTOSerializer.GetDefinitionByIndex(DTOIndex);
             object instance = DTODef.m_deserialization.Invoke(l_bits, p_stack);
+            // Only an anonymous delegate's body, whose name the compiler starts with '<', is called.
+            if (!methodName.StartsWith("<", StringComparison.Ordinal))
+                throw new UnityException("Got delegate " + methodName + ", which is no anonymous method.");
             LocalCall(methodName, instance);
         } if (l_msgType == MessageType.STANDALONE_DELEGATE){
             targetComponentIndex = l_bits.ReadShort();
             targetNvid = p_stack.Pop();
             string methodName = CStaticSerializer.DeserializeString(l_bits);
 
+            if (!methodName.StartsWith("<", StringComparison.Ordinal))
+                throw new UnityException("Got delegate " + methodName + ", which is no anonymous method.");
             LocalCallPrivate(methodName, FindComponent(targetNvid, targetComponentIndex));
 
         } if (l_msgType == MessageType.RSVP){
