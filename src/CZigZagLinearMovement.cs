@@ -23,11 +23,12 @@ public class CZigZagLinearMovement : CCriticalComponent
 
     /// <summary>
     /// The random start sign picks the first turn side; the half-angle turn leaves the object
-    /// angled half a zigzag off its spawn heading.
+    /// angled half a zigzag off its spawn heading. Online the side is drawn from the view id, which
+    /// every peer shares, so each copy zigzags to the same side as the owner's.
     /// </summary>
     void Start()
     {
-        if(Random.value > 0.5f)
+        if(CNetwork.IsConnected() ? new System.Random(networkView.viewID.GetHashCode()).Next(2) == 0 : Random.value > 0.5f)
         {
             m_sign = -1;
         }
