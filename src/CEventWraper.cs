@@ -28,8 +28,7 @@ public class CEventWraper
 
 	public void Refresh()
 	{
-		// Grows the interval every frame it is refreshed.
-		m_time += Time.deltaTime;
+		// The timing is kept by timestamps, so the interval stays as it was set.
 	}
 
 	public bool ShouldActivate()

@@ -375,6 +375,26 @@ namespace Game.Tests
             Assert.Empty(m_faults);
         }
 
+        // An actor's dispatcher holds timed events: one fires once its delay has passed.
+        [Fact]
+        public void AnActorsDispatcherFiresItsTimedEventsAfterTheirDelay()
+        {
+            GameObject go = new GameObject("Actor", typeof(NetworkView), typeof(CNetworkComponent), typeof(CBaseEventEngine));
+            go.SetActive(false);
+            CActor actor = go.AddComponent<CActor>();
+            CEventDispatcher dispatcher = go.AddComponent<CEventDispatcher>();
+            dispatcher.m_eventResponses = new CEventDispatcher.SEventWraper[0];
+            go.SetActive(true);
+            int once = 0;
+            actor.RegisterCallback(EEvents.ON_START_MOVING, (id, data) => once++);
+
+            dispatcher.AddEvent(EEvents.ON_START_MOVING, 0.25f, false);
+            EngineLoop.Run(10);
+            Assert.Equal(0, once);
+            EngineLoop.Run(90);
+            Assert.Equal(1, once);
+        }
+
         [Fact]
         public void ADamageOverTimeTakesLifeFromABrawlerEveryQuarterSecond()
         {
