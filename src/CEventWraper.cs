@@ -22,8 +22,7 @@ public class CEventWraper
 	{
 		actor.TriggerEvent(m_event);
 
-		// Stores a delta time rather than a timestamp.
-		m_lastTime = Time.deltaTime;
+		m_lastTime = Time.time;
 	}
 
 	public void Refresh()

@@ -375,7 +375,8 @@ namespace Game.Tests
             Assert.Empty(m_faults);
         }
 
-        // An actor's dispatcher holds timed events: one fires once its delay has passed.
+        // An actor's dispatcher holds timed events: one fires once its delay has passed, a repeating one again each
+        // interval.
         [Fact]
         public void AnActorsDispatcherFiresItsTimedEventsAfterTheirDelay()
         {
@@ -385,14 +386,17 @@ namespace Game.Tests
             CEventDispatcher dispatcher = go.AddComponent<CEventDispatcher>();
             dispatcher.m_eventResponses = new CEventDispatcher.SEventWraper[0];
             go.SetActive(true);
-            int once = 0;
+            int once = 0, repeated = 0;
             actor.RegisterCallback(EEvents.ON_START_MOVING, (id, data) => once++);
+            actor.RegisterCallback(EEvents.ON_STOP_MOVING, (id, data) => repeated++);
 
             dispatcher.AddEvent(EEvents.ON_START_MOVING, 0.25f, false);
+            dispatcher.AddEvent(EEvents.ON_STOP_MOVING, 0.5f, true);
             EngineLoop.Run(10);
             Assert.Equal(0, once);
             EngineLoop.Run(90);
             Assert.Equal(1, once);
+            Assert.Equal(3, repeated);
         }
 
         [Fact]
