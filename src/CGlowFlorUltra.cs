@@ -9,6 +9,10 @@ public class CGlowFlorUltra : MonoBehaviour {
         CGameEventEngine.GetInstance().RegisterCallback(EGameEvent.DRAGON_ULTRA_WAVE, Do);
     }
 
+    void OnDestroy() {
+        CGameEventEngine.GetInstance().UnregisterCallback(EGameEvent.DRAGON_ULTRA_WAVE, Do);
+    }
+
     /// <summary>
     /// Each wave event starts its own coroutine, so overlapping waves both write the glow.
     /// </summary>

@@ -399,6 +399,26 @@ namespace Game.Tests
             Assert.Equal(3, repeated);
         }
 
+        // A glow flower of the dragon's level lights up with each ultra wave of the level's game events; once the flower
+        // is gone, a wave passes it by.
+        [Fact]
+        public void AGlowFlowerLightsUpWithTheUltraWaveUntilItIsDestroyed()
+        {
+            new GameObject("GameDirector", typeof(NetworkView), typeof(CGameEventEngine));
+            GameObject flower = new GameObject("Flower", typeof(MeshRenderer));
+            flower.AddComponent<CGlowFlorUltra>().m_glowRamp = new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 1f));
+            Application.RegisterLogCallback((text, stack, type) => m_faults.Add(type + ": " + text));
+
+            CGameEventEngine.GetInstance().TriggerEvent(EGameEvent.DRAGON_ULTRA_WAVE);
+            EngineLoop.Run(90);
+            Assert.True(flower.renderer.material.HasProperty("_GlowStrength"));
+            Object.Destroy(flower);
+            EngineLoop.Step();
+            CGameEventEngine.GetInstance().TriggerEvent(EGameEvent.DRAGON_ULTRA_WAVE);
+            EngineLoop.Step();
+            Assert.Empty(m_faults);
+        }
+
         [Fact]
         public void ADamageOverTimeTakesLifeFromABrawlerEveryQuarterSecond()
         {
