@@ -21,7 +21,7 @@ public abstract class CBaseStatus
         this.m_isSingleton = isSingleton;
 
         // Death and hit callbacks are registered for the status's whole life, not only while in
-        // focus.
+        // focus; _OnRemove drops them when the status system lets the status go.
         this.m_actor.RegisterCallback(EEvents.ON_ZERO_LIFE, new DActorSystemEvent(this._OnDeath));
         this.m_actor.RegisterCallback(EEvents.ON_ANY_HIT, new DActorSystemEvent(this._OnHit));
     }
@@ -56,6 +56,12 @@ public abstract class CBaseStatus
         {
             this
         });
+    }
+
+    public void _OnRemove()
+    {
+        this.m_actor.RemoveEventCallback(EEvents.ON_ZERO_LIFE, new DActorSystemEvent(this._OnDeath));
+        this.m_actor.RemoveEventCallback(EEvents.ON_ANY_HIT, new DActorSystemEvent(this._OnHit));
     }
 
     private void _OnHit(EEvents id, object data)

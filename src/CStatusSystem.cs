@@ -78,6 +78,7 @@ public class CStatusSystem : CActorComponent
                         }
                     }
 
+                    entry.Value[i]._OnRemove();
                     entry.Value.RemoveAt(i);
                 }
             }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using ActorMouseHelper;
 using UnityEngine;
 using Xunit;
@@ -435,6 +437,13 @@ namespace Game.Tests
             EngineLoop.Run(60);
             Assert.Equal(life.GetMaxLife() - 15, life.GetLife());
             Assert.Empty(m_faults);
+
+            // Once the damage has run its course the brawler lets go of its status: no hook of it is left on the
+            // brawler's events.
+            EngineLoop.Run(90);
+            Assert.False(enemy.GetComponent<CActor>().HasStatus<CStatusChangeLifeOverTime>());
+            var callbacks = (Dictionary<EEvents, List<DActorSystemEvent>>)typeof(CBaseEventEngine).GetField("m_eventCallbacks", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(enemy.GetComponent<CBaseEventEngine>());
+            Assert.DoesNotContain(callbacks.Values.SelectMany(list => list), hook => hook.Target is CBaseStatus);
         }
     }
 }
