@@ -363,6 +363,38 @@ namespace Game.Tests
             return actor;
         }
 
+        // The DM module that runs the party's challenges, placed as a level holds it, its challenges on one object: at the
+        // block's end they are forfeited, and a sheep's death costs the party nothing after that.
+        [Fact]
+        public void ChallengesForfeitedAtTheBlocksEndCostThePartyNothingMore()
+        {
+            PlaceDirector();
+            CMatchController.GetInstance().SetCurrentLifes(3);
+            GameObject challenges = new GameObject("Challenges", typeof(NetworkView));
+            challenges.AddComponent<CDMChallengeWrathSheep>();
+            GameObject dm = new GameObject("DM");
+            dm.SetActive(false);
+            dm.AddComponent<NetworkView>();
+            CDMChallengesManager manager = dm.AddComponent<CDMChallengesManager>();
+            manager.m_challengesObj = challenges;
+            manager.m_challengesOnAwake = 1;
+            manager.m_challengeAnnoucerPrefab = Prefab("Level/ChallengeAnnouncer");
+            dm.SetActive(true);
+            EngineLoop.Step();
+            Assert.Single(manager.GetAcceptedChallenges());
+
+            // While the challenges run, a sheep's death costs the party a ticket.
+            CGameEventEngine.GetInstance().TriggerEvent(EInteractiveGameEvent.SHEEP_DEATH, null, null);
+            Assert.Equal(2, CMatchController.GetInstance().GetCurrentLife());
+
+            // The block ends as the way back to the lobby ends it, revives still on.
+            CGameEventEngine.GetInstance().TriggerEvent(EGameEvent.BLOCK_END, false);
+            CGameEventEngine.GetInstance().TriggerEvent(EInteractiveGameEvent.SHEEP_DEATH, null, null);
+            EngineLoop.Run(60 * 3);
+            Assert.Equal(2, CMatchController.GetInstance().GetCurrentLife());
+            Assert.True(!m_log.Exists(line => line.StartsWith("Exception") || line.StartsWith("Error")), string.Join("\n", m_log));
+        }
+
         // What a click on a card slot of the deck table starts: the card popup for that kind of card.
         private static void OpenDeckSlots(string list)
         {
