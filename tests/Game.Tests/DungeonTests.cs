@@ -364,24 +364,28 @@ namespace Game.Tests
         }
 
         // The DM module that runs the party's challenges, placed as a level holds it, its challenges on one object: at the
-        // block's end they are forfeited, and a sheep's death costs the party nothing after that.
+        // block's end they are forfeited, and neither a sheep's death nor the time pressure costs the party anything
+        // after that.
         [Fact]
         public void ChallengesForfeitedAtTheBlocksEndCostThePartyNothingMore()
         {
             PlaceDirector();
             CMatchController.GetInstance().SetCurrentLifes(3);
+            bool lost = false;
+            CGameEventEngine.GetInstance().RegisterCallback(EGameEvent.NO_LIFE_LEFT, (id, data) => lost = true);
             GameObject challenges = new GameObject("Challenges", typeof(NetworkView));
             challenges.AddComponent<CDMChallengeWrathSheep>();
+            challenges.AddComponent<CDMChallengeTimePreasure>().m_timeToLose = 2f;
             GameObject dm = new GameObject("DM");
             dm.SetActive(false);
             dm.AddComponent<NetworkView>();
             CDMChallengesManager manager = dm.AddComponent<CDMChallengesManager>();
             manager.m_challengesObj = challenges;
-            manager.m_challengesOnAwake = 1;
+            manager.m_challengesOnAwake = 2;
             manager.m_challengeAnnoucerPrefab = Prefab("Level/ChallengeAnnouncer");
             dm.SetActive(true);
             EngineLoop.Step();
-            Assert.Single(manager.GetAcceptedChallenges());
+            Assert.Equal(2, manager.GetAcceptedChallenges().Count);
 
             // While the challenges run, a sheep's death costs the party a ticket.
             CGameEventEngine.GetInstance().TriggerEvent(EInteractiveGameEvent.SHEEP_DEATH, null, null);
@@ -392,6 +396,7 @@ namespace Game.Tests
             CGameEventEngine.GetInstance().TriggerEvent(EInteractiveGameEvent.SHEEP_DEATH, null, null);
             EngineLoop.Run(60 * 3);
             Assert.Equal(2, CMatchController.GetInstance().GetCurrentLife());
+            Assert.False(lost);
             Assert.True(!m_log.Exists(line => line.StartsWith("Exception") || line.StartsWith("Error")), string.Join("\n", m_log));
         }
 
