@@ -660,21 +660,37 @@ public class CAnimationData2 {
 
         public override float GetTime()
         {
+            if (m_actualCount < 0)
+            {
+                return 0;
+            }
             return m_animationStates[m_actualCount].time;
         }
         
         public override float GetTimeLeft()
         {
+            if (m_actualCount < 0)
+            {
+                return 0;
+            }
             return m_animationStates[m_actualCount].length - m_animationStates[m_actualCount].time;
         }
 
         public override void SetTime(float time)
         {
+            if (m_actualCount < 0)
+            {
+                return;
+            }
             m_animationStates[m_actualCount].time = time;
         }
 
         public override void SetNormalizedTime(float time)
         {
+            if (m_actualCount < 0)
+            {
+                return;
+            }
             m_animationStates[m_actualCount].normalizedTime = time;
         }
 

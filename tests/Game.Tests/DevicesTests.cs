@@ -77,7 +77,7 @@ namespace Game.Tests
             Assert.Equal(19.2f, size.y, 3);
         }
 
-        private static CBaseAnimationEngine2 MakeAnimatedActor(WrapMode wrap)
+        private static CBaseAnimationEngine2 MakeAnimatedActor(WrapMode wrap, EPlayPolice policy = EPlayPolice.RANDOM_ON_START)
         {
             GameObject go = new GameObject("Actor");
             go.SetActive(false);   // fields are set before Awake, as a prefab's are
@@ -91,6 +91,7 @@ namespace Game.Tests
             data.m_name = "Attack";
             data.m_animations = new List<string> { "attack01" };
             data.m_wrapMode = wrap;
+            data.m_playPolicy = policy;
             engine.m_animationData = new[] { data };
             go.SetActive(true);
             return engine;
@@ -129,6 +130,24 @@ namespace Game.Tests
             Assert.True(engine.GetAnimation("Attack").IsPlaying());
             Assert.Equal(2.5f, engine.GetAnimation("Attack").GetTime(), 2);
             Assert.Equal(1f, engine.transform.localPosition.x, 1);   // sampled half way through its third loop
+        }
+
+        // A sequence that has not played yet, or was stopped, has no clip: its time is 0 and setting it does nothing.
+        [Fact]
+        public void AnimationSequenceWithNoClipPlayingHasNoTime()
+        {
+            CAnimationData2 attack = MakeAnimatedActor(WrapMode.Loop, EPlayPolice.ZERO_START_SEQUENCE).GetAnimation("Attack");
+            attack.SetTime(0.5f);
+            Assert.Equal(0f, attack.GetTime());
+            Assert.Equal(0f, attack.GetTimeLeft());
+
+            attack.Play();
+            EngineLoop.Run(15);
+            Assert.Equal(0.25f, attack.GetTime(), 2);
+            Assert.Equal(0.75f, attack.GetTimeLeft(), 2);
+
+            attack.Stop();
+            Assert.Equal(0f, attack.GetTime());
         }
 
         private static GameObject Body(string name, Vector3 position, int layer)
