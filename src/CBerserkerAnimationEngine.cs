@@ -139,9 +139,8 @@ public class CBerserkerAnimationEngine : CNetworkedAnimationEngine
                 Actor.StopMoving();
                 m_enrageSem.Lock();
 
-                // The unlock delay is the current time of the enrage clip, which is not
-                // necessarily its length.
-                float time = anim.GetTime();
+                // The unlock waits for what is left of the enrage clip.
+                float time = anim.GetTimeLeft();
 
 
                 CallAsync(time, ()=>

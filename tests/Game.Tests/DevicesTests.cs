@@ -132,6 +132,33 @@ namespace Game.Tests
             Assert.Equal(1f, engine.transform.localPosition.x, 1);   // sampled half way through its third loop
         }
 
+        // A berserker entering rage plays its 1 s enrage clip, and may not walk or attack until it is over.
+        [Fact]
+        public void BerserkerEnrageBlocksWalkingAndAttackingUntilItsClipEnds()
+        {
+            GameObject go = new GameObject("Berserker");
+            go.SetActive(false);
+            go.AddComponent<CNetworkComponent>();
+            CActor actor = go.AddComponent<CActor>();
+            Animation animation = go.AddComponent<Animation>();
+            AnimationClip clip = new AnimationClip();
+            clip.SetCurve("", typeof(Transform), "localPosition.x", AnimationCurve.Linear(0f, 0f, 1f, 2f));
+            animation.AddClip(clip, "enrage01");
+            CAnimationData2 enrage = new CAnimationData2();
+            enrage.m_name = "enrage";
+            enrage.m_animations = new List<string> { "enrage01" };
+            go.AddComponent<CBerserkerAnimationEngine>().m_animationData = new[] { enrage };
+            go.SetActive(true);
+
+            actor.TriggerEvent(EEvents.ON_STATUS_ENTER, new CStatusRage(actor, 10f, false, 1f, 1f, 0f, 1f, null));
+            EngineLoop.Run(30);
+            Assert.False(actor.CanAnd(ERules.WALK));
+            Assert.False(actor.CanAnd(ERules.ATTACK));
+            EngineLoop.Run(40);
+            Assert.True(actor.CanAnd(ERules.WALK));
+            Assert.True(actor.CanAnd(ERules.ATTACK));
+        }
+
         // A sequence that has not played yet, or was stopped, has no clip: its time is 0 and setting it does nothing.
         [Fact]
         public void AnimationSequenceWithNoClipPlayingHasNoTime()
