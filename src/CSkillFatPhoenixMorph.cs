@@ -27,4 +27,10 @@ public class CSkillFatPhoenixMorph : CClockedBrainTool
 		CNetwork.Call("Reborn", smallPhoenix.GetComponent<CPhoenixSmallActor>(), RPCMode.Server, GetComponent<CGPLife>().GetLife(), ((CEnemyActor)Actor).GetOrigin(), ((CEnemyActor)Actor).IsDMPossessed());
 		Actor.Die();
 	}
+
+	protected override void OnInterrupt()
+	{
+		base.OnInterrupt();
+		m_semMorph.Unlock();
+	}
 }

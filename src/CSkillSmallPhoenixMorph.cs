@@ -34,6 +34,12 @@ public class CSkillSmallPhoenixMorph : CClockedBrainTool
 		Actor.Die();
 	}
 
+	protected override void OnInterrupt()
+	{
+		base.OnInterrupt();
+		m_semMorph.Unlock();
+	}
+
 	public bool Xunxo()
 	{
 		return m_morphed;

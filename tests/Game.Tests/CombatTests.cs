@@ -273,6 +273,30 @@ namespace Game.Tests
             Assert.Empty(m_faults);
         }
 
+        // A fat phoenix that starts its morph may not walk, cast or attack; a hit that interrupts the morph before it
+        // deploys gives them back.
+        [Fact]
+        public void AnInterruptedPhoenixMorphGivesBackWalkingCastingAndAttacking()
+        {
+            GameObject go = new GameObject("FatPhoenix");
+            go.SetActive(false);
+            go.AddComponent<CNetworkComponent>();
+            CActor phoenix = go.AddComponent<CActor>();
+            CSkillFatPhoenixMorph morph = go.AddComponent<CSkillFatPhoenixMorph>();
+            morph.m_deployDelay = 1f;
+            go.SetActive(true);
+
+            morph.Use();
+            EngineLoop.Run(10);
+            Assert.True(morph.IsOnCourse());
+            Assert.False(phoenix.CanAnd(ERules.WALK));
+            phoenix.TriggerEvent(EEvents.INTERRUPT_ALL);
+            Assert.False(morph.IsOnCourse());
+            Assert.True(phoenix.CanAnd(ERules.WALK));
+            Assert.True(phoenix.CanAnd(ERules.CAST));
+            Assert.True(phoenix.CanAnd(ERules.ATTACK));
+        }
+
         [Fact]
         public void ABrawlerWalksUpToTheHeroAndHitsItThroughItsTree()
         {
