@@ -85,6 +85,6 @@ public class CRangedAttackTimed : CTimeBasedAttack
 
 	private ERulesReturn CanWalk(ERules rule)
 	{
-		return enabled && !IsAttacking() ? ERulesReturn.YES : ERulesReturn.DONT_CARE;
+		return enabled ? (IsAttacking() ? ERulesReturn.NO : ERulesReturn.YES) : ERulesReturn.DONT_CARE;
 	}
 }

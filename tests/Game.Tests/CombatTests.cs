@@ -273,6 +273,24 @@ namespace Game.Tests
             Assert.Empty(m_faults);
         }
 
+        // An enemy may not walk while its timed ranged attack is on course, and may again once it is over.
+        [Fact]
+        public void ATimedRangedAttackKeepsItsActorFromWalkingWhileItRuns()
+        {
+            GameObject go = new GameObject("Archer");
+            go.AddComponent<CNetworkComponent>();
+            CActor archer = go.AddComponent<CActor>();
+            CRangedAttackTimed attack = go.AddComponent<CRangedAttackTimed>();
+            EngineLoop.Step();
+            Assert.True(archer.CanAnd(ERules.WALK));
+
+            attack.Begin();
+            EngineLoop.Run(5);
+            Assert.False(archer.CanAnd(ERules.WALK));
+            attack.Interrupt();
+            Assert.True(archer.CanAnd(ERules.WALK));
+        }
+
         // A fat phoenix that starts its morph may not walk, cast or attack; a hit that interrupts the morph before it
         // deploys gives them back.
         [Fact]
