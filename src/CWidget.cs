@@ -461,14 +461,14 @@ public abstract class CWidget : CCriticalComponent, IComparable<CWidget>,IDebugg
 	}
 
 	/// <summary>
-	/// The bounds check runs before sorting, so an index refers to the sorted order but is checked
-	/// against the same count.
+	/// The sort runs before the bounds check, so an index refers to the sorted order and is checked
+	/// against the count left once destroyed children are pruned.
 	/// </summary>
 	public CWidget GetChild( int i ) {
+		SortIfNeeded();
 		if ( i < 0 || i >= m_childs.Count ) {
 			return null;
 		}
-		SortIfNeeded();
 		return m_childs[i];
 	}
 

@@ -74,6 +74,24 @@ namespace Game.Tests
             Assert.Equal("<1", list.SelectionName);
         }
 
+        // A child destroyed elsewhere leaves its parent's list at the next sort, before an index is read.
+        [Fact]
+        public void ChildrenAreReadByIndexAfterThePendingSortDropsADestroyedOne()
+        {
+            CWidget group = new GameObject("group").AddComponent<CWidgetGroup>();
+            foreach (string name in new[] { "a", "b", "c" })
+            {
+                group.AddChild(new GameObject(name).AddComponent<CWidgetGroup>());
+            }
+            EngineLoop.Step();
+            UnityEngine.Object.Destroy(group.GetChild(1).gameObject);
+            EngineLoop.Step();
+            group.NeedSort(); // as a new child or a priority change asks
+
+            Assert.Null(group.GetChild(2));
+            Assert.Equal("c", group.GetChild(1).name);
+        }
+
         [Fact]
         public void TextBoxRefusesCharactersOverItsMaximumAndReportsErrors()
         {
