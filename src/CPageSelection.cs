@@ -74,9 +74,9 @@ public class CPageSelection : CWidget
 
 	public int CurrentPage
 	{
-		// Abs keeps the page right while unselected, when the selection is stored as a negative
-		// number. Example: 7 items and 6 per page give page 1.
-		get { return UnityEngine.Mathf.Abs(this.CurrentSelection) / this.ItensByPage; }
+		// While unselected the selection is stored as -(n+1), so it is mapped back to n first, as
+		// the CurrentSelection setter does. Example: 7 items and 6 per page give page 1.
+		get { return (this.CurrentSelection < 0 ? -(this.CurrentSelection + 1) : this.CurrentSelection) / this.ItensByPage; }
 		set
 		{
 			if (!IsSelected && m_isSelectable)

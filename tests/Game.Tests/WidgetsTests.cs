@@ -92,6 +92,26 @@ namespace Game.Tests
             Assert.Equal("c", group.GetChild(1).name);
         }
 
+        // Unselected, the page selection keeps its slot as -(slot + 1), and the page it shows stays the slot's.
+        [Fact]
+        public void PageSelectionKeepsItsPageWhileUnselected()
+        {
+            CPageSelection pages = new GameObject("pages").AddComponent<CPageSelection>();
+            pages.m_columns = 1; // three rows: pages of three
+            foreach (string name in new[] { "a", "b", "c", "d", "e", "f" })
+            {
+                pages.AddChild(new GameObject(name).AddComponent<CWidgetGroup>());
+            }
+            EngineLoop.Step();
+            pages.DummySelect();
+            pages.CurrentSelection = 2; // the first page's last slot
+
+            pages.Unselect();
+
+            Assert.Equal(0, pages.CurrentPage);
+            Assert.Equal(2, pages.LastItemOfPage);
+        }
+
         [Fact]
         public void TextBoxRefusesCharactersOverItsMaximumAndReportsErrors()
         {
