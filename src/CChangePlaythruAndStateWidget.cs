@@ -2,7 +2,8 @@ using UnityEngine;
 
 
 /// <summary>
-/// On its button's press, destroys this widget and switches the game to m_nextState.
+/// On its button's press, destroys this widget, sets the match's playthru to m_playthru and
+/// switches the game to m_nextState.
 /// </summary>
 public class CChangePlaythruAndStateWidget : CEventListener
 {
@@ -52,6 +53,7 @@ public class CChangePlaythruAndStateWidget : CEventListener
                 BeforeChange();
                 Destroy(m_myWidget);
                 m_myWidget = null;
+                CMatchController.GetInstance().PlayThru = m_playthru;
                 CGameState.ChangeState(m_nextState);
             }
         }

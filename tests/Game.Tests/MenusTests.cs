@@ -209,6 +209,26 @@ namespace Game.Tests
             Assert.Empty(faults);
         }
 
+        // A screen whose button picks a campaign and moves on, as a view holds it: the listener beside the widget.
+        [Fact]
+        public void AChangePlaythruAndStateButtonSetsItsCampaignAndEntersItsState()
+        {
+            StartProgram();
+            Session.JoinWithTheKeyboard();
+            CWidget screen = new GameObject("screen").AddComponent<CWidgetGroup>();
+            CChangePlaythruAndStateWidget change = screen.gameObject.AddComponent<CChangePlaythruAndStateWidget>();
+            change.m_actionButton = new GameObject("go").AddComponent<CButton>();
+            change.m_playthru = EPlayThru.DMT;
+            change.m_nextState = "CNetworkedLobbyState";
+            screen.AddChild(change.m_actionButton);
+            EngineLoop.Run(5);
+
+            Session.Click(change.m_actionButton);
+
+            Assert.IsType<CNetworkedLobbyState>(CGameState.ActualState);
+            Assert.Equal(EPlayThru.DMT, CMatchController.GetInstance().PlayThru);
+        }
+
         [Fact]
         public void DungeonMasterModePromotesTheKeyboardSeatAndStartsTheDmLobby()
         {
