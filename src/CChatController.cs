@@ -238,10 +238,10 @@ public class CChatController : CCriticalComponent
         
         if ( m_inGame )
         {
-            m_inGame = false;
             CInputController.GetInstance().GetKeyboardInput(false).Lock(false);
 
             CloseChatWindow();
+            m_inGame = false;
         }
         
         if (messageField.Text.Trim().Length > 0)

@@ -311,5 +311,21 @@ namespace Game.Tests
             Assert.False(CChatController.GetInstance().IsOpen());
             Assert.Single(AnnouncedLines());
         }
+
+        [Fact]
+        public void TheChatWindowsSendButtonSendsAndClosesItAsReturnDoes()
+        {
+            StartProgram();
+            Session.JoinWithTheKeyboard();
+            CGameState.ChangeState<CNetworkedGameState>();
+            EngineLoop.Run(5);
+
+            Session.Press(KeyCode.Y);
+            Session.Press(KeyCode.O);
+            Session.Click(Session.Shown<CWidget>("send"));
+
+            Assert.False(CChatController.GetInstance().IsOpen());
+            Assert.Equal(new[] { "<Ann: o" }, AnnouncedLines());
+        }
     }
 }
