@@ -356,15 +356,15 @@ public class CScoreboardState : CBaseGameState
             }
         }
         
-        // Each tag and hotkey button gets the frame index appended, e.g. "continue" becomes
+        // Each tag and hotkey button gets the frame index appended once, e.g. "continue" becomes
         // "continue1", which is how button handlers receive the seat index.
+        newFace.ExecuteOn<CHotKeyButtonInstanceController>(delegate(CHotKeyButtonInstanceController hot)
+        {
+            hot.m_buttontag += frameIndex;
+        });
+
         foreach (string tag in tags)
         {
-            newFace.ExecuteOn<CHotKeyButtonInstanceController>(delegate(CHotKeyButtonInstanceController hot)
-            {
-                hot.m_buttontag += frameIndex;
-            });
-        
             newFace.ExecuteOnTagged<CWidget>(tag, delegate(CWidget wdg) { wdg.m_tag += frameIndex; });
         }
 
