@@ -101,10 +101,9 @@ public class CInstantiateAndParentOnAwake : CCriticalComponent
         {
             // Once parented, the zeroed local transform puts the view exactly on this object.
             view.transform.parent = transform;
+            view.transform.localPosition = Vector3.zero;
+            view.transform.localRotation = Quaternion.identity;
         }
-
-        view.transform.localPosition = Vector3.zero;
-        view.transform.localRotation = Quaternion.identity;
 
         m_instantiated = view;
     }
@@ -120,10 +119,9 @@ public class CInstantiateAndParentOnAwake : CCriticalComponent
             if (m_parent)
             {
                 view.transform.parent = transform;
+                view.transform.localPosition = Vector3.zero;
+                view.transform.localRotation = Quaternion.identity;
             }
-
-            view.transform.localPosition = Vector3.zero;
-            view.transform.localRotation = Quaternion.identity;
 
             m_instantiated = view;
         }

@@ -80,5 +80,34 @@ namespace Game.Tests
             }
             Assert.Equal("MainMenu", Application.loadedLevelName);
         }
+
+        [Fact]
+        public void AViewLeftUnparentedSpawnsWhereItsSpawnerStands()
+        {
+            // The normal view, and the critical view when the spawner's command is critical, keep the spawner's pose.
+            foreach (bool critical in new[] { false, true })
+            {
+                GameObject spawner = new GameObject("Spawner");
+                spawner.SetActive(false);   // fields are set before Awake, as a prefab's are
+                spawner.transform.position = new Vector3(3, 0, 5);
+                spawner.transform.rotation = Quaternion.Euler(0, 90, 0);
+                GameObject source = new GameObject("Source");
+                source.SetActive(false);
+                CBaseCmd command = new CBaseCmd(source.AddComponent<CEnvironmentActor>());
+                command.m_critical = critical;
+                spawner.AddComponent<CCommandHolder>().SetCommand(command);
+                CInstantiateAndParentOnAwake spawn = spawner.AddComponent<CInstantiateAndParentOnAwake>();
+                spawn.m_parent = false;
+                spawn.m_prefab = new GameObject("Prefab");
+                spawn.m_prefabCritical = new GameObject("CriticalPrefab");
+                spawner.SetActive(true);
+                EngineLoop.Step();
+
+                GameObject view = GameObject.Find(critical ? "ViewCritical" : "View");
+                Assert.Null(view.transform.parent);
+                Assert.True(Vector3.Distance(new Vector3(3, 0, 5), view.transform.position) < 0.001f);
+                Assert.True(Quaternion.Angle(spawner.transform.rotation, view.transform.rotation) < 0.1f);
+            }
+        }
     }
 }
