@@ -266,10 +266,10 @@ public class CPath : MonoBehaviour
 				Vector3 fwd = p_as.m_forwards[i];
 				Vector3 point = p_as.m_points[i];
 				
-				// Atan of each forward component is used in degrees as that axis's tangent.
-				float fx = 180f / Mathf.PI * Mathf.Atan(fwd.x);
-				float fy = 180f / Mathf.PI * Mathf.Atan(fwd.y);
-				float fz = 180f / Mathf.PI * Mathf.Atan(fwd.z);
+				// Each forward component is that axis's tangent, a slope per unit of time.
+				float fx = fwd.x;
+				float fy = fwd.y;
+				float fz = fwd.z;
 				
 				kf = new Keyframe(time, point.x, fx, fx);
 				res.x.AddKey(kf);

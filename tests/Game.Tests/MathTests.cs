@@ -78,6 +78,19 @@ namespace Game.Tests
             path.AddPathNodeAtStart(new Vector3(5f, 5f, 5f));
             AssertNear(new Vector3(5f, 5f, 5f), path.GetPositionByTime(0f));
             AssertNear(new Vector3(10f, 0f, 0f), path.GetPositionByTime(1f));
+
+            // A path that keeps its nodes' rotation takes each forward as its slopes: nodes a unit apart a second
+            // apart, facing along the way, give a straight run at one unit a second.
+            GameObject straight = new GameObject("straight");
+            straight.SetActive(false);
+            CPath steady = straight.AddComponent<CPath>();
+            steady.m_ignoreRotation = false;
+            steady.m_points = new[] { new Vector3(0f, 0f, 0f), new Vector3(1f, 0f, 0f), new Vector3(2f, 0f, 0f) };
+            steady.m_forwards = new[] { Vector3.right, Vector3.right, Vector3.right };
+            steady.m_times = new[] { 0f, 1f, 2f };
+            straight.SetActive(true);
+            AssertNear(new Vector3(0.25f, 0f, 0f), steady.GetPositionByTime(0.25f));
+            AssertNear(new Vector3(1.75f, 0f, 0f), steady.GetPositionByTime(1.75f));
         }
 
         [Fact]
