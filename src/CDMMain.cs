@@ -850,15 +850,15 @@ public class CDMMain : CDMModule {
 		List<GameObject> allCreeps = new List<GameObject>();
 
 		foreach(CDMEnemyWrapper ew in m_basicEnemies){
-			// Kinds with a max of 0 or -1 are left out. An empty list makes Random.Range return 0
-			// and the indexing then throws.
-			if(ew.m_globalSpawnMax > 0)
+			// Kinds with a max of 0 are left out; -1 means no limit. An empty list makes Random.Range
+			// return 0 and the indexing then throws.
+			if(ew.m_globalSpawnMax > 0 || ew.m_globalSpawnMax == -1)
 				allCreeps.Add( ew.m_prefab );
 		}
 
 		if(addSpecials) {
 			foreach(CDMEnemyWrapper ew in m_specialEnemies){
-				if(ew.m_globalSpawnMax > 0)
+				if(ew.m_globalSpawnMax > 0 || ew.m_globalSpawnMax == -1)
 					allCreeps.Add(ew.m_prefab);
 			}
 		}

@@ -315,6 +315,26 @@ namespace Game.Tests
             return dm;
         }
 
+        [Fact]
+        public void RandomCreepsComeFromTheKindsWithoutALimitAndNeverFromTheKindsTakenOut()
+        {
+            // A max of -1 is no limit; a max of 0 takes the kind out.
+            PlaceDirector();
+            PlaceDMModules();
+            CDMEnemyBalance balance = new GameObject("Balance").AddComponent<CDMEnemyBalance>();
+            balance.m_enemyInfo = new List<CDMEnemyWrapper>
+            {
+                new CDMEnemyWrapper { m_prefab = Prefab("DMMode/Monsters/Brawler"), m_globalSpawnMax = -1, m_spawnCost = 1, m_spawnWeight = 1f },
+                new CDMEnemyWrapper { m_prefab = Prefab("DMMode/Monsters/Thug"), m_globalSpawnMax = 0, m_spawnCost = 1, m_spawnWeight = 1f }
+            };
+            CDMMain dm = CDMMain.GetDMModule<CDMMain>();
+            dm.SetEnemyBalance(balance);
+            for (int i = 0; i < 10; i++)
+            {
+                Assert.Same(balance.m_enemyInfo[0].m_prefab, dm.GetRandomCreepPrefab(false));
+            }
+        }
+
         // The DM level: the director, the DM modules, the floor, the main camera and the DM actor with its systems.
         private CDMActor PlaceDMLevel()
         {
