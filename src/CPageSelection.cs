@@ -417,10 +417,11 @@ public class CPageSelection : CWidget
 				{
 					this.CurrentSelection--;
 				}
-				else
+				else if (this.CurrentPage > 0)
 				{
-					// From the first column this jumps to the last column of the previous page.
-					// Example: with 2 columns and 3 rows, 6 becomes 6 - 5 = 1.
+					// From the first column this jumps to the last column of the previous page; on
+					// the first page the selection stays. Example: with 2 columns and 3 rows, 6
+					// becomes 6 - 5 = 1.
 					this.CurrentSelection -= (ItensByPage - (m_columns - 1));
 				}
 

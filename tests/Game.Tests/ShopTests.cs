@@ -99,6 +99,25 @@ namespace Game.Tests
             Assert.DoesNotContain(m_log, line => line.StartsWith("Exception") || line.StartsWith("Error"));
         }
 
+        // The shop's item page with the keyboard alone: D and A move along a row, and A on the first page's first
+        // column leaves the cursor where it is.
+        [Fact]
+        public void ShopsItemPageIsBrowsedWithTheKeys()
+        {
+            Session.StartToMainMenu();
+            CProfileController.GetInstance().CreateProfile("Ann");
+            Session.JoinWithTheKeyboard();
+            Session.Click("itemShop");
+            CTabOrganizer tabs = Session.Shown<CTabOrganizer>("shop_tabs");
+            CPageSelection page = (CPageSelection)tabs.GetChild(tabs.Selection);
+
+            Session.Press(KeyCode.D);
+            Assert.Equal(1, page.CurrentSelection);
+            Session.Press(KeyCode.A);
+            Session.Press(KeyCode.A);
+            Assert.Equal(0, page.CurrentSelection);
+        }
+
         [Fact]
         public void UnpaidStoreRefusesABundleAndOneTheTestMarksOwnedGivesItsItemsToEveryProfile()
         {
